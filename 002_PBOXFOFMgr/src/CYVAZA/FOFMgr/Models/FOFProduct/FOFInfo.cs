@@ -1,0 +1,104 @@
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using CYVAZA.FOFMgr.Core.Models;
+using HSUCF.WPF.Controls;
+using HSUCF.WPF.Core;
+using AutoMapper;
+
+namespace CYVAZA.FOFMgr.Models.FOFProduct
+{
+    /// <summary>
+    /// Setters notify unconditionally, even when the value is unchanged.
+    /// </summary>
+    public class FOFInfo : ProductInfoBase, IModel, IExpandModel,ICheckedModel
+    {
+        private string _fofName;
+        public string FOFName
+        {
+            get { return _fofName; }
+            set
+            {
+                _fofName = value;
+                this.RaisePropertyChanged(() => this.FOFName);
+            }
+        }
+
+        private string _fofCode;
+        public string FOFCode
+        {
+            get { return _fofCode; }
+            set
+            {
+                _fofCode = value;
+                this.RaisePropertyChanged(() => this.FOFCode);
+            }
+        }
+
+        private ObservableCollection<SubFundInfo> _subFundItems;
+        public ObservableCollection<SubFundInfo> SubFundItems
+        {
+            get { return _subFundItems; }
+            set
+            {
+                _subFundItems = value;
+                this.RaisePropertyChanged(() => this.SubFundItems);
+                // ProductCount is computed from SubFundItems, so it must be re-raised whenever the
+                // collection is replaced; changes inside the same collection raise neither
+                // notification.
+                this.RaisePropertyChanged(() => this.ProductCount);
+            }
+        }
+
+        public int ProductCount
+        {
+            get
+            {
+                // A null list counts as zero sub-funds rather than throwing.
+                if (SubFundItems == null)
+                    return 0;
+                return SubFundItems.Count;
+            }
+        }
+
+        /// <summary>
+        /// Visible for one or more sub-funds, Collapsed for none or null, so the collapsed row
+        /// takes no layout space.
+        /// </summary>
+        public Visibility HsExpanderVisibility
+        {
+            get
+            {
+                // The expander shows only for a non-null, non-empty list; this value is never
+                // raised on its own, so bindings refresh it only when re-read.
+                if (_subFundItems != null && _subFundItems.Count > 0)
+                {
+                    return Visibility.Visible;
+                }
+                return Visibility.Collapsed;
+            }
+        }
+
+        private bool _isChecked;
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set
+            {
+                _isChecked = value;
+                this.RaisePropertyChanged(() => this.IsChecked);
+            }
+        }
+
+        private double _noConfigMoney;
+        public double NoConfigMoney
+        {
+            get { return _noConfigMoney; }
+            set
+            {
+                _noConfigMoney = value;
+                this.RaisePropertyChanged(() => this.NoConfigMoney);
+            }
+        }
+    }
+}

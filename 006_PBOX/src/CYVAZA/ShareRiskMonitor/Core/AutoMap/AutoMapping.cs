@@ -1,0 +1,218 @@
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AutoMapper;
+using CYVAZA.ShareRiskMonitor.Core.Types;
+using CYVAZA.ShareRiskMonitor.Models.MC2;
+using CYVAZA.ShareRiskMonitor.Sdk.Model;
+using CYVAZA.ShareRiskMonitor.Services.Export;
+
+namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
+{
+    /// <summary>
+    /// CreateMapping must run once before any of the conversion helpers are called. Until then
+    /// Mapper has no maps, and mapping throws.
+    /// </summary>
+    public static class AutoMapping
+    {
+        /// <summary>
+        /// NoInlining keeps each helper as a separate method in stack traces and to the JIT.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CreateMapping()
+        {
+            // Members ignored here are not set by the map, so the caller must assign them after
+            // mapping. The Pt* fields, ModelIndex and Number stay at their defaults for alerts
+            // from this source.
+            Mapper.CreateMap<RiskMsgMC2, CYVAZA.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>()
+                .ForMember(d => d.AssetProp, s => s.Ignore())
+                .ForMember(d => d.DetailInfo, s => s.MapFrom(m => m.Note))
+                .ForMember(d => d.Key, s => s.Ignore())
+                .ForMember(d => d.AccountName, s => s.MapFrom(m => m.AccountName))
+                .ForMember(d => d.AccountNo, s => s.MapFrom(m => m.AccountNo))
+                .ForMember(d => d.TriggerFlag, s => s.ResolveUsing<TriggerFlagsResolver>())
+                .ForMember(d => d.RiskIndexId, s => s.MapFrom(m => m.RiskIndexId))
+                .ForMember(d => d.RiskIndexName, s => s.MapFrom(m => m.RiskIndexName))
+                .ForMember(d => d.Threshold, s => s.MapFrom(m => m.ThresholdValue))
+                .ForMember(d => d.TriggerValue, s => s.MapFrom(m => m.UfkRiskValue))
+                .ForMember(d => d.PtcontrolType, s => s.ResolveUsing<PtcontrolTypeResolver>())
+                .ForMember(d => d.AccountLevel, s => s.ResolveUsing<AccountLevelResolver>())
+                .ForMember(d => d.BranchNo, s => s.MapFrom(m => m.BranchNo))
+                .ForMember(d => d.Number, s => s.Ignore())
+                .ForMember(d => d.PtReferdate, s => s.Ignore())
+                .ForMember(d => d.PtRefervalueType, s => s.Ignore())
+                .ForMember(d => d.PtRefervalue, s => s.Ignore())
+                .ForMember(d => d.PtRiskfactorValue, s => s.Ignore())
+                .ForMember(d => d.PtRisktriggerValue, s => s.Ignore())
+                .ForMember(d => d.PtShareriskKind, s => s.Ignore())
+                .ForMember(d => d.PtShareriskLevel, s => s.Ignore())
+                .ForMember(d => d.ModelIndex, s => s.Ignore());
+
+
+            // This source has no trigger flag, control type, account level, branch or occurrence
+            // time, so those members are ignored and keep their defaults. TriggerValue comes from
+            // PtRisktriggerValue here, but from UfkRiskValue in the map above.
+            Mapper.CreateMap<F368038_Info, CYVAZA.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>()
+                .ForMember(d => d.AssetProp, s => s.Ignore())
+                .ForMember(d => d.DetailInfo, s => s.MapFrom(m => m.AlertInfo))
+                .ForMember(d => d.Key, s => s.Ignore())
+                .ForMember(d => d.AccountName, s => s.MapFrom(m => m.AccountName))
+                .ForMember(d => d.AccountNo, s => s.MapFrom(m => m.AccountNo))
+                .ForMember(d => d.TriggerFlag, s => s.Ignore())
+                .ForMember(d => d.RiskIndexId, s => s.MapFrom(m => m.PtriskindexId))
+                .ForMember(d => d.RiskIndexName, s => s.MapFrom(m => m.RiskindexName))
+                .ForMember(d => d.PtReferdate, s => s.MapFrom(m => m.PtReferdate))
+                .ForMember(d => d.PtRefervalueType, s => s.MapFrom(m => m.PtRefervalueType))
+                .ForMember(d => d.PtRefervalue, s => s.MapFrom(m => m.PtRefervalue))
+                .ForMember(d => d.PtRiskfactorValue, s => s.MapFrom(m => m.PtRiskfactorValue))
+                .ForMember(d => d.Threshold, s => s.MapFrom(m => m.ThresholdValue))
+                .ForMember(d => d.TriggerValue, s => s.MapFrom(m => m.PtRisktriggerValue))
+                .ForMember(d => d.PtShareriskKind, s => s.MapFrom(m => m.PtShareriskKind))
+                .ForMember(d => d.PtShareriskLevel, s => s.MapFrom(m => m.PtShareriskLevel))
+                .ForMember(d => d.StockCode, s => s.MapFrom(m => m.StockCode))
+                .ForMember(d => d.ExchangeType, s => s.MapFrom(m => m.ExchangeType))
+                .ForMember(d => d.BranchNo, s => s.Ignore())
+                .ForMember(d => d.Number, s => s.Ignore())
+                .ForMember(d => d.OccurDate, s => s.MapFrom(m => m.InitDate))
+                .ForMember(d => d.OccurTime, s => s.Ignore())
+                .ForMember(d => d.AccountLevel, s => s.Ignore())
+                .ForMember(d => d.PtcontrolType, s => s.Ignore())
+                .ForMember(d => d.ModelIndex, s => s.Ignore());
+
+            Mapper.CreateMap<F6820200_Info.StockClob, CYVAZA.ShareRiskMonitor.Core.Models.Stock.StockHoldInfo>()
+                .ForMember(d => d.IsChecked, s => s.Ignore())
+                .ForMember(d => d.AccountName, s => s.MapFrom(m => m.ProductName))
+                .ForMember(d => d.StockCode, s => s.MapFrom(m => m.StockCode))
+                .ForMember(d => d.Account, s => s.MapFrom(m => m.ProdAccount))
+                .ForMember(d => d.Number, s => s.Ignore());
+
+            // MarketValue, Exposoure and StockHoldList are ignored, so they are left for the
+            // caller to fill in after mapping.
+            Mapper.CreateMap<F6820200_Info, CYVAZA.ShareRiskMonitor.Models.Product.SummaryInfo>()
+                .ForMember(d => d.MarketValue, s => s.Ignore())
+                .ForMember(d => d.Exposoure, s => s.Ignore())
+                .ForMember(d => d.StockHoldList, s => s.Ignore())
+                .ForMember(d => d.StopplateFlag, s => s.ResolveUsing<StopplateFlagResolver>());
+
+            // The account is built by a resolver here, whereas the F6820200 holding map copies
+            // ProdAccount directly.
+            Mapper.CreateMap<F6820202_Info.StockClob, CYVAZA.ShareRiskMonitor.Core.Models.Stock.StockHoldInfo>()
+                .ForMember(d => d.IsChecked, s => s.Ignore())
+                .ForMember(d => d.AccountName, s => s.MapFrom(m => m.ClientName))
+                .ForMember(d => d.StockCode, s => s.MapFrom(m => m.StockCode))
+                .ForMember(d => d.Account, s => s.ResolveUsing<StockAccountResolver>())
+                .ForMember(d => d.Number, s => s.Ignore());
+
+            Mapper.CreateMap<F6820202_Info.CrdtCompactClob, CYVAZA.ShareRiskMonitor.Models.TradeUnit.CrdtCompactInfo>()
+                .ForMember(d => d.AccountName, s => s.MapFrom(m => m.ClientName))
+                .ForMember(d => d.Account, s => s.MapFrom(m => m.TradeUnit))
+                .ForMember(d => d.Number, s => s.Ignore());
+
+            // F6820202_Info feeds two summary types. Each map must ignore its own list members, or
+            // validation fails.
+            Mapper.CreateMap<F6820202_Info, CYVAZA.ShareRiskMonitor.Models.InvestAccount.InvestAccountSumInfo>()
+                .ForMember(d => d.StockHoldList, s => s.Ignore())
+                .ForMember(d => d.StopplateFlag, s => s.ResolveUsing<StopplateFlagResolver>());
+
+            Mapper.CreateMap<F6820202_Info, CYVAZA.ShareRiskMonitor.Models.TradeUnit.TradeUnitSumInfo>()
+                .ForMember(d => d.StockHoldList, s => s.Ignore())
+                .ForMember(d => d.CrdtCompactList, s => s.Ignore())
+                .ForMember(d => d.StopplateFlag, s => s.ResolveUsing<StopplateFlagResolver>());
+
+            Mapper.CreateMap<F6820201_Info, CYVAZA.ShareRiskMonitor.Models.Arg.StockCodeInfo>()
+                .ForMember(d => d.Key, s => s.Ignore());
+
+            Mapper.CreateMap<F6820207_Info, CYVAZA.ShareRiskMonitor.Models.SecuPosistionInfo>()
+                .ForMember(d => d.IsChecked, s => s.Ignore())
+                .ForMember(d => d.Key, s => s.Ignore());
+
+            Mapper.CreateMap<F6820208_Info, CYVAZA.ShareRiskMonitor.Models.OpenPosistion.SecuEntrustInfo>()
+                .ForMember(d => d.IsChecked, s => s.Ignore());
+
+            Mapper.CreateMap<F360218_Info, CYVAZA.ShareRiskMonitor.Models.Arg.StockCodeInfo>()
+                .ForMember(d => d.Key, s => s.Ignore())
+                .ForMember(s => s.AssetPrice, s => s.Ignore());
+
+
+            // Unlisted levels fall through to '0', so a new AccountLevelType value maps to '0'
+            // until it gets its own branch here. This is the reverse direction of the char codes,
+            // and only this direction is registered.
+            Mapper.CreateMap<AccountLevelType, char>().ConvertUsing(s => s == AccountLevelType.ProductGroup ? '3' :
+                s == AccountLevelType.Product ? '2' :
+                    s == AccountLevelType.PtinvestAccount ? '1' : '0');
+
+            // Only '0' and '9' are recognised. Every other character, including '\0' from an unset
+            // field, becomes Other.
+            Mapper.CreateMap<char, AssetPropType>().ConvertUsing(s => s == '0' ? AssetPropType.Secu : s == '9' ? AssetPropType.Melvinex : AssetPropType.Other);
+
+            Mapper.CreateMap<CYVAZA.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase, RiskMsgExportModel>()
+                .ForMember(d => d.Number, s => s.MapFrom(d => d.Number))
+                .ForMember(d => d.PtShareriskLevel, s => s.MapFrom(d => d.PtShareriskLevel))
+                .ForMember(d => d.InitDate, s => s.MapFrom(d => d.OccurDate))
+                .ForMember(d => d.AccountNo, s => s.MapFrom(d => d.AccountNo))
+                .ForMember(d => d.AccountName, s => s.MapFrom(d => d.AccountName))
+                .ForMember(d => d.RiskIndexId, s => s.MapFrom(d => d.RiskIndexId))
+                .ForMember(d => d.RiskIndexName, s => s.MapFrom(d => d.RiskIndexName))
+                .ForMember(d => d.PtShareriskKind, s => s.MapFrom(d => d.PtShareriskKind))
+                .ForMember(d => d.StockCode, s => s.MapFrom(d => d.StockCode))
+                .ForMember(d => d.ExchangeType, s => s.MapFrom(d => d.ExchangeType))
+                .ForMember(d => d.PtReferdate, s => s.MapFrom(d => d.PtReferdate))
+                .ForMember(d => d.PtRefervalueType, s => s.MapFrom(d => d.PtRefervalueType))
+                .ForMember(d => d.PtRefervalue, s => s.MapFrom(d => System.Math.Round(d.PtRefervalue, 4)))
+                .ForMember(d => d.PtRiskfactorValue, s => s.MapFrom(d => System.Math.Round(d.PtRiskfactorValue, 4)))
+                .ForMember(d => d.PtRisktriggerValue, s => s.MapFrom(d => System.Math.Round(d.PtRisktriggerValue, 4)))
+                .ForMember(d => d.Threshold, s => s.MapFrom(d => System.Math.Round(d.Threshold, 4)))
+                .ForMember(d => d.AlertInfo, s => s.MapFrom(d => d.DetailInfo));
+
+            // Throws at startup if any destination member of any map above is neither matched by
+            // name, mapped explicitly nor ignored, so a member added to a model needs an entry
+            // here or the whole mapping setup fails.
+            Mapper.AssertConfigurationIsValid();
+        }
+
+
+        /// <summary>
+        /// 使用反射转换模型
+        /// </summary>
+        /// <typeparam name="TDes">目的类型</typeparam>
+        /// <typeparam name="TSrc">源类型</typeparam>
+        /// <param name="src">源实体</param>
+        /// <returns>转换后结果</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static TDes ToModel<TSrc, TDes>(this TSrc src) where TSrc : new() where TDes : new()
+        {
+            // The new() constraints are not used by the mapping itself. They only restrict which
+            // types callers can pass.
+            return Mapper.Map<TSrc, TDes>(src);
+        }
+
+        /// <summary>
+        /// 使用反射转换模型集
+        /// </summary>
+        /// <typeparam name="TDes">目的类型</typeparam>
+        /// <typeparam name="TSrc">源类型</typeparam>
+        /// <param name="src">源集合</param>
+        /// <returns>转换后结果</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static System.Collections.Generic.IList<TDes> ToModels<TSrc, TDes>(this System.Collections.Generic.IEnumerable<TSrc> src) where TSrc : new() where TDes : new()
+        {
+            // The result is materialised at once, so any mapping exception surfaces here rather
+            // than on later enumeration. Enumerating a null source throws.
+            return src.Select(Mapper.Map<TSrc, TDes>).ToList();
+        }
+
+        /// <summary>
+        /// 使用反射转换值类型
+        /// </summary>
+        /// <typeparam name="TDes">目的类型</typeparam>
+        /// <typeparam name="TSrc">源类型</typeparam>
+        /// <param name="src">源值</param>
+        /// <returns>转换后结果</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static TDes ToConverterType<TSrc, TDes>(this TSrc src) where TSrc : struct where TDes : struct
+        {
+            // Works only for value pairs that have a converter registered above, such as
+            // AccountLevelType to char.
+            return Mapper.Map<TSrc, TDes>(src);
+        }
+    }
+}

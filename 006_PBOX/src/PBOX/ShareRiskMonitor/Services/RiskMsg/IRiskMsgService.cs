@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using HSUCF.Communication;
+using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
+using PBOX.ShareRiskMonitor.Core.Types;
+using System.Collections.ObjectModel;
+
+namespace PBOX.ShareRiskMonitor.Services.RiskMsg
+{
+    /// <summary>
+    /// 风险消息服务
+    /// </summary>
+    internal interface IRiskMsgService
+    {
+        /// <summary>
+        /// 获取风险消息集合
+        /// </summary>
+        ObservableCollection<RiskMsgBase> RiskMsgList { get; }
+
+        /// <summary>
+        /// 订阅指定的消息集合
+        /// </summary>
+        /// <param name="subName">订阅名称</param>
+        /// <param name="paramList">订阅列表</param>
+        /// <param name="errorCallback">错误返回，为null则返回默认弹出提示信息</param>
+        void Subscriber(string subName,List<BatchSubscribeParam> paramList,Action<string> errorCallback);
+
+        /// <summary>
+        /// 取消订阅
+        /// </summary>
+        void CancelSubscriber();
+
+        /// <summary>
+        /// 刷新业务模型集合
+        /// </summary>
+        /// <param name="riskMsgList"></param>
+        void RefershRiskMsgList(IList<RiskMsgBase> riskMsgList);
+    }
+}

@@ -1,0 +1,11 @@
+using HSUCF.WPF.Core;
+
+namespace PBOX.SysCodeInfoQuery.Sdk.Model
+{
+    /// <summary>
+    /// Declares no properties, so binding to any field on it finds nothing to show.
+    /// </summary>
+    public class F360466_Info : ObservableObject
+    {
+    }
+}

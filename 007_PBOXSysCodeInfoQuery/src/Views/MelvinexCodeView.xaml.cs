@@ -1,0 +1,34 @@
+using HSUCF.WPF.Core.UIHelpers;
+using HSUF.Framework.Core.Models;
+using HSUF.Framework.Core.Plugin;
+using HSUF.Framework.Core.Services;
+using PBOX.SysCodeInfoQuery.Sdk.Model;
+using PBOX.SysCodeInfoQuery.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace PBOX.SysCodeInfoQuery.Views
+{
+    /// <summary>
+    /// MelvinexCodeView.xaml 的交互逻辑
+    /// </summary>
+    public partial class MelvinexCodeView : UfcPluginBase
+    {
+       
+        public MelvinexCodeView()
+        {
+            InitializeComponent();
+            // The view model is attached before _Context.Initialize runs and before the first tab
+            // receives its content.
+            SetUfcViewModel<MelvinexCodeVM>();
+
+            _Context.Initialize();
+
+            // The contract code control gets this plugin as its host; only the first tab is filled
+            // here.
+            MelvinexContractCodeUC ContractCodeUC = new MelvinexContractCodeUC(this);
+            tabMelvinexCode.Content = ContractCodeUC;
+        }
+
+    }
+}
