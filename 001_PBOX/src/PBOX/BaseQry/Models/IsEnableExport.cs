@@ -9,8 +9,6 @@ using PBOX.DirectQry;
 using PBOX.DirectQry.Sdk.Model;
 using PBOX.DirectQry.Sdk.Request;
 using PBOX.Domain;
-using PBOX.Domain.UIHandle;
-using PBOX.Domain.Utils;
 using System.Windows.Controls;
 using HSUCF.WPF.Core;
 
@@ -118,7 +116,7 @@ namespace PBOX.BaseQry.Models
                 {
                     // The whole collection is written to the chosen path; any failure is caught
                     // below and shown with its message rather than thrown.
-                    UIHandleHelper.EntityClassToExcelByNPOIDataGridFirst(collection, sfd.FileName, null, true);
+                    UIHandle.EntityClassToExcelByNPOIDataGridFirst(collection, sfd.FileName, null, true);
                     HsMessageBox.Show("导出已查询结果到Excel成功！");
                 }
                 catch (Exception ex)

@@ -469,7 +469,7 @@ namespace PBOX.DirectQry.ViewModel
 
             DirectStatusList = new ObservableCollection<DirectStatusInfo>();
             List<HSUF.Framework.Models.LocalStorage.UfcDictionaryItem> directStatus =
-                    HsufContext.UfcDic.GetSysDictionaryByDictEntry("37040", "!");
+                    HsufContext.UfcDic.GetSysDictionaryByDictEntry("37040", new string[] { "!" });
 
             if (directStatus != null && directStatus.Count > 0)
             {

@@ -4,7 +4,6 @@ using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Framework.Models.LocalStorage;
-using HSUF.Utility;
 using HSUF.Wpf.Core.Threading;
 using PBOX.DirectQry.Models;
 using PBOX.DirectQry.Sdk.Model;
@@ -494,7 +493,7 @@ namespace PBOX.DirectQry.ViewModel
 
             // Status choices come from the system dictionary. The blank status ' ' is prepended as
             // "全部" and acts as "no status filter" in requests.
-            var prodAuditstatusList = HsufContext.UfcDic.GetSysDictionaryByDictEntry("37035", "!");
+            var prodAuditstatusList = HsufContext.UfcDic.GetSysDictionaryByDictEntry("37035", new string[] { "!" });
             if (prodAuditstatusList != null && prodAuditstatusList.Count > 0)
             {
                 ProdAuditStatusList.Add(new DirectStatusInfo

@@ -3,7 +3,6 @@ using System.Windows;
 using HSUCF.WPF.Core;
 
 using PBOX.Domain.Models.Attributies;
-using HSUCF.Communication.Core.ProtBufProtocol;
 using PBOX.DirectQry.Sdk;
 
 

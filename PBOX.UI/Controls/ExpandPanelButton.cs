@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 
-namespace PBOX.ProductMonitor.Core.Infrastructure
+namespace PBOX.UI.Controls
 {
     /// <summary>
     /// 伸缩区域的按钮

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace PBOX.Shell
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,204 @@
+// Stand-in for the host's control library (HSUCF.WPF.Controls): thin subclasses of the WPF controls.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using HSUF.Framework.Models;
+
+namespace HSUCF.WPF.Controls
+{
+    public enum EnumSelectionModel
+    {
+        Single,
+        Multi
+    }
+
+    /// <summary>A control that can show a validation border.</summary>
+    public interface IInputControl
+    {
+        bool ShowValidationBorder { get; set; }
+    }
+
+    /// <summary>A group of grid columns the user can check.</summary>
+    public class DataGridGroupModel : INotifyPropertyChanged
+    {
+        bool isChecked;
+
+        public string Header { get; set; }
+        public string Key { get; set; }
+
+        public bool IsChecked
+        {
+            get { return isChecked; }
+            set
+            {
+                isChecked = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsChecked"));
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+    }
+
+    public static partial class HsMessageBox
+    {
+        public static MessageBoxResult Show(string message)
+        {
+            return MessageBox.Show(message);
+        }
+
+        public static MessageBoxResult Show(string message, bool topmost)
+        {
+            return Show(message);
+        }
+
+        public static MessageBoxResult Show(string message, string caption, MessageBoxButton button, bool topmost = false)
+        {
+            return MessageBox.Show(message, caption, button);
+        }
+
+        public static MessageBoxResult Show(string message, string caption, MessageBoxButton button, MessageBoxImage image, bool topmost = false)
+        {
+            return MessageBox.Show(message, caption, button, image);
+        }
+
+        public static MessageBoxResult Show(string message, string caption, MessageBoxButton button, MessageBoxImage image, MessageBoxResult defaultResult, bool topmost = false)
+        {
+            return MessageBox.Show(message, caption, button, image, defaultResult);
+        }
+
+        public static MessageBoxResult ShowException(string message, string detail, bool topmost)
+        {
+            return MessageBox.Show(message + "\n" + detail, "错误", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
+    }
+
+    public class HsWindow : Window
+    {
+    }
+
+    public partial class HsDataGrid : DataGrid
+    {
+        public static readonly RoutedEvent GroupConfirmChangedEvent = EventManager.RegisterRoutedEvent(
+            "GroupConfirmChanged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(HsDataGrid));
+
+        public static readonly DependencyProperty DataGridGroupListProperty = DependencyProperty.Register(
+            "DataGridGroupList", typeof(ObservableCollection<DataGridGroupModel>), typeof(HsDataGrid),
+            new PropertyMetadata(null));
+
+        /// <summary>Raised when the user confirms the checked column groups.</summary>
+        public event RoutedEventHandler GroupConfirmChanged
+        {
+            add { AddHandler(GroupConfirmChangedEvent, value); }
+            remove { RemoveHandler(GroupConfirmChangedEvent, value); }
+        }
+
+        public ObservableCollection<DataGridGroupModel> DataGridGroupList
+        {
+            get { return (ObservableCollection<DataGridGroupModel>)GetValue(DataGridGroupListProperty) ?? (DataGridGroupList = new ObservableCollection<DataGridGroupModel>()); }
+            set { SetValue(DataGridGroupListProperty, value); }
+        }
+
+        public void RaiseGroupConfirmChanged()
+        {
+            RaiseEvent(new RoutedEventArgs(GroupConfirmChangedEvent, this));
+        }
+    }
+
+    public partial class HsComboBox : ComboBox, IInputControl
+    {
+        public static readonly DependencyProperty SelectionModelProperty = DependencyProperty.Register(
+            "SelectionModel", typeof(EnumSelectionModel), typeof(HsComboBox), new PropertyMetadata(EnumSelectionModel.Single));
+        public static readonly DependencyProperty CheckedItemProperty = DependencyProperty.Register(
+            "CheckedItem", typeof(NameValue), typeof(HsComboBox),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+        public static readonly DependencyProperty CheckedItemsProperty = DependencyProperty.Register(
+            "CheckedItems", typeof(List<NameValue>), typeof(HsComboBox),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+        public static readonly DependencyProperty IsStartValidationProperty = DependencyProperty.Register(
+            "IsStartValidation", typeof(bool), typeof(HsComboBox), new PropertyMetadata(false));
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
+            "Value", typeof(string), typeof(HsComboBox),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        public HsComboBox()
+        {
+            SelectionChanged += (s, e) =>
+            {
+                var item = SelectedItem as NameValue;
+                if (SelectionModel == EnumSelectionModel.Single)
+                {
+                    CheckedItem = item;
+                    Value = item != null ? item.Value : null;
+                }
+                else if (item != null)
+                {
+                    item.IsSelected = !item.IsSelected;
+                    var list = new List<NameValue>();
+                    if (ItemsSource != null)
+                        foreach (var o in ItemsSource)
+                            if (o is NameValue && ((NameValue)o).IsSelected)
+                                list.Add((NameValue)o);
+                    CheckedItems = list;
+                }
+            };
+        }
+
+        public EnumSelectionModel SelectionModel
+        {
+            get { return (EnumSelectionModel)GetValue(SelectionModelProperty); }
+            set { SetValue(SelectionModelProperty, value); }
+        }
+
+        public NameValue CheckedItem
+        {
+            get { return (NameValue)GetValue(CheckedItemProperty); }
+            set { SetValue(CheckedItemProperty, value); }
+        }
+
+        public List<NameValue> CheckedItems
+        {
+            get { return (List<NameValue>)GetValue(CheckedItemsProperty); }
+            set { SetValue(CheckedItemsProperty, value); }
+        }
+
+        public bool IsStartValidation
+        {
+            get { return (bool)GetValue(IsStartValidationProperty); }
+            set { SetValue(IsStartValidationProperty, value); }
+        }
+
+        public string Value
+        {
+            get { return (string)GetValue(ValueProperty); }
+            set { SetValue(ValueProperty, value); }
+        }
+
+        public bool ShowValidationBorder { get; set; }
+    }
+
+    public class HsTextBox : TextBox, IInputControl
+    {
+        public bool ShowValidationBorder { get; set; }
+    }
+
+    public class HsNumericUpDown : TextBox, IInputControl
+    {
+        public bool ShowValidationBorder { get; set; }
+    }
+
+    public class HsDatePicker : DatePicker, IInputControl
+    {
+        public bool ShowValidationBorder { get; set; }
+    }
+
+    public class HsTabControl : TabControl { }
+    public class HsButton : Button { }
+    public class HsCheckBox : CheckBox { }
+    public class HsRadioButton : RadioButton { }
+    public class HsListBox : ListBox { }
+    public class HsAccordion : ListBox { }
+    public class HsProgressRing : ProgressBar { }
+}
