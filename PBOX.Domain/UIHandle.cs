@@ -31,10 +31,10 @@ namespace PBOX.Domain
         }
 
         /// <summary>
-        /// 导出Excel(.xls)：有表格时按表格的列（标题与绑定路径）导出，否则按实体的[LabelItem]属性导出；
-        /// withHeader为真时首行写列标题。
+        /// 导出Excel(.xls)：有表格(DataGrid)时按表格的列（标题与绑定路径）导出，否则按实体的[LabelItem]属性导出；
+        /// withHeader为真时首行写列标题。表格参数按object接收，无表格时导出不依赖WPF。
         /// </summary>
-        public static void EntityClassToExcelByNPOIDataGridFirst(IEnumerable<object> collection, string fileName, DataGrid dataGrid, bool withHeader)
+        public static void EntityClassToExcelByNPOIDataGridFirst(IEnumerable<object> collection, string fileName, object dataGrid, bool withHeader)
         {
             var rows = (collection ?? Enumerable.Empty<object>()).ToList();
             var columns = dataGrid != null ? GridColumns(dataGrid) : LabelColumns(rows.Select(r => r.GetType()).FirstOrDefault());
@@ -79,12 +79,16 @@ namespace PBOX.Domain
                 .ToList();
         }
 
-        static List<KeyValuePair<string, string>> GridColumns(DataGrid dataGrid)
+        static List<KeyValuePair<string, string>> GridColumns(object grid)
         {
-            return dataGrid.Columns.OfType<DataGridBoundColumn>()
-                .Where(c => c.Binding is Binding)
-                .Select(c => new KeyValuePair<string, string>(Convert.ToString(c.Header), ((Binding)c.Binding).Path.Path))
-                .ToList();
+            var columns = new List<KeyValuePair<string, string>>();
+            foreach (var column in ((DataGrid)grid).Columns)
+            {
+                var binding = column is DataGridBoundColumn ? ((DataGridBoundColumn)column).Binding as Binding : null;
+                if (binding != null)
+                    columns.Add(new KeyValuePair<string, string>(Convert.ToString(column.Header), binding.Path.Path));
+            }
+            return columns;
         }
     }
 }

@@ -924,7 +924,6 @@ namespace PBOX.DirectQry.ViewModel
                 DirectStatus = this.StkDirectStatus.DirectStatus,
                 TradeUnit = TradeUnitCheckItem.TradeUnit == "全部" ? "" : TradeUnitCheckItem.TradeUnit,
                 RequestNum = 50,
-                PositionStr = position,
                 InitDate = this.SysArg.InitDate, //系统日期
                 BeginDate = int.Parse(Begin_Date.ToString("yyyyMMdd")),
                 EndDate = int.Parse(End_Date.ToString("yyyyMMdd")),

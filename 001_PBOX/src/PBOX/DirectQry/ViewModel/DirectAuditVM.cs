@@ -1239,10 +1239,7 @@ namespace PBOX.DirectQry.ViewModel
         public void StrategyDirectSumQry()
         {
             IsLoadedOfCode = true;
-            // The strategy summary toggles the query button, while the other summary queries
-            // toggle the summary button. As a result, the summary button stays enabled while this
-            // request runs.
-            IsQueryButtonEnabled = false;
+            IsSumButtonEnabled = false;
             _Context.CmdManger.F361585_Command.Execute(new F361585_Request
             {
                 ActionIn = 4,
@@ -1281,7 +1278,7 @@ namespace PBOX.DirectQry.ViewModel
                     PBOX.Domain.Utils.ShowCommunicationExceptionMessageBox(wr);
                 }
                 IsLoadedOfCode = false;
-                IsQueryButtonEnabled = true;
+                IsSumButtonEnabled = true;
 
             });
         }

@@ -465,6 +465,8 @@ namespace PBOX.DirectQry.ViewModel
 
             F361571_InfoListSumShow = new ObservableCollection<F361571_Info>();
             F361570_InfoListShow = new ObservableCollection<F361570_Info>();
+            F361571_InfoListShow = new ObservableCollection<F361571_Info>();
+            F361587_InfoListShow = new ObservableCollection<F361587_Info>();
             F361570_InfoListSumShow = new ObservableCollection<F361570_Info>();
             F361587_InfoListSumShow = new ObservableCollection<F361587_Info>();
 
