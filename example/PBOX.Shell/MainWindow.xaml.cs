@@ -21,6 +21,7 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("交易行为指标设置", () => Open(new PBOX.TradeBehaviorControl.Views.TradeBehaviorControlView(), 368008)),
         };
 
         public MainWindow()

@@ -1,27 +1,20 @@
-namespace CYVAZA.TradeBehaviorControl
+namespace PBOX.TradeBehaviorControl
 {
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
-    using CYVAZA.TradeBehaviorControl.Models;
+    using PBOX.TradeBehaviorControl.Models;
     using AutoMapper;
     using HSUCF.WPF.Core;
-    using CYVAZA.TradeBehaviorControl.Sdk.Command;
-    using HSUF.Wpf.Core.ControlHost;
-    using HSUF.Wpf.Core.Extension;
-    using HSUF.Wpf.Core.ControlHost.Auth;
+    using PBOX.TradeBehaviorControl.Sdk.Command;
     using HSUCF.WPF.Controls;
     using HSUF.Framework;
     using HSUF.Framework.Core.Plugin;
     using HSUF.Wpf.Core.Threading;
-    using CYVAZA.TradeBehaviorControl.Sdk.Model;
-    using CYVAZA.TradeBehaviorControl.Sdk.EventArg;
-    using HSUF.Wpf.Core.WpfBinding;
+    using PBOX.TradeBehaviorControl.Sdk.Model;
     using HSUF.Framework.Models;
-    using HSUF.Framework.Models.Overall;
-    using CYVAZA.Domain.Models;
-    using CYVAZA.TradeBehaviorControl.Sdk.Request;
-    using CYVAZA.Domain.Tracker.Models;
+    using PBOX.Domain.Models;
+    using PBOX.TradeBehaviorControl.Sdk.Request;
 
     /// <summary>
     /// 组件内部环境上下文
@@ -132,7 +125,7 @@ namespace CYVAZA.TradeBehaviorControl
         {
             // Requires a mapping from TSrc to TDes set up in Initialize; otherwise the Mapper call
             // throws.
-            return Mapper.Map<TSrc, TDes>(src);
+            return AutoMapping.Mapper.Map<TSrc, TDes>(src);
         }
 
         /// <summary>
@@ -145,7 +138,7 @@ namespace CYVAZA.TradeBehaviorControl
             var dess = new List<TDes>();
             foreach (var item in src)
             {
-                dess.Add(Mapper.Map<TSrc, TDes>(item));
+                dess.Add(AutoMapping.Mapper.Map<TSrc, TDes>(item));
             }
             return dess;
         }

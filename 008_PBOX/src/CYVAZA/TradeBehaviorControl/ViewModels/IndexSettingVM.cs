@@ -3,10 +3,9 @@ using HSUCF.WPF.Core;
 using HSUF.Framework.Core.Page;
 using HSUF.Framework.Models;
 using HSUF.Framework.Xaml.Converters;
-using CYVAZA.TradeBehaviorControl.Sdk.Model;
-using CYVAZA.TradeBehaviorControl.Sdk.Request;
-using CYVAZA.TradeBehaviorControl.Sdk.Response;
-using CYVAZA.TradeBehaviorControl.Views.ProductControl;
+using PBOX.TradeBehaviorControl.Sdk.Model;
+using PBOX.TradeBehaviorControl.Sdk.Request;
+using PBOX.TradeBehaviorControl.Sdk.Response;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -15,7 +14,7 @@ using System.Windows;
 using System.Windows.Input;
 
 
-namespace CYVAZA.TradeBehaviorControl.ViewModels
+namespace PBOX.TradeBehaviorControl.ViewModels
 {
     public class IndexSettingVM : ViewModelBase
     {
@@ -186,11 +185,10 @@ namespace CYVAZA.TradeBehaviorControl.ViewModels
                     {
                         HsMessageBox.Show(wr.CustErrorMessage);
                     }
+                    // The reload runs once the delete has answered, whether or not it reports an
+                    // error.
+                    IndexQuery();
                 });
-
-                // The reload is issued right after Execute, outside the callback, and runs whether
-                // or not the delete reports an error.
-                IndexQuery();
             }
         }
         void PaginationData(ObservableCollection<F368008_Info> InfoShowList)

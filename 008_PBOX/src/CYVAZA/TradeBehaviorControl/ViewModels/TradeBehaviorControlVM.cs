@@ -1,17 +1,14 @@
-namespace CYVAZA.TradeBehaviorControl.ViewModels {
+namespace PBOX.TradeBehaviorControl.ViewModels {
     using HSUCF.WPF.Controls;
     using HSUCF.WPF.Core;
     using HSUF.Framework;
     using HSUF.Framework.Core.Plugin;
     using HSUF.Framework.Models;
-    using HSUF.Framework.Models.Overall;
-    using HSUF.Wpf.Core.ControlHost.Auth;
     using HSUF.Wpf.Core.Threading;
-    using HSUF.Wpf.Core.WpfBinding;
-    using CYVAZA.Domain.Models;
-    using CYVAZA.TradeBehaviorControl.Sdk.Command;
-    using CYVAZA.TradeBehaviorControl.Sdk.Model;
-    using CYVAZA.TradeBehaviorControl.Views;
+    using PBOX.Domain.Models;
+    using PBOX.TradeBehaviorControl.Sdk.Command;
+    using PBOX.TradeBehaviorControl.Sdk.Model;
+    using PBOX.TradeBehaviorControl.Views;
     using System;
     using System.Collections.ObjectModel;
     using System.Linq;

@@ -1,11 +1,10 @@
-namespace CYVAZA.TradeBehaviorControl.Views
+namespace PBOX.TradeBehaviorControl.Views
 {
     using HSUCF.WPF.Controls;
     using HSUCF.WPF.Core;
     using HSUF.Framework.Core.Plugin;
-    using HSUF.Wpf.Core.ControlHost.Auth;
-    using CYVAZA.TradeBehaviorControl.Sdk.Model;
-    using CYVAZA.TradeBehaviorControl.ViewModels;
+    using PBOX.TradeBehaviorControl.Sdk.Model;
+    using PBOX.TradeBehaviorControl.ViewModels;
     using System.Collections.ObjectModel;
 
     /// <summary>

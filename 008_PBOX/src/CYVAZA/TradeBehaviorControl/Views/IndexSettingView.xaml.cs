@@ -1,10 +1,8 @@
-namespace CYVAZA.TradeBehaviorControl.Views {
+namespace PBOX.TradeBehaviorControl.Views {
     using HSUCF.WPF.Core;
     using HSUF.Framework.Core.Plugin;
-    using HSUF.Wpf.Core.ControlHost.Auth;
-    using HSUF.Wpf.Core.Extension;
-    using CYVAZA.TradeBehaviorControl.Sdk.Model;
-    using CYVAZA.TradeBehaviorControl.ViewModels;
+    using PBOX.TradeBehaviorControl.Sdk.Model;
+    using PBOX.TradeBehaviorControl.ViewModels;
     using System.Collections.ObjectModel;
     using System.Windows.Controls;
 

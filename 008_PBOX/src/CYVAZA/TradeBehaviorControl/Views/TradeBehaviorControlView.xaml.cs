@@ -1,7 +1,7 @@
-namespace CYVAZA.TradeBehaviorControl.Views {
+namespace PBOX.TradeBehaviorControl.Views {
     using System.Windows.Controls;
     using HSUF.Framework.Core.Plugin;
-    using CYVAZA.TradeBehaviorControl.ViewModels;
+    using PBOX.TradeBehaviorControl.ViewModels;
 
     /// <summary>
     /// TradeBehaviorControlView.xaml 的交互逻辑

@@ -10,8 +10,13 @@ namespace PBOX.TradeBehaviorControl.Models
     /// Maps a sub-category code to its parent group code; used both as an AutoMapper resolver and
     /// as a converter.
     /// </summary>
-    public class AssetSubCategoryResolver : ValueResolver<NameValue, string>, IConverter<string, string>
+    public class AssetSubCategoryResolver : IValueResolver<NameValue, AssetCategoryItem.SubCategoryItem, string>, IConverter<string, string>
     {
+        public string Resolve(NameValue source, AssetCategoryItem.SubCategoryItem destination, string destMember, ResolutionContext context)
+        {
+            return ResolveCore(source);
+        }
+
         public string Converter(string src)
         {
             // A code starting with "+" takes its second character as the group, e.g. "+2x" gives
@@ -57,7 +62,7 @@ namespace PBOX.TradeBehaviorControl.Models
         /// <summary>
         /// Same rules as Converter applied to source.Value; both lists must be changed together.
         /// </summary>
-        protected override string ResolveCore(NameValue source)
+        protected string ResolveCore(NameValue source)
         {
             if ("+".Contains(source.Value.FirstOrDefault()))
             {
