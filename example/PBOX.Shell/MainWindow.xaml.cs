@@ -21,6 +21,7 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("产品查询", () => Open(new PBOX.ProdQry.View.ProdQryView(), 361513)),
         };
 
         public MainWindow()

@@ -1,5 +1,4 @@
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Hsuf1.DataService;
 using HSUF.Framework;
 using PBOX.ProdQry.Sdk.Request;
 using PBOX.ProdQry.Sdk;

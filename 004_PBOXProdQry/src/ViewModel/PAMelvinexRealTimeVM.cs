@@ -275,7 +275,7 @@ namespace PBOX.ProdQry.ViewModel
                 // than a page index.
                 request1.RequestNum = 50;
                 F361659_Request request = request1;
-                this._Context.CmdManger.F361659_Command.Execute(request, wr => this.tempRebackResult(wr));
+                _Context.CmdManger.F361659_Command.Execute(request, wr => this.tempRebackResult(wr));
             }
             catch (Exception ex)
             {

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using HSUCF.Communication.Solution.ProdQry.DataItemManage;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
@@ -15,7 +14,6 @@ using PBOX.ProdQry.Models;
 using PBOX.ProdQry.Sdk.Model;
 using PBOX.ProdQry.Sdk.Request;
 using PBOX.ProdQry.Services;
-using PBOX.UI.FormAuth;
 
 namespace PBOX.ProdQry.ViewModel
 {

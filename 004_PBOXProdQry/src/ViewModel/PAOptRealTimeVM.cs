@@ -11,15 +11,11 @@ using HSUF.Wpf.Core.Threading;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using PBOX.DirectQry.Models;
-using PBOX.ProdQry.Sdk.CommandManager;
 using PBOX.ProdQry.Sdk.Model;
 using PBOX.ProdQry.Sdk.Request;
 using PBOX.ProdQry.Services;
-using HSUF.Framework.Controls.Calendar;
 using System.Windows;
-using PBOX.UI.ComboBox;
 using System.Runtime.CompilerServices;
-using ListCheckBox = PBOX.ProdQry.Controls.ListCheckBox;
 namespace PBOX.ProdQry.ViewModel
 {
     /// <summary>
@@ -338,7 +334,7 @@ namespace PBOX.ProdQry.ViewModel
             try
             {
                 //产品期权实时查询F361709
-                this._Context.CmdManger.F361709_Command.Execute(new F361709_Request()
+                _Context.CmdManger.F361709_Command.Execute(new F361709_Request()
                 {
                     MenuId = _MenuId,
                     ProdAccount = this.ProdAccountCheckItem.ProdAccount=="全部"? "": this.ProdAccountCheckItem.ProdAccount,

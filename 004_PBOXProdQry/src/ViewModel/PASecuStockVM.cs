@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using HSUF.Framework;
 using HSUF.Framework.Models;
 using PBOX.ProdQry.Sdk.Model;
-using PBOX.UI.Controls.Model;
 using HSUCF.Communication;
-using HSUCF.Communication.UI;
-using PBOX.Controller;
 using System.Collections.ObjectModel;
 using HSUCF.WPF.Core;
 using System.Windows.Input;
@@ -16,13 +13,7 @@ using System.Linq;
 using HSUF.Wpf.Core.Threading;
 using PBOX.ProdQry.Services;
 using PBOX.ProdQry.Sdk.Request;
-using HSUF.ClientService.Model;
-using HSUF.ClientService.PBoxService;
-using HSUF.ClientService.Proxy;
-using HSUF.ClientService.Enum;
 using PBOX.DirectQry.Models;
-using HsufSdk.Services;
-using HSUF.Framework.Messaging;
 
 
 namespace PBOX.ProdQry.ViewModel

@@ -1,5 +1,4 @@
 using HSUCF.WPF.Core;
-using HSUF.Wpf.Core.Models;
 using PBOX.Domain.Models.Attributies;
 
 namespace PBOX.ProdQry.Sdk.Model
