@@ -8,7 +8,7 @@ using PBOX.Domain.Models.Attributies;
 namespace PBOX.UI.UserControls
 {
     /// <summary>
-    /// 详情面板：按TextSource的[LabelItem]属性逐行显示标题与值；IsNeedFilter为真时只显示DispalyFields中的属性。
+    /// 详情面板：按TextSource的[LabelItem]属性逐行显示标题与值；IsNeedFilter为真且DispalyFields非空时，只显示其中列出的字段（标题或属性名）。
     /// </summary>
     public partial class TextTableContentUC : UserControl
     {
@@ -41,7 +41,7 @@ namespace PBOX.UI.UserControls
             }
             itemsContent.ItemsSource = source.GetType().GetProperties()
                 .Select(p => new { p, label = p.GetCustomAttribute<LabelItemAttribute>() })
-                .Where(x => x.label != null && (!IsNeedFilter || DispalyFields.Contains(x.p.Name)))
+                .Where(x => x.label != null && (!IsNeedFilter || DispalyFields.Count == 0 || DispalyFields.Contains(x.label.Caption) || DispalyFields.Contains(x.p.Name)))
                 .Select(x => new KeyValuePair<string, string>(x.label.Label, x.label.Format(x.p.GetValue(source, null))))
                 .ToList();
         }

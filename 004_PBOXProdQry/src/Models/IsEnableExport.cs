@@ -39,9 +39,7 @@ namespace PBOX.ProdQry.Models
         public bool IsExcleEnable
         {
             get { return isExcleEnable; }
-            // Raises no change notification, so a binding only sees the value it read at the time
-            // it bound.
-            set { isExcleEnable = value; }
+            set { isExcleEnable = value; RaisePropertyChanged(() => IsExcleEnable); }
 
         }
 

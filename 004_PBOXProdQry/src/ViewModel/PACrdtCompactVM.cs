@@ -381,7 +381,7 @@ namespace PBOX.ProdQry.ViewModel
                         return;
                     // Resets the cursor and clears the rows so a new query starts from the first
                     // page instead of appending to the old results.
-                    tempPositionStr = " ";
+                    tempPositionStr = "";
                     F361593_InfoList.Clear();
                     F361593_InfoShow.Clear();
                     // SearchKey must equal a ProdAccount in the drop-down list, including the "全部"
