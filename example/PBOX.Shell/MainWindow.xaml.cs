@@ -22,6 +22,7 @@ namespace PBOX.Shell
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
             new KeyValuePair<string, Func<FrameworkElement>>("交易行为指标设置", () => Open(new PBOX.TradeBehaviorControl.Views.TradeBehaviorControlView(), 368008)),
+            new KeyValuePair<string, Func<FrameworkElement>>("产品查询", () => Open(new PBOX.ProdQry.View.ProdQryView(), 361513)),
         };
 
         public MainWindow()

@@ -1,5 +1,4 @@
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Hsuf1.DataService;
 using HSUF.Framework;
 using PBOX.ProdQry.Sdk.Request;
 using PBOX.ProdQry.Sdk;
@@ -40,9 +39,7 @@ namespace PBOX.ProdQry.Models
         public bool IsExcleEnable
         {
             get { return isExcleEnable; }
-            // Raises no change notification, so a binding only sees the value it read at the time
-            // it bound.
-            set { isExcleEnable = value; }
+            set { isExcleEnable = value; RaisePropertyChanged(() => IsExcleEnable); }
 
         }
 

@@ -47,7 +47,7 @@ namespace HSUF.Wpf.Core.Sdk
                 return rows;
             string position = req.GetStr("position_str");
             int start = 0;
-            if (!string.IsNullOrEmpty(position))
+            if (!string.IsNullOrWhiteSpace(position))
             {
                 int at = rows.ToList().FindIndex(r => r.ContainsKey("position_str") && Convert.ToString(r["position_str"]) == position);
                 start = at < 0 ? rows.Count : at + 1;
