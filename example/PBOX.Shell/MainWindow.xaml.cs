@@ -6,6 +6,9 @@ using HSUF.Framework;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Framework.Models;
 using HSUF.Wpf.Core.Sdk;
+using HSUCF.WPF.Core;
+using HSUF.Framework.Core.Business;
+using PBOX.Domain.Services;
 
 namespace PBOX.Shell
 {
@@ -21,6 +24,9 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("参考数据导入", () => Open(new PBOX.ImportTradedata.Views.ImportTradedataView(), 308001)),
+            new KeyValuePair<string, Func<FrameworkElement>>("数据接口设置", () => Open(new PBOX.ImportTradedata.Views.DataInterfaceSetView(), 308000)),
+            new KeyValuePair<string, Func<FrameworkElement>>("接口数据转入", () => Open(new PBOX.ImportTradedata.Views.InterfaceDataImportView(), 365201)),
         };
 
         public MainWindow()
@@ -28,6 +34,8 @@ namespace PBOX.Shell
             InitializeComponent();
             HsufContext.ApiHandler = new ApiHandler(Server);
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
+            UcfContext.RegistObj<ICommonService, CommonService>(EnumLifeTime.Singleton);
+            UcfContext.RegistObj<ICommonCommand, CommonCommand>(EnumLifeTime.Singleton);
             menuList.ItemsSource = Menus;
         }
 

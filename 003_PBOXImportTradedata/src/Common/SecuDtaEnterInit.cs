@@ -10,9 +10,8 @@ using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk.Command;
 using System.Windows;
 using HSUCF.Communication;
-using HSUCF.Communication.Message;
-using HSUF.Wpf.Core.ViewModel;
 using PBOX.ImportTradedata.Sdk.Model;
+using Unity;
 
 namespace PBOX.ImportTradedata.Common
 {

@@ -1,11 +1,9 @@
 using HSUCF.Communication;
-using HSUCF.WPF.Controls.Assist;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Wpf.Core;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk;
-using PBOX.ImportTradedata.Sdk.Enum;
 using PBOX.ImportTradedata.Sdk.Model;
 using PBOX.ImportTradedata.Sdk.Request;
 using PBOX.ImportTradedata.Sdk.Response;

@@ -3,7 +3,6 @@ using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Wpf.Core;
 using HSUF.Wpf.Core.Threading;
-using PBOX.ImportTradedata.Domain;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk;
 using PBOX.ImportTradedata.Sdk.Model;

@@ -7,6 +7,23 @@ namespace PBOX.ImportTradedata.Models
     /// </summary>
     public class LogInfo: ObservableObject
     {
+        private string logDate;
+        /// <summary>
+        /// 日志时间
+        /// </summary>
+        public string LogDate
+        {
+            get
+            {
+                return logDate;
+            }
+            set
+            {
+                logDate = value;
+                RaisePropertyChanged(() => LogDate);
+            }
+        }
+
         private string logContent;
         public string LogContent
         {

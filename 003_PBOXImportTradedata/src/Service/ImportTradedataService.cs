@@ -12,8 +12,6 @@ using PBOX.ImportTradedata.Sdk.Request;
 using PBOX.ImportTradedata.Service.ISerivce;
 using HSUCF.WPF.Core;
 using HSUF.Framework.Core.Page;
-using HSUF.Framework.Util.Core;
-using HSUF.Wpf.Core.Extentions;
 using PBOX.ImportTradedata.Sdk.Model;
 using HSUF.Framework;
 
@@ -188,6 +186,22 @@ namespace PBOX.ImportTradedata.Service
                 }
             }, listAll);
 
+        }
+
+        /// <summary>
+        /// 资产基本信息同步转入：按1000条分批，最后一批标志'0'，遇到失败即停止并返回该批的错误信息
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Tuple<bool, string> ImF120100(List<MelvinexAssistantData> listAll)
+        {
+            var paged = new PagedList<MelvinexAssistantData>(listAll, 1, 1000);
+            string error = null;
+            for (var i = 1; i <= paged.TotalPages && error == null; i++)
+            {
+                ImportMelvinexAssistantData(new PagedList<MelvinexAssistantData>(listAll, i, 1000), i == paged.TotalPages ? '0' : '1',
+                    (sign, str) => { if (!sign) error = $"第{i}批数据，" + str; });
+            }
+            return Tuple.Create(error == null, error);
         }
 
         /// <summary>

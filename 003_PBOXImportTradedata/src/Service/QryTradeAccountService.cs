@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PBOX.ImportTradedata.Domain;
 using PBOX.ImportTradedata.Sdk.Model;
 using PBOX.ImportTradedata.Sdk;
 using HSUF.Framework;

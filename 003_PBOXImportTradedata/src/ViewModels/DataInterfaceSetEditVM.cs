@@ -5,7 +5,7 @@ using HSUF.Framework.Models;
 using HSUF.Wpf.Core;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk.Command;
-using PBOX.ImportTradedata.Sdk.Dictionary;
+using CommandManager = PBOX.ImportTradedata.Sdk.Command.CommandManager;
 using PBOX.ImportTradedata.Sdk.Model;
 using PBOX.ImportTradedata.Sdk.Request;
 using PBOX.ImportTradedata.Views;
@@ -104,7 +104,7 @@ namespace PBOX.ImportTradedata.ViewModels
         {
             get
             {
-                return new RelayCommand<HsWindow>(LoadedCommandAction);
+                return new RelayCommand<Window>(LoadedCommandAction);
             }
         }
         /// <summary>
@@ -130,7 +130,7 @@ namespace PBOX.ImportTradedata.ViewModels
         }
         #endregion
 
-        private void LoadedCommandAction(HsWindow window)
+        private void LoadedCommandAction(Window window)
         {
             editView = (DataInterfaceSetEditWnd)window;
             //初始化绑定列表

@@ -9,7 +9,6 @@ using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk.Model;
 using PBOX.ImportTradedata.Sdk.Request;
 using PBOX.ImportTradedata.Service.ISerivce;
-using HSUF.Wpf.Core.Runtimes;
 using HSUF.Wpf.Core.Threading;
 
 namespace PBOX.ImportTradedata.ViewModels
@@ -43,7 +42,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 {
                     ErrroMsgShow(mark.Item2);
                     this.ImportFileList.First(x => x.FileNo == item.FileNo).DealStatus = "转入失败";
-                    LogPrint($"序号：{item.FileNo}文件处理失败:{mark.Item2}");
+                    LogPrint($"序号：{item.FileNo}文件处理失败:{mark.Item2}", false);
                     IsLoading = false;
                     return;
                 }
@@ -291,13 +290,12 @@ namespace PBOX.ImportTradedata.ViewModels
         /// </summary>
         public bool MemoSync()
         {
-            // hasError is set from the command callback; the returned value reflects the failure
-            // only if Execute runs the callback before returning.
+            // hasError is set from the command callback, which ExecuteSync runs before returning.
             var hasError = false;
-            _Context.CmdManager.F365107_Command.Execute(new F365107_Request { ActionIn = 3},
+            _Context.CmdManager.F365107_Command.ExecuteSync(new F365107_Request { ActionIn = 3},
                 result =>
                 {
-                    if (!result.Success)
+                    if (result.IsError)
                     {
                         hasError = true;
                         return;

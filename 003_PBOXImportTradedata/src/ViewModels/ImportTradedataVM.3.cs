@@ -8,8 +8,6 @@ using System.Reflection.Emit;
 using Microsoft.Win32;
 using System.Windows.Controls;
 using PBOX.ImportTradedata.Models;
-using PBOX.UI.Interfaces;
-using PBOX.UI.Models;
 using System.Data.SqlClient;
 using NPOI.HSSF.UserModel;
 using NPOI.POIFS.FileSystem;

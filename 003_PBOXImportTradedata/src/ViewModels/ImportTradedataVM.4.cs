@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HSUCF.WPF.Controls.Core.Controls;
 using Microsoft.Win32;
 using HSUF.Framework.Core.Plugin;
 using HSUCF.WPF.Core;
 using PBOX.Domain;
 using System.Data;
 using System.IO;
-using PBOX.UI.Helper;
-using PBOX.UI.Commo;
 using System.Windows.Controls;
-using HSUCF.WPF.Controls.Dialog;
 using System.Windows;
 using System.Threading;
 using PBOX.ImportTradedata.Models;
@@ -25,22 +21,8 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// 公司评级
         /// </summary>
-        public void ReadCpRatings(string path, int dateno, int type, Action<List<CompanyRatingsInfo>> callBack)
+        public void ReadCpRatings(ImportFile fileTmp, Action<List<CompanyRatingsInfo>> callBack)
         {
-            // FileNo is always 1, so the status lookups below by FileNo match the first entry in
-            // ImportFileList with FileNo 1. That can be an entry added by an earlier import rather
-            // than this one.
-            var fileTmp = new ImportFile
-            {
-                FileNo = 1,
-                ReportDate = dateno.ToString(),
-                ReportFileType = type == 1 ? ImportFileType.CpRatings : ImportFileType.CpRatingsSys,
-                FilePath = path,
-                FileName = Path.GetFileName(path)
-            };
-            // The entry is added on the calling thread before the worker starts, so the status
-            // updates sent back through UIContext always find an entry to update.
-            ImportFileList.Add(fileTmp);
             // Runs on a worker thread. ImportFileList and LogPrint are touched only inside
             // UIContext.Send, which runs the delegate on the UI context and blocks this thread
             // until it returns.
@@ -130,17 +112,8 @@ namespace PBOX.ImportTradedata.ViewModels
         /// 债券指数成份表
         /// </summary>
         /// <param name="path"></param>
-        public void ReadIndexComponent(string path, int dateno, int type, Action<List<IndexComponentInfo>> callBack)
+        public void ReadIndexComponent(ImportFile fileTmp, Action<List<IndexComponentInfo>> callBack)
         {
-            var fileTmp = new ImportFile
-            {
-                FileNo = 1,
-                ReportDate = dateno.ToString(),
-                ReportFileType = type == 1 ? ImportFileType.IdxComponent : ImportFileType.CnBond,
-                FilePath = path,
-                FileName = Path.GetFileName(path)
-            };
-            ImportFileList.Add(fileTmp);
             ParameterizedThreadStart fwMain = obj =>
             {
                 var importFile = obj as ImportFile;
@@ -205,17 +178,8 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// 导入发行人
         /// </summary>
-        public void ReadOrgan(string path, int dateno, Action<List<OraganInfo>> callBack)
+        public void ReadOrgan(ImportFile fileTmp, Action<List<OraganInfo>> callBack)
         {
-            var fileTmp = new ImportFile
-            {
-                FileNo = 1,
-                ReportDate = dateno.ToString(),
-                ReportFileType = ImportFileType.Organ,
-                FilePath = path,
-                FileName = Path.GetFileName(path)
-            };
-            ImportFileList.Add(fileTmp);
             ParameterizedThreadStart fwMain = obj =>
             {
                 var importFile = obj as ImportFile;
@@ -274,17 +238,8 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// assttype is passed through unchanged to the asset-type classification of each row.
         /// </summary>
-        public void ReadBaseInfo(string path, int dateno, Action<List<BondBasicInfo>> callBack, int assttype)
+        public void ReadBaseInfo(ImportFile fileTmp, Action<List<BondBasicInfo>> callBack, int assttype)
         {
-            var fileTmp = new ImportFile
-            {
-                FileNo = 1,
-                ReportDate = dateno.ToString(),
-                ReportFileType = ImportFileType.BondBase,
-                FilePath = path,
-                FileName = Path.GetFileName(path)
-            };
-            ImportFileList.Add(fileTmp);
             ParameterizedThreadStart fwMain = obj =>
             {
                 var importFile = obj as ImportFile;

@@ -5,24 +5,14 @@ using System.Windows;
 using HSUCF.WPF.Core;
 
 using HSUCF.Communication;
-using HSUCF.Communication.Interface;
-using HSUF.Framework.Core.Authority;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.ViewModel;
 
-using WpfHelper.Attribute;
-using WpfHelper.Extend;
 
-using HSUF.Wpf.Core.Controls.Dialogs;
 
 using PBOX.UI.Controls;
-using PBOX.UI.Dialogs;
 using PBOX.ImportTradedata.Models;
-using PBOX.ImportTradedata.Services;
 using System.IO;
-using HSUCF.WPF.Controls.Views;
 using System.Data;
-using PBOX.Domain.Entities;
 
 namespace PBOX.ImportTradedata.ViewModels
 {
@@ -101,7 +91,7 @@ namespace PBOX.ImportTradedata.ViewModels
                                     {
                                         var fileTmp = obj1 as ImportFile;
                                         ImportFileList.First(p => p.FileNo == fileTmp.FileNo).DealStatus = "转入失败";
-                                        LogPrint("序号：" + file.FileNo + "文件读取出错!" + ex.Message);
+                                        LogPrint("序号：" + file.FileNo + "文件读取出错!" + ex.Message, false);
                                         UcfContext.LogError(ex?.Message);
                                     }, importFile);
                                 }
@@ -116,7 +106,7 @@ namespace PBOX.ImportTradedata.ViewModels
                             {
                                 var fileTmp = obj1 as ImportFile;
                                 ImportFileList.First(p => p.FileNo == fileTmp.FileNo).DealStatus = "转入失败";
-                                LogPrint("序号：" + file.FileNo + "文件转入数据为空!");
+                                LogPrint("序号：" + file.FileNo + "文件转入数据为空!", false);
                             }, importFile);
 
                         }
@@ -246,7 +236,7 @@ namespace PBOX.ImportTradedata.ViewModels
                                     {
                                         var fileTmp = obj1 as ImportFile;
                                         ImportFileList.First(p => p.FileNo == fileTmp.FileNo).DealStatus = "转入失败";
-                                        LogPrint("序号：" + file.FileNo + "文件读取出错!" + ex.Message);
+                                        LogPrint("序号：" + file.FileNo + "文件读取出错!" + ex.Message, false);
                                         UcfContext.LogError(ex?.Message);
                                     }, importFile);
                                 }
@@ -260,7 +250,7 @@ namespace PBOX.ImportTradedata.ViewModels
                             {
                                 var fileTmp = obj1 as ImportFile;
                                 ImportFileList.First(p => p.FileNo == fileTmp.FileNo).DealStatus = "转入失败";
-                                LogPrint("序号：" + file.FileNo + "文件转入数据为空!");
+                                LogPrint("序号：" + file.FileNo + "文件转入数据为空!", false);
                             }, importFile);
 
                         }

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using HSUF.Framework.Core.Plugin;
-using PBOX.UI.Resources;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.ViewModels;
 
@@ -24,7 +23,7 @@ namespace PBOX.ImportTradedata.ViewModels
         {
             // First throws if ImportFileList no longer holds an entry with this FileNo. This
             // applies to every status update in this file.
-            importCreditdataService.GetAssureData(item, list =>
+            ImportAssureInfoFile(item, list =>
             {
                 if (list != null && list.Count > 0)
                 {
@@ -42,7 +41,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 }
             });
 
-            importCreditdataService.GetTargetData(item, list =>
+            ImportTargetInfoFile(item, list =>
             {
                 if (list != null && list.Count > 0)
                 {
@@ -56,7 +55,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 }
             });
 
-            importTradedataService.GetCompanyRatingsInfo(item, list =>
+            ReadCpRatings(item, list =>
             {
                 if (list != null && list.Count > 0)
                 {
@@ -70,7 +69,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 }
             });
 
-            importTradedataService.GetIndexComponentInfo(item, list =>
+            ReadIndexComponent(item, list =>
             {
                 if (list != null && list.Count > 0)
                 {
@@ -84,7 +83,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 }
             });
 
-            importTradedataService.GetOraganInfo(item, list =>
+            ReadOrgan(item, list =>
             {
                 if (list != null && list.Count > 0)
                 {
@@ -98,7 +97,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 }
             });
 
-            importTradedataService.GetMelvinexContractInfo(item, list =>
+            BeginImportMelvinexContractData(item, list =>
             {
                 if (list != null && list.Count > 0)
                 {
@@ -146,7 +145,7 @@ namespace PBOX.ImportTradedata.ViewModels
         void PreImportData4(ImportFile item, int AssetType)
         {
             #region 处理债券基本信息表
-            importTradedataService.GetBondBasicInfo(item, list =>
+            ReadBaseInfo(item, list =>
             {
                 // An empty or missing sheet marks the file failed without logging anything and
                 // skips CommonImFunc.
@@ -182,11 +181,11 @@ namespace PBOX.ImportTradedata.ViewModels
                     //Excel文件中是空sheet，导入失败
                     this.ImportFileList.First(p => p.FileNo == item.FileNo).DealStatus = "转入失败";
                 }
-            });
+            }, AssetType);
             #endregion
 
             #region 处理债券评级信息表
-            importTradedataService.GetBondRatingInfo(item, list =>
+            BeginImportBondRatingData(item, list =>
             {
                 if (list != null && list.Count >0)
                 {

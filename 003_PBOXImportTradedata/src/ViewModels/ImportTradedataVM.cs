@@ -1,10 +1,7 @@
 using HSUCF.Communication;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
-using HSUF.Framework.Core.Helpers;
-using HSUF.Framework.Core.Log;
 using HSUF.Framework.Core.Plugin;
-using PBOX.Domain.Entities;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Service;
 using PBOX.ImportTradedata.Service.ISerivce;
@@ -129,7 +126,7 @@ namespace PBOX.ImportTradedata.ViewModels
         private void LoadAction()
         {
             _Context.SetMenuId(MenuId);
-            importTradedataService.GetDataList(SetImportFileList, ErrroMsgShow);
+            importTradedataService.GetDataList(GetWildCardFileCallback, ErrroMsgShow);
         }
 
         private void CongfigAction()
@@ -155,12 +152,12 @@ namespace PBOX.ImportTradedata.ViewModels
                 return;
             }
 
-            // The init date is stored through a callback. If GetInitDate completes later, the
-            // imports started below will not see it.
+            // The init date is stored through a callback; GetInitDate runs synchronously, so the
+            // imports started below see it.
             importTradedataService.GetInitDate(i =>
             {
                 initDate = i;
-            });
+            }, ErrroMsgShow);
             // Checked rows whose path holds a date placeholder are resolved into concrete files by
             // GetWildCardFileList. That list is imported first, and the rest follows in the next
             // pass.
@@ -170,10 +167,10 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 DataEnterFromFile(list);
                 var list1 = list.ToList();
-                // Keep only checked rows whose path was not already sent through the wildcard
+                // Keep only checked rows whose file was not already sent through the wildcard
                 // list, so the same file is never imported twice in one run. Unchecked rows are
                 // dropped here as well.
-                tempList = new ObservableCollection<ImportFile>(tempList.Where(k => k.IsCheck && !list1.Any(p => p.FilePath == k.FilePath)));
+                tempList = new ObservableCollection<ImportFile>(tempList.Where(k => k.IsCheck && !list1.Any(p => p.FileNo == k.FileNo)));
             }
 
             DataEnterFromFile(tempList);
@@ -253,11 +250,9 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetMelvinexAssistantDataList(ImportFile importFile, string InitDate, int AssetType, Action<List<MelvinexAssistantData>> callBack)
         {
-            // The import runs on a new thread with the file as its only argument. InitDate,
-            // AssetType and callBack are not passed on, and this same pattern holds for the other
-            // Get*DataList wrappers below.
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetMelvinexAssistantData));
-            t.Start(importFile);
+            // No reader builds MelvinexAssistantData from a GPXX/JJXX file, so the file cannot be
+            // read; DataEnterFromFile marks it failed and logs it.
+            throw new NotSupportedException("GPXX/JJXX");
         }
 
         /// <summary>
@@ -267,8 +262,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetIndexInfoAssistantDataList(ImportFile importFile, Action<List<IndexInfoData>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetIndexInfoAssistantData));
-            t.Start(importFile);
+            ImportIndexInfoFile(importFile, callBack);
         }
 
         /// <summary>
@@ -278,8 +272,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetIndustryInfoAssistantDataList(ImportFile importFile, Action<List<IndustryInfoData>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetIndustryInfoAssistantData));
-            t.Start(importFile);
+            ImportIndustryInfoFile(importFile, callBack);
         }
 
         /// <summary>
@@ -289,8 +282,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetAssureDataAssistantDataList(ImportFile importFile, Action<List<AssureData>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetAssureDataAssistantData));
-            t.Start(importFile);
+            ImportAssureInfoFile(importFile, callBack);
         }
 
         /// <summary>
@@ -300,8 +292,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetTargetDataAssistantDataList(ImportFile importFile, Action<List<TargetData>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetTargetDataAssistantData));
-            t.Start(importFile);
+            ImportTargetInfoFile(importFile, callBack);
         }
 
         /// <summary>
@@ -311,8 +302,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetCompanyRatingsInfoAssistantDataList(ImportFile importFile, Action<List<CompanyRatingsInfo>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetCompanyRatingsInfoAssistantData));
-            t.Start(importFile);
+            ReadCpRatings(importFile, callBack);
         }
 
         /// <summary>
@@ -322,8 +312,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetIndexComponentInfoAssistantDataList(ImportFile importFile, Action<List<IndexComponentInfo>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetIndexComponentInfoAssistantData));
-            t.Start(importFile);
+            ReadIndexComponent(importFile, callBack);
         }
 
         /// <summary>
@@ -333,8 +322,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void GetOraganInfoAssistantDataList(ImportFile importFile, Action<List<OraganInfo>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetOraganInfoAssistantData));
-            t.Start(importFile);
+            ReadOrgan(importFile, callBack);
         }
 
         /// <summary>
@@ -344,10 +332,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void BondBasicInfoAssistantDataList(int assttype, ImportFile importFile, Action<List<BondBasicInfo>> callBack)
         {
-            // assttype and callBack are not forwarded. The service method receives only
-            // importFile, so the bond type must come from the file itself.
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetBondBasicInfoAssistantData));
-            t.Start(importFile);
+            ReadBaseInfo(importFile, callBack, assttype);
         }
 
         /// <summary>
@@ -357,8 +342,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void BondRatingInfoAssistantDataList(int assttype, ImportFile importFile, Action<List<BondRatingInfo>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetBondRatingInfoAssistantData));
-            t.Start(importFile);
+            BeginImportBondRatingData(importFile, callBack);
         }
 
         /// <summary>
@@ -368,8 +352,19 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="callBack"></param>
         private void MelvinexContractInfoAssistantDataList(ImportFile importFile, Action<List<MelvinexContractInfo>> callBack)
         {
-            Thread t = new Thread(new ParameterizedThreadStart(importTradedataService.GetMelvinexContractInfoAssistantData));
-            t.Start(importFile);
+            BeginImportMelvinexContractData(importFile, callBack);
+        }
+
+        /// <summary>
+        /// 读出的数据分批转入，结果写回文件状态与日志（空文件已由读取方法标记失败）
+        /// </summary>
+        private void ImportReadList<T>(ImportFile item, List<T> dataList, int count, Action<List<T>, int, Action<bool, List<string>>> import)
+        {
+            if (dataList != null && dataList.Count > 0)
+            {
+                LogPrint(string.Format("准备导入编号为{0}文件,条目数:", item.FileNo) + dataList.Count, false);
+                import(dataList, count, (sign, strList) => ShowImportResult(item, sign, strList));
+            }
         }
 
         /// <summary>
@@ -502,10 +497,9 @@ namespace PBOX.ImportTradedata.ViewModels
 
                     #region 
                     //修改状态
-                    this.ImportFileList.First(p => p.FilePath == item.FilePath).DealStatus = "转入中";
+                    this.ImportFileList.First(p => p.FileNo == item.FileNo).DealStatus = "转入中";
                     // The file type is chosen by a code contained in the path, checked in this
-                    // order. ZSCFXX contains ZSXX, so a path with both codes is routed to the
-                    // index branch, and the index-component branch below is never reached for it.
+                    // order.
                     if (item.FilePath.Contains("GPXX") || item.FilePath.Contains("ZQXX") || item.FilePath.Contains("JJXX") || item.FilePath.Contains("ZXPJ"))
                     {
                         // Asset type codes are 0 for stock, 1 for bond, 2 for fund and 3 for
@@ -516,7 +510,7 @@ namespace PBOX.ImportTradedata.ViewModels
                             AssetType = 1;
                             BondBasicInfoAssistantDataList(AssetType, item, dataList =>
                                 {
-
+                                    ImportReadList(item, dataList, 1000, importTradedataService.ImportBondBasicInfoData);
                                 });
                         }
                         else if (item.FilePath.Contains("JJXX"))
@@ -529,7 +523,7 @@ namespace PBOX.ImportTradedata.ViewModels
                             AssetType = 3;
                             BondRatingInfoAssistantDataList(AssetType, item, dataList =>
                           {
-
+                              ImportReadList(item, dataList, 1000, importTradedataService.ImportBondRatingInfoData);
                           });
                         }
                         else
@@ -541,13 +535,14 @@ namespace PBOX.ImportTradedata.ViewModels
                     {
                         GetIndexInfoAssistantDataList(item, dataList =>
                         {
-
+                            ImportReadList(item, dataList, 1000, importTradedataService.ImportIndexInfoData);
                         });
                     }
                     else if (item.FilePath.Contains("HYXX"))
                     {
                         GetIndustryInfoAssistantDataList(item, dataList =>
                         {
+                            ImportReadList(item, dataList, 1000, importTradedataService.ImportIndustryInfoData);
                         });
                     }
 
@@ -556,30 +551,35 @@ namespace PBOX.ImportTradedata.ViewModels
                     {
                         GetAssureDataAssistantDataList(item, dataList =>
                         {
+                            ImportReadList(item, dataList, 700, importCreditdataService.ImportCreditData);
                         });
                     }
                     else if (item.FilePath.Contains("BDXX"))
                     {
                         GetTargetDataAssistantDataList(item, dataList =>
                         {
+                            ImportReadList(item, dataList, 700, importCreditdataService.ImportCreditData);
                         });
                     }
                     else if (item.FilePath.Contains("ZTPJ"))
                     {
                         GetCompanyRatingsInfoAssistantDataList(item, dataList =>
                         {
+                            ImportReadList(item, dataList, 1000, importTradedataService.ImportCompanyRatingsInfoData);
                         });
                     }
                     else if (item.FilePath.Contains("ZSCFXX"))
                     {
                         GetIndexComponentInfoAssistantDataList(item, dataList =>
                         {
+                            ImportReadList(item, dataList, 1000, importTradedataService.ImportIndexComponentInfoData);
                         });
                     }
                     else if (item.FilePath.Contains("JGJBXX"))
                     {
                         GetOraganInfoAssistantDataList(item, dataList =>
                         {
+                            ImportReadList(item, dataList, 1000, importTradedataService.ImportOraganInfoData);
                         });
                     }
                     //期货合约要素
@@ -587,14 +587,14 @@ namespace PBOX.ImportTradedata.ViewModels
                     {
                         MelvinexContractInfoAssistantDataList(item, dataList =>
                         {
-
+                            ImportReadList(item, dataList, 1000, importTradedataService.ImportMelvinexContractInfoData);
                         });
                     }
                     else
                     {
                         // A path that matches no known code is marked failed and logged, which
                         // also lets the button be re-enabled.
-                        ImportFileList.First(p => p.FilePath == item.FilePath).DealStatus = "转入失败";
+                        this.ImportFileList.First(p => p.FileNo == item.FileNo).DealStatus = "转入失败";
                         LogPrint("序号：" + item.FileNo + "文件，不能解析！", false);
                     }
                     #endregion
@@ -603,7 +603,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 {
                     // Any exception while dispatching marks the file failed and moves on to the
                     // next one. One bad file never stops the rest of the batch.
-                    ImportFileList.First(p => p.FilePath == CheckedList[i].FilePath).DealStatus = "转入失败";
+                    this.ImportFileList.First(p => p.FileNo == CheckedList[i].FileNo).DealStatus = "转入失败";
                     LogPrint("序号：" + CheckedList[i].FileNo + "文件，不能解析！", false);
                     continue;
                 }

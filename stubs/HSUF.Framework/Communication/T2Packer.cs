@@ -6,7 +6,7 @@ using System.IO;
 
 namespace HSUCF.Communication
 {
-    public interface IT2Packer
+    public partial interface IT2Packer
     {
         void AddField(string name, int type, object value);
         void AddField(string name, int type, int width, object value);
@@ -24,7 +24,7 @@ namespace HSUCF.Communication
         byte[] GetRaw(string name, byte[] defaultValue = null);
     }
 
-    public interface IT2UnPacker : IT2ResultSet
+    public partial interface IT2UnPacker : IT2ResultSet
     {
         bool IsEOF { get; }
         bool IsEmpty { get; }
@@ -37,7 +37,7 @@ namespace HSUCF.Communication
     /// Fields are declared by the first row; a field name that the current row already holds starts a new row.
     /// Values are kept as invariant text ('R' fields as bytes) and read back by the getters' types.
     /// </summary>
-    public class T2Packer : IT2Packer, IDisposable
+    public partial class T2Packer : IT2Packer, IDisposable
     {
         readonly List<KeyValuePair<string, char>> fields = new List<KeyValuePair<string, char>>();
         readonly List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();

@@ -38,7 +38,7 @@ namespace HSUF.Wpf.Core.Threading
     public interface IWorkCommand<TRequest, TResult>
     {
         /// <summary>Runs the work off the calling thread; the callback is posted to the caller's SynchronizationContext.</summary>
-        Task Execute(TRequest request, Action<IWorkResult<TResult>> callback);
+        Task Execute(TRequest request, Action<IWorkResult<TResult>> callback = null);
 
         /// <summary>Runs the work inline; the callback has run when this returns.</summary>
         IWorkResult<TResult> ExecuteSync(TRequest request, Action<IWorkResult<TResult>> callback);

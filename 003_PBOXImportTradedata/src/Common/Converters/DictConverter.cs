@@ -2,8 +2,6 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using HSUF.Framework;
-using HSUF.Framework.Dictionary;
-using HSUF.Framework.Dictionary.Services;
 using HSUF.Framework.Models.LocalStorage;
 
 namespace PBOX.ImportTradedata.Common.Converters

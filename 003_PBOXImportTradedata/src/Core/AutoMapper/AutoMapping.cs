@@ -9,16 +9,20 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
     /// and sequences.
     /// </summary>
     public static class AutoMapping {
+        // AutoMapper 8: this module's own configuration, so the maps of other modules are kept apart.
+        private static IMapper mapper;
+
         /// <summary>
-        /// Registers every map on the static global Mapper, so this must run before any ToModel or
+        /// Registers every map on this module's mapper, so this must run before any ToModel or
         /// ToModels call. The char.Parse conversions in these maps only run at mapping time. They
         /// throw when the source text is null or not exactly one character long, so "A" maps to 'A'
         /// but "" or "AB" makes the whole Map call fail.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void CreateMap() {
+            var config = new MapperConfiguration(cfg => {
             //常规 数据库F308001_info 表实体类
-            global::AutoMapper.Mapper.CreateMap<F308001_Info , ImportFile>()
+            cfg.CreateMap<F308001_Info , ImportFile>()
                 .ForMember(d => d.FileNo , o => o.MapFrom(s => s.FileNo))
                 .ForMember(d => d.FileName , o => o.MapFrom(s => s.FileName))
                 .ForMember(d => d.ExpfileType , o => o.MapFrom(s => s.ExpfileType))
@@ -37,7 +41,7 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
                 .ForMember(d => d.DealStatus , o => o.Ignore());
 
             //辅助导入表实体
-            global::AutoMapper.Mapper.CreateMap<F308001_Info , AssitFileSet_Info>()
+            cfg.CreateMap<F308001_Info , AssitFileSet_Info>()
                 .ForMember(d => d.FileNo , o => o.MapFrom(s => s.FileNo))
                 .ForMember(d => d.FileName , o => o.MapFrom(s => s.FileName))
                 .ForMember(d => d.ExpfileType , o => o.MapFrom(s => s.ExpfileType))
@@ -55,7 +59,7 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
                 .ForMember(d => d.FilePath , o => o.Ignore());
 
             //备兑担保券DTO
-            global::AutoMapper.Mapper.CreateMap<AssureData , AssureDataDTO>()
+            cfg.CreateMap<AssureData , AssureDataDTO>()
                 .ForMember(d => d.ExchangeType , o => o.MapFrom(s => s.ExchangeType))
                 .ForMember(d => d.StockCode , o => o.MapFrom(s => s.StockCode))
                 .ForMember(d => d.AssureRatio , o => o.MapFrom(s => s.AssureRatio))
@@ -71,7 +75,7 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
                 .ForMember(d => d.Remark , o => o.MapFrom(s => s.Remark));
 
             //标的券DTO
-            global::AutoMapper.Mapper.CreateMap<TargetData , TargetDataDTO>()
+            cfg.CreateMap<TargetData , TargetDataDTO>()
                 .ForMember(d => d.ExchangeType , o => o.MapFrom(s => s.ExchangeType))
                 .ForMember(d => d.StockCode , o => o.MapFrom(s => s.StockCode))
                 .ForMember(d => d.FinRatio , o => o.MapFrom(s => s.FinRatio))
@@ -85,11 +89,13 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
                 .ForMember(d => d.SloLackFlag , o => o.MapFrom(s => char.Parse(s.SloLackFlag)))
                 .ForMember(d => d.ModifyDate , o => o.MapFrom(s => s.ModifyDate))
                 .ForMember(d => d.Remark , o => o.MapFrom(s => s.Remark));
+            });
             // Throws if any destination member of the maps above is left unmapped, which is why
             // IsCheck, FilePath, DealStatus and ActionIn are explicitly ignored. Any new property
             // added to ImportFile, AssitFileSet_Info or a DTO needs a MapFrom or Ignore line, or
             // startup fails here.
-            Mapper.AssertConfigurationIsValid();
+            config.AssertConfigurationIsValid();
+            mapper = config.CreateMapper();
         }
 
         /// <summary>
@@ -102,7 +108,7 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
             where TSource : new() {
             // Relies on the TSource to TDes map already registered by CreateMap. A pair that has
             // no map makes this call throw.
-            return Mapper.Map<TSource , TDes>(source);
+            return mapper.Map<TSource , TDes>(source);
         }
 
         /// <summary>
@@ -118,7 +124,7 @@ namespace PBOX.ImportTradedata.Core.AutoMapper {
             foreach(var item in source) {
                 // Items are mapped one at a time in input order. If one item fails, for example on
                 // a bad status character, the exception escapes and no partial list is returned.
-                rest.Add(Mapper.Map<TSource , TDes>(item));
+                rest.Add(mapper.Map<TSource , TDes>(item));
             }
             // The list has the same length and order as the input sequence. For example, three
             // source records give three mapped models in the same positions.

@@ -6,11 +6,9 @@ using HSUF.Wpf.Core.Sdk;
 using System.Windows;
 using System.Windows.Controls;
 
-using HSUF.Wpf.Core.Net;
 using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 using HSUCF.Communication;
-using HSUCF.Utility;
 
 using PBOX.ImportTradedata.Sdk.Response;
 

@@ -93,8 +93,7 @@ namespace PBOX.ImportTradedata.Sdk.Request
 	}
 	public override string ToString()
 	{
-		// asyRequest is never assigned in the code here, so this call needs it to be set first.
-		return asyRequest.ToString();
+		return "SecuAsyRequest: FunctionNo=" + FunctionNo + ", RequestNum=" + RequestNum + ", PositionStr=" + PositionStr + ", ParamStr=" + ParamStr + ", SqlStr=" + SqlStr;
 	}
     }
 }

@@ -1,20 +1,16 @@
 using System;
 using System.Collections.ObjectModel;
 
-using HSUF.Utility;
 
 using HSUF.Wpf.Core;
 using HSUF.Wpf.Core.Sdk;
 using System.Windows;
 using System.Windows.Controls;
 
-using HSUF.Wpf.Core.Net;
 using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 using HSUCF.Communication;
-using HSUCF.Utility;
 
-using PBOX.ImportTradedata.Sdk.Net.Wrapper;
 using PBOX.ImportTradedata.Sdk.Model;
 
 namespace PBOX.ImportTradedata.Sdk.Response

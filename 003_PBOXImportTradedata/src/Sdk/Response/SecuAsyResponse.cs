@@ -5,11 +5,9 @@ using HSUF.Wpf.Core.Sdk;
 using System.Windows;
 using System.Windows.Controls;
 
-using HSUF.Wpf.Core.Net;
 using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 using HSUCF.Communication;
-using HSUCF.Utility;
 
 namespace PBOX.ImportTradedata.Sdk.Response
 {

@@ -1,5 +1,4 @@
 using HSUCF.Communication;
-using HSUF.Wpf.Core.Business;
 using PBOX.ImportTradedata.Models;
 using System;
 using System.Collections.Generic;

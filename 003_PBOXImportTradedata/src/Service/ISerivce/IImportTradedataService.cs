@@ -1,11 +1,4 @@
 using HSUCF.Communication;
-using HSUCF.Communication.Channel;
-using HSUCF.Communication.Message;
-using HSUCF.Communication.Service;
-using HSUF.Wpf.Core.Business;
-using HSUF.Wpf.Core.DataProvider;
-using HSUF.Wpf.Core.ViewModel;
-using PBOX.Domain.Util;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk.Model;
 using System.Collections.Generic;
@@ -35,6 +28,11 @@ namespace PBOX.ImportTradedata.Service.ISerivce {
         /// <param name="listAll">期权数据集合</param>
         /// <param name="count">总笔行数</param>
         void ImportMelvinexData( List<MelvinexAssistantData> listAll, int count, Action<bool, List<string>> errorCallBack);
+
+        /// <summary>
+        /// 资产基本信息同步转入（365088），返回是否成功及失败信息
+        /// </summary>
+        Tuple<bool, string> ImF120100(List<MelvinexAssistantData> listAll);
 
         /// <summary>
         /// 导入指数成份或权重信息

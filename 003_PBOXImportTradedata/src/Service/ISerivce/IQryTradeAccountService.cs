@@ -1,5 +1,3 @@
-using HSUF.Wpf.Core.DataProvider;
-using HSUF.Wpf.Core.ViewModel;
 using System;
 using System.Collections.Generic;
 
