@@ -45,14 +45,14 @@ namespace PBOX.ImportTradedata.Service
                         {
                             for (int i = 0; i < tmp.Count; i++)
                             {
-                                // Each file's path is looked up by FileNo in the path list; every
-                                // kept file is expected to have an entry there.
-                                tmp[i].FilePath = param.FirstOrDefault(p => p.FileNo == tmp[i].FileNo).FilePath;
+                                // Each file's path is looked up by FileNo in the path list; a file
+                                // with no entry there keeps no FilePath.
+                                tmp[i].FilePath = param.FirstOrDefault(p => p.FileNo == tmp[i].FileNo)?.FilePath;
                             }
-                            // The list is handed over only after the paths are filled in, so the
-                            // receiver never sees entries without a FilePath.
+                            // The list is handed over only after the paths are filled in; a failed
+                            // path query goes to errorCallBack.
                             func?.Invoke(tmp);
-                        }, null);
+                        }, errorCallBack);
                     }
                     else
                     {

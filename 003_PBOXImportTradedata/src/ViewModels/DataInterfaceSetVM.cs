@@ -83,8 +83,7 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 if (wr.IsError)
                 {
-                    UcfContext.LogError(wr.ErrorMessage, "FreshAssitFileSetInfo");
-                    HsMessageBox.Show(wr.CustErrorMessage);
+                    ErrorMsgShow(wr.CustErrorMessage, wr.ErrorMessage);
                     return;
                 }
                 var list = wr.Result.ToModels<F308001_Info, AssitFileSet_Info>();
@@ -92,8 +91,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 {
                     if (wrPath.IsError)
                     {
-                        UcfContext.LogError(wrPath.ErrorMessage, "FreshAssitFileSetInfo");
-                        HsMessageBox.Show(wrPath.CustErrorMessage);
+                        ErrorMsgShow(wrPath.CustErrorMessage, wrPath.ErrorMessage);
                         return;
                     }
                     var dict = new Dictionary<int, F308007_Info>();
@@ -108,6 +106,15 @@ namespace PBOX.ImportTradedata.ViewModels
                     AssitFileSet_InfoList = new ObservableCollection<AssitFileSet_Info>(list);
                 });
             });
+        }
+
+        /// <summary>
+        /// 弹窗提示错误并记录日志
+        /// </summary>
+        private void ErrorMsgShow(string msg, string errorMessage)
+        {
+            UcfContext.LogError(errorMessage, "FreshAssitFileSetInfo");
+            HsMessageBox.Show(msg);
         }
 
         private void DeleteAction()

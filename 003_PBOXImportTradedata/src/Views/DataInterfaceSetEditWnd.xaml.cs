@@ -18,5 +18,11 @@ namespace PBOX.ImportTradedata.Views
             // Each window instance gets its own new DataInterfaceSetEditVM.
             this.DataContext = new DataInterfaceSetEditVM();
         }
+
+        // 文件编号校验结果交给 HasErorrs，确定时据此拦截
+        private void TxtFileNo_ValidationError(object sender, ValidationErrorEventArgs e)
+        {
+            ((DataInterfaceSetEditVM)DataContext).HasErorrs = Validation.GetHasError(txtFileNo);
+        }
     }
 }

@@ -48,9 +48,9 @@ namespace HSUF.Framework.Core.Plugin
         }
 
         /// <summary>Creates the window with its view model, hands it this view model's menu id, plug-in and the parameter, and shows it modal.</summary>
-        public bool? CreateWindow<TWindow>(object viewParam, bool isModal = true) where TWindow : UfcWindow, new()
+        public bool? CreateWindow<TWindow>(object viewParam, bool isModal = true) where TWindow : new()
         {
-            var window = new TWindow();
+            var window = (UfcWindow)(object)new TWindow();
             var vm = window.DataContext as UfcViewModel;
             if (vm != null)
             {
