@@ -54,6 +54,25 @@ namespace PBOX.Tests.ImportTradedata
         }
 
         [Fact]
+        public void HeaderCheckShowsAllSomeOrNone()
+        {
+            Start();
+            var vm = new ImportTradedataVM();
+            vm.ImportFileList.Add(new ImportFile { FileNo = 1000 });
+            vm.ImportFileList.Add(new ImportFile { FileNo = 1001 });
+
+            vm.CheckAllCommand.Execute(true);
+            vm.CheckAllJudgeCommand.Execute(null);
+            Assert.True(vm.IsCheck);
+            vm.ImportFileList[1].IsCheck = false;
+            vm.CheckAllJudgeCommand.Execute(null);
+            Assert.Null(vm.IsCheck);
+            vm.CheckAllCommand.Execute(false);
+            vm.CheckAllJudgeCommand.Execute(null);
+            Assert.False(vm.IsCheck);
+        }
+
+        [Fact]
         public void FileListReportsAFailedPathQuery()
         {
             var server = Start();
