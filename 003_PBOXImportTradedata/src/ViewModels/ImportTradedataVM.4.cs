@@ -111,7 +111,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// 债券指数成份表
         /// </summary>
-        /// <param name="path"></param>
+        /// <param name="fileTmp"></param>
         public void ReadIndexComponent(ImportFile fileTmp, Action<List<IndexComponentInfo>> callBack)
         {
             ParameterizedThreadStart fwMain = obj =>

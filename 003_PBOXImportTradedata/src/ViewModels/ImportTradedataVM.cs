@@ -474,9 +474,8 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <param name="ImportFileList"></param>
         private void DataEnterFromFile(ObservableCollection<ImportFile> ImportFileList)
         {
-            // The parameter hides the ImportFileList property. Lookups that should update the
-            // bound rows use this.ImportFileList, while the others search the collection that was
-            // passed in.
+            // The parameter hides the ImportFileList property; status updates go to the bound rows
+            // through this.ImportFileList, looked up by FileNo.
             var CheckedList = ImportFileList.Where(k => k.IsCheck).ToList();
             for (var i = 0; i < CheckedList.Count(); i++)
             {

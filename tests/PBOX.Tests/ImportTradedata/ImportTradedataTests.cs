@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using HSUCF.Communication;
 using HSUF.Wpf.Core.Sdk;
+using NPOI.HSSF.UserModel;
 using PBOX.ImportTradedata;
 using PBOX.ImportTradedata.Common;
 using PBOX.ImportTradedata.Imp;
@@ -100,6 +101,49 @@ namespace PBOX.Tests.ImportTradedata
             var lastPage = new T2UnPacker(sent[2].GetRaw("settle_clob"));
             Assert.Equal(500, lastPage.RowCount);
             Assert.Equal("I2000", lastPage.GetStr("index_stock_code"));
+        }
+
+        [Fact]
+        public void BondFileIsReadWithoutExchange5AndUploaded()
+        {
+            var server = Start();
+            server.Register(365095);
+            var path = Path.Combine(Path.GetTempPath(), "ZQXX_" + Guid.NewGuid().ToString("N") + ".xls");
+            var book = new HSSFWorkbook();
+            var sheet = book.CreateSheet("ZQXX");
+            var columns = new[] { "ZQDM", "JYSC", "FXRBH", "SJFXL", "ZXLTL", "ZQLB", "FXRQ", "DQRQ", "PMLL", "DQME" };
+            var values = new[] { columns, new[] { "112233", "2", "ORG1", "100", "80", "a", "20250101", "2030/01/15", "3.5", "1234.9" }, new[] { "688001", "5", "ORG2", "1", "1", "a", "20250101", "20300115", "1", "1" } };
+            for (int r = 0; r < values.Length; r++)
+                for (int c = 0; c < columns.Length; c++)
+                    (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(values[r][c]);
+            using (var fs = File.Create(path))
+                book.Write(fs);
+            var file = new ImportFile { FileNo = 1000, FilePath = path, IsCheck = true };
+            var old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            try
+            {
+                var vm = new ImportTradedataVM();
+                vm.ImportFileList.Add(file);
+
+                var read = Wait<List<BondBasicInfo>>(cb => vm.ReadBaseInfo(file, cb, 1));
+                var ok = Wait<bool>(cb => new ImportTradedataService().ImportBondBasicInfoData(read, 1000, (sign, errors) => cb(sign)));
+
+                var bond = read.Single();
+                Assert.Equal("112233", bond.StockCode);
+                Assert.Equal(20300115, bond.BondEndDate);
+                Assert.Equal(1234, bond.Me);
+                Assert.Equal("+1a,", bond.PtAssetTypeDetail);
+                Assert.True(ok);
+                var clob = new T2UnPacker(server.RequestsOf(365095)[0].GetRaw("settle_clob"));
+                Assert.Equal(1, clob.RowCount);
+                Assert.Equal("ORG1", clob.GetStr("organ_code"));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+                File.Delete(path);
+            }
         }
 
         [Fact]
