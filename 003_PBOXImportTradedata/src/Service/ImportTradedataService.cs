@@ -12,8 +12,6 @@ using PBOX.ImportTradedata.Sdk.Request;
 using PBOX.ImportTradedata.Service.ISerivce;
 using HSUCF.WPF.Core;
 using HSUF.Framework.Core.Page;
-using HSUF.Framework.Util.Core;
-using HSUF.Wpf.Core.Extentions;
 using PBOX.ImportTradedata.Sdk.Model;
 using HSUF.Framework;
 
@@ -47,14 +45,14 @@ namespace PBOX.ImportTradedata.Service
                         {
                             for (int i = 0; i < tmp.Count; i++)
                             {
-                                // Each file's path is looked up by FileNo in the path list; every
-                                // kept file is expected to have an entry there.
-                                tmp[i].FilePath = param.FirstOrDefault(p => p.FileNo == tmp[i].FileNo).FilePath;
+                                // Each file's path is looked up by FileNo in the path list; a file
+                                // with no entry there keeps no FilePath.
+                                tmp[i].FilePath = param.FirstOrDefault(p => p.FileNo == tmp[i].FileNo)?.FilePath;
                             }
-                            // The list is handed over only after the paths are filled in, so the
-                            // receiver never sees entries without a FilePath.
+                            // The list is handed over only after the paths are filled in; a failed
+                            // path query goes to errorCallBack.
                             func?.Invoke(tmp);
-                        }, null);
+                        }, errorCallBack);
                     }
                     else
                     {
@@ -188,6 +186,22 @@ namespace PBOX.ImportTradedata.Service
                 }
             }, listAll);
 
+        }
+
+        /// <summary>
+        /// 资产基本信息同步转入：按1000条分批，最后一批标志'0'，遇到失败即停止并返回该批的错误信息
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Tuple<bool, string> ImF120100(List<MelvinexAssistantData> listAll)
+        {
+            var paged = new PagedList<MelvinexAssistantData>(listAll, 1, 1000);
+            string error = null;
+            for (var i = 1; i <= paged.TotalPages && error == null; i++)
+            {
+                ImportMelvinexAssistantData(new PagedList<MelvinexAssistantData>(listAll, i, 1000), i == paged.TotalPages ? '0' : '1',
+                    (sign, str) => { if (!sign) error = $"第{i}批数据，" + str; });
+            }
+            return Tuple.Create(error == null, error);
         }
 
         /// <summary>
