@@ -21,6 +21,8 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("FOF产品管理", () => Open(new PBOX.FOFMgr.Views.FOFMgrView(), 363503)),
+            new KeyValuePair<string, Func<FrameworkElement>>("FOF风险控制", () => Open(new PBOX.FOFMgr.Views.FOFRiskMgrView(), 363509)),
         };
 
         public MainWindow()

@@ -7,6 +7,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using HSUF.Framework.Models;
 
+[assembly: System.Runtime.CompilerServices.TypeForwardedTo(typeof(HSUCF.WPF.Controls.HsWindow))]
+
 namespace HSUCF.WPF.Controls
 {
     public enum EnumSelectionModel
@@ -73,10 +75,6 @@ namespace HSUCF.WPF.Controls
         {
             return MessageBox.Show(message + "\n" + detail, "错误", MessageBoxButton.OK, MessageBoxImage.Error);
         }
-    }
-
-    public class HsWindow : Window
-    {
     }
 
     public partial class HsDataGrid : DataGrid

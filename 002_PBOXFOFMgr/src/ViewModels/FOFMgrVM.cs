@@ -4,11 +4,9 @@ using System.Runtime.CompilerServices;
 using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 using HSUF.Framework;
-using HSUF.Framework.Contracts;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Framework.Models;
 using HSUCF.Communication;
-using HSUCF.Communication.Attributes;
 
 namespace PBOX.FOFMgr.ViewModels
 {

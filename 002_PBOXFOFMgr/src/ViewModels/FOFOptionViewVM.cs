@@ -1,7 +1,6 @@
 using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 using HSUF.Framework;
-using HSUF.Framework.Contracts;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Framework.Models;
 using HSUF.Wpf.Core.Threading;
@@ -14,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using HSUCF.Communication;
-using HSUCF.Communication.Attributes;
 using PBOX.Domain;
 
 namespace PBOX.FOFMgr.ViewModels

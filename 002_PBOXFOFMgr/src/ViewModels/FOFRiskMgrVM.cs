@@ -1,10 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
 using HSUCF.WPF.Core;
-using HSUCF.WPF.Core.Helper;
-using HSUF.Framework.CommunicationService;
-using PBOX.BasicStoreDataServ.Response;
-using PBOX.FOFMgr.CommunicationService;
 using PBOX.FOFMgr.Models;
 using PBOX.UI.Controls;
 

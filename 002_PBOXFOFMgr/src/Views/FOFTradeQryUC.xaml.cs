@@ -1,5 +1,4 @@
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.Service;
 using PBOX.FOFMgr.ViewModels;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,16 +1,8 @@
-using HSUCF.Support.UI.AttachedProperty;
-using HSUCF.Support.UI.Functions;
-using HSUF.Framework.Core.Log;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.Service;
-using Microsoft.Practices.ServiceLocation;
 using PBOX.FOFMgr.Models.FOFProduct;
-using PBOX.Service.WCFManager;
 using System.Windows;
 using System.Windows.Controls;
-using PBOX.DataService;
 using PBOX.FOFMgr.Core.Type;
-using PBOX.Service.WCFProxy;
 using PBOX.FOFMgr.ViewModels;
 
 namespace PBOX.FOFMgr.Views

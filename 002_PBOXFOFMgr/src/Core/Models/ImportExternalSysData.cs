@@ -1,8 +1,8 @@
 using HSUCF.WPF.Core;
-using HSUF.Framework.Core.FormattedAttrs;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using ClobDataStruct = PBOX.FOFMgr.Sdk.Request.F363507_Request.SettleClobRecord;
 
 namespace PBOX.FOFMgr.Core.Models
 {

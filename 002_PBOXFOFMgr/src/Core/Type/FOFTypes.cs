@@ -15,5 +15,9 @@ namespace PBOX.FOFMgr.Core.Type
         /// 子基金
         /// </summary>
         Fund = 1,
+        /// <summary>
+        /// 主账户（母基金）
+        /// </summary>
+        MasterAccount = FOF,
     }
 }

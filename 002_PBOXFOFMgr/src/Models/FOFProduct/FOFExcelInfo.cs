@@ -1,5 +1,5 @@
 using System;
-using PBOX.FOFMgr.Core.Npoi;
+using PBOX.UI.Services.Interface.Export;
 
 namespace PBOX.FOFMgr.Models.FOFProduct
 {

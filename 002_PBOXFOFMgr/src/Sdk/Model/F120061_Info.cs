@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using HSUF.Wpf.Core.Sdk;
 using HSUCF.Communication;
 using HSUCF.WPF.Core;
 using System.Runtime.CompilerServices;

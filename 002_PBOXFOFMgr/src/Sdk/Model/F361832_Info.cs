@@ -1,7 +1,4 @@
 using HSUCF.WPF.Core;
-using PBOX.FOFMgr.Comm;
-using PBOX.FOFMgr.Sdk.Commands.Def;
-using PBOX.FOFMgr.Sdk.Static;
 
 namespace PBOX.FOFMgr.Sdk.Model
 {

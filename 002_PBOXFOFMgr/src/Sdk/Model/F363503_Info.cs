@@ -1,4 +1,3 @@
-using HSUCF.WPF.Model;
 
 namespace PBOX.FOFMgr.Sdk.Model
 {

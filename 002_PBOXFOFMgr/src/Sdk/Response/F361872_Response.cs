@@ -1,5 +1,4 @@
 using HSUF.Wpf.Core.Sdk;
-using PBOX.FOFMgr.Sdk.DataConv;
 using PBOX.FOFMgr.Sdk.Model;
 using HSUCF.Communication;
 using HSUF.Wpf.Core;

@@ -1,7 +1,6 @@
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using PBOX.FOFMgr.Core.Npoi;
 using PBOX.UI.Services.Interface.Export;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.Windows.Controls.Primitives;
 using PBOX.FOFMgr.Core.Models;
 using PBOX.FOFMgr.Models.FOFProduct;
 using System.Collections.Generic;
-using PBOX.FOFMgr.Models.FOFPerfAttribution;
 
 namespace PBOX.FOFMgr.Services.FOFPerfAttribution
 {

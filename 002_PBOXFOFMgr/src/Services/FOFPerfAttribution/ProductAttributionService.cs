@@ -6,6 +6,7 @@ using PBOX.FOFMgr.Sdk.Request;
 using PBOX.FOFMgr.Services.FOFAnalysis;
 using PBOX.FOFMgr.Services.FOFProduct;
 using System;
+using HSUCF.WPF.Core;
 using System.Collections.Generic;
 
 namespace PBOX.FOFMgr.Services.FOFPerfAttribution
@@ -264,7 +265,7 @@ namespace PBOX.FOFMgr.Services.FOFPerfAttribution
             {
                 if (r.IsError)
                 {
-                    _Context.LogError(r.ErrorMessage, "GetHistoryAnalysis");
+                    UcfContext.LogError(r.ErrorMessage, "GetHistoryAnalysis");
                     errorCallback?.Invoke(r.CustErrorMessage);
                     return;
                 }
@@ -274,7 +275,7 @@ namespace PBOX.FOFMgr.Services.FOFPerfAttribution
                     // taken from the cache.
                     if (r.Result.Count == 0)
                     {
-                        _Context.LogError("业绩归因 - 获取历史分析信息，查询结果集为空。", "GetHistoryAnalysis");
+                        UcfContext.LogError("业绩归因 - 获取历史分析信息，查询结果集为空。", "GetHistoryAnalysis");
                     }
                     foreach (var reqItem in r.Result)
                     {
@@ -298,9 +299,9 @@ namespace PBOX.FOFMgr.Services.FOFPerfAttribution
                     // text.
                     foreach (var req in reqs)
                     {
-                        _Context.LogError(req.ToString(), "GetHistoryAnalysis");
+                        UcfContext.LogError(req.ToString(), "GetHistoryAnalysis");
                     }
-                    _Context.LogError("GetHistoryAnalysis" + e?.Message, null);
+                    UcfContext.LogError("GetHistoryAnalysis" + e?.Message, null);
                     errorCallback?.Invoke("业绩归因 - 获取历史分析信息");
                 }
             });
@@ -342,7 +343,7 @@ namespace PBOX.FOFMgr.Services.FOFPerfAttribution
             {
                 if (r.IsError)
                 {
-                    _Context.LogError(r.ErrorMessage, "GetHistoryAnalysis");
+                    UcfContext.LogError(r.ErrorMessage, "GetHistoryAnalysis");
                     errorCallback?.Invoke(r.CustErrorMessage);
                     return;
                 }

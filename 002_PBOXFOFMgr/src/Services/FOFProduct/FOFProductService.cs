@@ -9,9 +9,7 @@ using PBOX.FOFMgr.Core.AutoMapper;
 using PBOX.FOFMgr.Models.FOFProduct;
 using PBOX.FOFMgr.Sdk.Model;
 using PBOX.FOFMgr.Sdk.Request;
-using PBOX.FOFMgr.Services.Common;
 using PBOX.FOFMgr.Services.Export;
-using PBOX.UI.HSUCommand;
 
 namespace PBOX.FOFMgr.Services.FOFProduct
 {

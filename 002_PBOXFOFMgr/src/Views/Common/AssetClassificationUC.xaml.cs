@@ -1,4 +1,3 @@
-using PBOX.FOFMgr.ViewModels.Common;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using PBOX.FOFMgr.Models.Common;
 using System.Windows;
 using System.Windows.Controls;
 

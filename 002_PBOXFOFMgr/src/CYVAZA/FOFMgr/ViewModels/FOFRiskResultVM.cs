@@ -5,23 +5,19 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using ICommand = System.Windows.Input.ICommand;
 
-using HSUCF.Wpf.Controls.Notifier;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.I18N;
 using HSUF.Wpf.Core.Threading;
-using HSUF.Wpf.Core.Models.Pagination;
-using HSUF.Wpf.Core.Extensions;
 using HSUF.Framework.Models;
-using CYVAZA.FOFMgr.Sdk;
-using CYVAZA.FOFMgr.Sdk.Model;
-using CYVAZA.FOFMgr.Sdk.Command;
-using CYVAZA.FOFMgr.Sdk.Request;
-using CYVAZA.Domain;
+using PBOX.FOFMgr.Sdk;
+using PBOX.FOFMgr.Sdk.Model;
+using PBOX.FOFMgr.Sdk.Command;
+using PBOX.FOFMgr.Sdk.Request;
+using PBOX.Domain;
 
 
-namespace CYVAZA.FOFMgr.ViewModels
+namespace PBOX.FOFMgr.ViewModels
 {
     public class FOFRiskResultVM : UfcViewModel
     {

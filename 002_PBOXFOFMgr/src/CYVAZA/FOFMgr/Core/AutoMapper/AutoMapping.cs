@@ -2,20 +2,18 @@ using AutoMapper;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace CYVAZA.FOFMgr.Core.AutoMapper
+namespace PBOX.FOFMgr.Core.AutoMapper
 {
     public static partial class AutoMapping
     {
         /// <summary>
-        /// Maps through the static Mapper, so a map for this TSource/TDes pair must already be
+        /// Maps through the module's mapper, so a map for this TSource/TDes pair must already be
         /// configured before any call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TDes ToModel<TSource,TDes>(this TSource source) where TSource:new() where TDes:new()
         {
-            // `global::` is needed because this namespace also ends in AutoMapper and would hide
-            // the library's Mapper.
-            return global::AutoMapper.Mapper.Map<TSource, TDes>(source);
+            return _mapper.Map<TSource, TDes>(source);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -26,7 +24,7 @@ namespace CYVAZA.FOFMgr.Core.AutoMapper
             var result = new List<TDes>();
             foreach (var item in source)
             {
-                result.Add(global::AutoMapper.Mapper.Map<TSource, TDes>(item));
+                result.Add(_mapper.Map<TSource, TDes>(item));
             }
 
             return result;

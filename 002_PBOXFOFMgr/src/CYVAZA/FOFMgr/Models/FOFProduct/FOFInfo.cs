@@ -1,12 +1,12 @@
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using CYVAZA.FOFMgr.Core.Models;
+using PBOX.FOFMgr.Core.Models;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using AutoMapper;
 
-namespace CYVAZA.FOFMgr.Models.FOFProduct
+namespace PBOX.FOFMgr.Models.FOFProduct
 {
     /// <summary>
     /// Setters notify unconditionally, even when the value is unchanged.
