@@ -488,7 +488,7 @@ namespace PBOX.FOFMgr.ViewModels
             }
             if (fundItem != null)
             {
-                operStr = fundItem.BusinSource.ToString();
+                operStr = ((char)fundItem.BusinSource).ToString();
             }
 
             this.CheckedAasbusinSource = this.AasbusinSourceList.FirstOrDefault(p => p.Value == operStr);

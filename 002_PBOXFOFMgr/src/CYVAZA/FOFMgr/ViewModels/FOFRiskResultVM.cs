@@ -388,14 +388,23 @@ namespace PBOX.FOFMgr.ViewModels
                 ProductName = p1;
                 ProdCode = p2;
             }
+
+            public override bool Equals(object obj)
+            {
+                var other = obj as ProductCodePair<T, U>;
+                return other != null && Equals(ProductName, other.ProductName) && Equals(ProdCode, other.ProdCode);
+            }
+
+            public override int GetHashCode()
+            {
+                return (ProductName == null ? 0 : ProductName.GetHashCode()) * 31 + (ProdCode == null ? 0 : ProdCode.GetHashCode());
+            }
         }
 
         private void GetProdAccountCache()
         {
             if (RiskInfoList!=null && RiskInfoList.Count>0)
             {
-                // ProductCodePair does not override equality, so Distinct compares references here
-                // and does not remove repeated name and code pairs.
                 var r = (from p in RiskInfoList
                          select new ProductCodePair<string, string>
                          (p.ProductName, p.ProdCode)).Distinct();
