@@ -31,7 +31,8 @@ namespace PBOX.FOFMgr.Core.AutoMapper
 
             // Maps a back-office fund row to the fund list entry. Key and IsChecked are ignored
             // because no source field fills them, and without the Ignore the startup check would
-            // reject the map. SubFundItems, NoConfigMoney and the computed members are ignored: the
+            // reject the map (ImportBtnEnable follows BusinSource; HoldRate has no source field).
+            // SubFundItems, NoConfigMoney and the computed members are ignored: the
             // product service fills the sub-funds and the unallocated money after mapping.
             // FundAsset is configured twice in this map and the second configuration replaces the
             // first, so editing only one of the two lines may have no effect.
@@ -48,6 +49,8 @@ namespace PBOX.FOFMgr.Core.AutoMapper
                  .ForMember(d => d.HsExpanderVisibility, opt => opt.Ignore())
                 .ForMember(d => d.Key, opt => opt.Ignore())
                 .ForMember(d => d.IsChecked, opt => opt.Ignore())
+                .ForMember(d => d.ImportBtnEnable, opt => opt.Ignore())
+                .ForMember(d => d.HoldRate, opt => opt.Ignore())
                 .ForMember(d => d.ProductCount, opt => opt.Ignore())
                 .ForMember(d => d.ProductManager, opt => opt.MapFrom(p => p.BranchNo))
                 .ForMember(d => d.ProductManagerInfo, opt => opt.MapFrom(p => p.ProdManager))
@@ -117,6 +120,8 @@ namespace PBOX.FOFMgr.Core.AutoMapper
                 .ForMember(d => d.ProductManagerInfo, opt => opt.MapFrom(p => p.ProdManager))
                 .ForMember(d => d.Key, opt => opt.Ignore())
                 .ForMember(d => d.ProductName, opt => opt.MapFrom(p => p.ProductName))
+                .ForMember(d => d.ImportBtnEnable, opt => opt.Ignore())
+                .ForMember(d => d.HoldRate, opt => opt.Ignore())
                 .ForMember(d => d.StartShare, opt => opt.MapFrom(p => p.StartShare))
                 .ForMember(d => d.GroupNo, opt => opt.MapFrom(p => p.ProdGroupNo))
                 .ForMember(d => d.LastNetValue, opt => opt.MapFrom(p => p.LastNetValue))
