@@ -67,9 +67,9 @@ namespace PBOX.FOFMgr
             }
 
             UcfContext.LogWarn("Initialize Services", "Initialize");
-            // Product and trade-query services are per request; the rest are registered as
-            // singletons.
-            UcfContext.RegistObj<IFOFProductService, FOFProductService>(EnumLifeTime.Request);
+            // The trade-query service is per request; the rest are registered as singletons, the
+            // product service too, since the attribution service reads the caches its list query fills.
+            UcfContext.RegistObj<IFOFProductService, FOFProductService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<IFOFAnalysisService, FOFAnalysisService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<IFOFTradeQryService, FOFTradeQryService>(EnumLifeTime.Request);
             UcfContext.RegistObj<IFOFPurchRedService, FOFPurchRedService>(EnumLifeTime.Singleton);

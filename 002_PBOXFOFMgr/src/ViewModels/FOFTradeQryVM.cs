@@ -777,11 +777,11 @@ namespace PBOX.FOFMgr.ViewModels
                                 positionstr_pos = wr.Result.LastOrDefault().PositionStr;
                                 foreach (var info in wr.Result)
                                 {
-                                    // CurrentProd must be a FOFInfo, or this cast throws.
+                                    // For a sub-fund (not a FOFInfo) there is nothing to match.
                                     // HoldRatio comes from the first sub-fund whose ProdAccount
                                     // matches. Rows with no match keep the value the service
                                     // returned.
-                                    var fundInfo = ((FOFInfo)CurrentProd).SubFundItems.Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
+                                    var fundInfo = ((CurrentProd as FOFInfo)?.SubFundItems ?? new ObservableCollection<SubFundInfo>()).Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
                                     if (fundInfo.Count() > 0)
                                     {
                                         info.HoldRatio = fundInfo[0].HoldRatio;
@@ -801,7 +801,7 @@ namespace PBOX.FOFMgr.ViewModels
                             PositionList = wr.Result;
                             foreach (var info in PositionList)
                             {
-                                var fundInfo = ((FOFInfo)CurrentProd).SubFundItems.Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
+                                var fundInfo = ((CurrentProd as FOFInfo)?.SubFundItems ?? new ObservableCollection<SubFundInfo>()).Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
                                 if (fundInfo.Count() > 0)
                                 {
                                     info.HoldRatio = fundInfo[0].HoldRatio;
@@ -846,7 +846,7 @@ namespace PBOX.FOFMgr.ViewModels
 
                                 foreach (var info in wr.Result)
                                 {
-                                    var fundInfo = ((FOFInfo)CurrentProd).SubFundItems.Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
+                                    var fundInfo = ((CurrentProd as FOFInfo)?.SubFundItems ?? new ObservableCollection<SubFundInfo>()).Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
                                     if (fundInfo.Count() > 0)
                                     {
                                         info.HoldRatio = fundInfo[0].HoldRatio;
@@ -861,7 +861,7 @@ namespace PBOX.FOFMgr.ViewModels
 
                             foreach (var info in PositionList)
                             {
-                                var fundInfo = ((FOFInfo)CurrentProd).SubFundItems.Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
+                                var fundInfo = ((CurrentProd as FOFInfo)?.SubFundItems ?? new ObservableCollection<SubFundInfo>()).Where(p => p.ProdAccount == info.ProdAccount).ToList();//匹配买入的基金
                                 if (fundInfo.Count() > 0)
                                 {
                                     info.HoldRatio = fundInfo[0].HoldRatio;
