@@ -18,5 +18,19 @@ namespace PBOX.FOFMgr.Views
             // result state.
             this.SetUfcViewModel<FOFRiskResultVM>();                       
         }
+
+        /// <summary>
+        /// 筛选条件多选：把列表的选中项交给视图模型对应的选中集合（列表的Tag）
+        /// </summary>
+        private void Filter_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var selected = ((FrameworkElement)sender).Tag as System.Collections.Generic.ICollection<HSUF.Framework.Models.NameValue>;
+            if (selected == null)
+                return;
+            foreach (HSUF.Framework.Models.NameValue item in e.RemovedItems)
+                selected.Remove(item);
+            foreach (HSUF.Framework.Models.NameValue item in e.AddedItems)
+                selected.Add(item);
+        }
     }
 }
