@@ -29,6 +29,8 @@ namespace PBOX.Shell
             new KeyValuePair<string, Func<FrameworkElement>>("参考数据导入", () => Open(new PBOX.ImportTradedata.Views.ImportTradedataView(), 308001)),
             new KeyValuePair<string, Func<FrameworkElement>>("数据接口设置", () => Open(new PBOX.ImportTradedata.Views.DataInterfaceSetView(), 308000)),
             new KeyValuePair<string, Func<FrameworkElement>>("接口数据转入", () => Open(new PBOX.ImportTradedata.Views.InterfaceDataImportView(), 365201)),
+            new KeyValuePair<string, Func<FrameworkElement>>("FOF产品管理", () => Open(new PBOX.FOFMgr.Views.FOFMgrView(), 363503)),
+            new KeyValuePair<string, Func<FrameworkElement>>("FOF风险控制", () => Open(new PBOX.FOFMgr.Views.FOFRiskMgrView(), 363509)),
         };
 
         public MainWindow()

@@ -1,4 +1,5 @@
-// Stand-in for the host framework: ExcelHelper, reading an .xls/.xlsx sheet into a DataTable with NPOI.
+// Stand-in for the host framework: ExcelHelper, reading a workbook's sheet into a DataTable with NPOI.
+using System;
 using System.Data;
 using System.IO;
 using NPOI.HSSF.UserModel;
@@ -17,46 +18,46 @@ namespace HSUCF.WPF.Core
         }
 
         /// <summary>
-        /// Reads the named sheet (the first one when the name is null or empty, or no sheet has it). With
-        /// isFirstRowColumn the first row gives the column names, otherwise the columns are Column1… and every
-        /// row is data. Cells come as their displayed text. Null when the file has no sheet.
+        /// Reads the named sheet (the first one when the name is empty or unknown) into a table of text cells.
+        /// With firstRowIsColumn the first row gives the column names and the data starts below it;
+        /// the columns span the first row's cells. Empty rows stay as empty rows, so row indexes match the sheet's.
         /// </summary>
-        public DataTable ExcelToDataTable(string sheetName, bool isFirstRowColumn)
+        public DataTable ExcelToDataTable(string sheetName, bool firstRowIsColumn)
         {
+            var table = new DataTable();
+            IWorkbook workbook;
             using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                workbook = fileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new HSSFWorkbook(fs) : new XSSFWorkbook(fs);
+            ISheet sheet = (string.IsNullOrEmpty(sheetName) ? null : workbook.GetSheet(sheetName)) ?? workbook.GetSheetAt(0);
+            if (sheet == null)
+                return table;
+            IRow first = sheet.GetRow(sheet.FirstRowNum);
+            if (first == null)
+                return table;
+            var formatter = new DataFormatter();
+            int cellCount = first.LastCellNum;
+            for (int i = 0; i < cellCount; i++)
             {
-                IWorkbook workbook = fileName.EndsWith(".xlsx") ? (IWorkbook)new XSSFWorkbook(fs) : new HSSFWorkbook(fs);
-                if (workbook.NumberOfSheets == 0)
-                    return null;
-                ISheet sheet = (string.IsNullOrEmpty(sheetName) ? null : workbook.GetSheet(sheetName)) ?? workbook.GetSheetAt(0);
-                var data = new DataTable();
-                IRow first = sheet.GetRow(sheet.FirstRowNum);
-                if (first == null)
-                    return data;
-                var formatter = new DataFormatter();
-                int cellCount = first.LastCellNum;
-                for (int i = first.FirstCellNum; i < cellCount; i++)
-                {
-                    string name = isFirstRowColumn ? formatter.FormatCellValue(first.GetCell(i)) : null;
-                    data.Columns.Add(string.IsNullOrEmpty(name) ? "Column" + (i + 1) : name);
-                }
-                int start = isFirstRowColumn ? sheet.FirstRowNum + 1 : sheet.FirstRowNum;
-                for (int r = start; r <= sheet.LastRowNum; r++)
-                {
-                    IRow row = sheet.GetRow(r);
-                    if (row == null)
-                        continue;
-                    DataRow dataRow = data.NewRow();
-                    for (int c = first.FirstCellNum; c < cellCount; c++)
-                    {
-                        ICell cell = row.GetCell(c);
-                        if (cell != null)
-                            dataRow[c - first.FirstCellNum] = formatter.FormatCellValue(cell);
-                    }
-                    data.Rows.Add(dataRow);
-                }
-                return data;
+                string name = firstRowIsColumn && first.GetCell(i) != null ? formatter.FormatCellValue(first.GetCell(i)).Trim() : "";
+                if (name == "" || table.Columns.Contains(name))
+                    name = "Column" + (i + 1);
+                table.Columns.Add(name);
             }
+            int start = firstRowIsColumn ? sheet.FirstRowNum + 1 : sheet.FirstRowNum;
+            for (int r = start; r <= sheet.LastRowNum; r++)
+            {
+                IRow row = sheet.GetRow(r);
+                DataRow dataRow = table.NewRow();
+                if (row != null)
+                    for (int i = 0; i < cellCount; i++)
+                    {
+                        ICell cell = row.GetCell(i);
+                        if (cell != null)
+                            dataRow[i] = cell.CellType == CellType.Formula ? cell.ToString() : formatter.FormatCellValue(cell);
+                    }
+                table.Rows.Add(dataRow);
+            }
+            return table;
         }
     }
 }
