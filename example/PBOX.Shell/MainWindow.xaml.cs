@@ -21,6 +21,7 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("股票质押风险监控", () => Load(new PBOX.ShareRiskMonitor.ShareRiskMonitor(), 368038)),
         };
 
         public MainWindow()
@@ -28,6 +29,7 @@ namespace PBOX.Shell
             InitializeComponent();
             HsufContext.ApiHandler = new ApiHandler(Server);
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
+            HSUCF.WPF.Core.UcfContext.RegistObj<PBOX.Domain.Services.ICommonCommand, PBOX.Domain.Services.CommonCommand>(HSUCF.WPF.Core.EnumLifeTime.Singleton);
             menuList.ItemsSource = Menus;
         }
 
@@ -36,6 +38,23 @@ namespace PBOX.Shell
             plugin.MenuId = menuId;
             plugin.Loaded += (s, e) => plugin.RaisePluginOpened();
             return plugin;
+        }
+
+        /// <summary>Loads an MvvmModule (MvvmModuleLoad) and shows the views it registered, each with the menu id.</summary>
+        static FrameworkElement Load(HSUF.Wpf.Core.Plugin.MvvmModule module, int menuId)
+        {
+            module.MvvmModuleLoad(null);
+            var tabs = new TabControl();
+            foreach (var create in module.Views)
+            {
+                var view = (FrameworkElement)create();
+                var vm = view.DataContext as UfcViewModel;
+                if (vm != null)
+                    vm.MenuId = menuId;
+                tabs.Items.Add(new TabItem { Header = view.GetType().Name, Content = view });
+            }
+            tabs.Unloaded += (s, e) => module.MvvmModuleStop();
+            return tabs;
         }
 
         void OnMenuSelected(object sender, SelectionChangedEventArgs e)

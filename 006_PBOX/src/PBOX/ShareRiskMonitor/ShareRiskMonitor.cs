@@ -1,7 +1,6 @@
 using System;
 using HSUF.Wpf.Core.Plugin;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.EntLib.ExceptionHandling;
 using HSUCF.WPF.Core;
 
 using System.Runtime.CompilerServices;
@@ -10,10 +9,10 @@ using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Modularity;
 using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Core.Services;
+using PBOX.ShareRiskMonitor.ViewModels;
+using PBOX.ShareRiskMonitor.Views;
 using System.Diagnostics.CodeAnalysis;
-using HSUF.Wpf.Core.Util;
-using PBOX.WPF.UCF.Core.Controls;
-using PBOX.WPF.UCF.Core;
+using Unity;
 
 
 namespace PBOX.ShareRiskMonitor
@@ -41,19 +40,20 @@ namespace PBOX.ShareRiskMonitor
         public override void MvvmModuleLoad(IRegionManager regionManager)
         {
             // 必须先加载注入
+            _Context.Initialize();
             _sharePledgeRiskService = this.Container.Resolve<ISharePledgeRiskService>();
 
-            // Starts the database watch before any view is registered, so the service is already
-            // watching when the first view is shown.
+            // Starts the risk-message watch (message-centre subscription) before any view is registered,
+            // so the service is already watching when the first view is shown.
             _sharePledgeRiskService.WatchPledgeRiskMsgFromDatabase();
 
 
             //Register Views for Navigation
-            this.RegisterViewWithRegion<IndexRiskMessageView, RiskMessageViewModel>();
+            this.RegisterViewWithRegion<IndexRiskMessageView, MonitorVM>();
             // Account and stock views are registered the same way as the index view, each paired
             // with its own view model type.
-            this.RegisterViewWithRegion<CustomerPositionView, CustomerPositionViewModel>();
-            this.RegisterViewWithRegion<StockRiskMessageView, StockRiskMessageViewModel>();
+            this.RegisterViewWithRegion<CustomerPositionView, ForcedLiquidationViewModel>();
+            this.RegisterViewWithRegion<StockRiskMessageView, TradeUnitRiskMsgVM>();
 
         }
 

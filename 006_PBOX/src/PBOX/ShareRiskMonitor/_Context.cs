@@ -3,6 +3,7 @@ using HSUF.Framework.Models;
 using HSUF.Framework.Xaml.Converters;
 using PBOX.Domain.Services;
 using PBOX.ShareRiskMonitor.Core.AutoMap;
+using PBOX.ShareRiskMonitor.Core.Services;
 using PBOX.ShareRiskMonitor.Models.Arg;
 using PBOX.ShareRiskMonitor.Services.Arg;
 using PBOX.ShareRiskMonitor.Services.Entrust;
@@ -166,6 +167,7 @@ namespace PBOX.ShareRiskMonitor
             SetInitDate();
             //注册服务
             UcfContext.RegistObj<IRiskMsgService, RiskMsgService>(EnumLifeTime.LifeTimeTransient);
+            UcfContext.RegistObj<ISharePledgeRiskService, RiskMsgService>(EnumLifeTime.LifeTimeSingleton);
             UcfContext.RegistObj<IProductService, ProductService>(EnumLifeTime.LifeTimeTransient);
             UcfContext.RegistObj<ITradeUnitService, TradeUnitService>(EnumLifeTime.LifeTimeTransient);
             // The stock info service is the only singleton here; every other service gets a new

@@ -136,7 +136,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 DropRatio = double.Parse(SecuOrder.CloseValue.ToString()) / 100,
                 PtStockClob = stocks
             };
-            this._Context.CmdManager.F6820206_Command.Execute(req, r =>
+            _Context.CmdManager.F6820206_Command.Execute(req, r =>
             {
                 IsEnabled = true;
                 if (r.IsError)

@@ -2,7 +2,7 @@ using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 using HSUF.Framework;
 using HSUF.Wpf.Core.Threading;
-using PBOX.Domain.Helpers;
+using PBOX.ShareRiskMonitor.Core.AutoMap;
 using PBOX.ShareRiskMonitor.Core.Controls;
 using PBOX.ShareRiskMonitor.Core.Infrastructure;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
@@ -210,18 +210,18 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             // Exports every row of the last query, not only the current page.
             var resultList = _allRiskMsgList.ToModels<RiskMsgBase, RiskMsgExportModel>();
             var name = string.Format("风险监控信息-{0}至{1}", FilterCondition.BeginDate, FilterCondition.EndDate);
-            ExportHelper.DataExport<RiskMsgExportModel>(begin: () =>
+            ExportHelper.DataExport<RiskMsgExportModel>(startCallBack: () =>
             {
                 IsLoading = true;
-            }, finish: () =>
+            }, callBack: () =>
             {
                 IsLoading = false;
                 ErrorMsg("风险监控信息导出成功！", isError: false);
-            }, error: msg =>
+            }, errorCallBack: msg =>
             {
                 IsLoading = false;
                 ErrorMsg("风险监控信息导出失败！", isError: true);
-            }, exprotSourceList: resultList, fileName: name);
+            }, collection: resultList, fileName: name);
         }
 
         private void PaginationData()

@@ -1,17 +1,9 @@
 using System;
 using PBOX.ShareRiskMonitor.Services;
-using PBOX.ShareRiskMonitor.Sdk.Protocols;
 using PBOX.ShareRiskMonitor.Sdk.Model;
-using PBOX.Domain.Entity;
-using PBOX.ShareRiskMonitor.Infrastructure;
 using PBOX.ShareRiskMonitor.Core;
-using PBOX.ShareRiskMonitor.Caches;
-using PBOX.Domain.Repository;
-using PBOX.ShareRiskMonitor.Utility;
-using HSUCF.Communication.Sockets;
 using PBOX.ShareRiskMonitor.Core.Types;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.Services.Expr;
 using System.Windows.Input;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor.Views;
@@ -90,7 +82,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         {
             // This rebuilds the risk states on every call. The Value strings are the
             // TriggerFlagsType names, so any matching against them depends on those enum names.
-            this._Context.SetMenuId(MenuId);
+            _Context.SetMenuId(MenuId);
             TriggerRiskItems = new ObservableCollection<NameValue>();
             TriggerRiskItems.Add(new NameValue() { Name = "正常", Value = TriggerFlagsType.Normal.ToString() });
             TriggerRiskItems.Add(new NameValue() { Name = "警告", Value = TriggerFlagsType.Warn1.ToString() });
@@ -109,14 +101,14 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             UcfContext.EventAggregator.Publish(MonitorSwitch.Off, false, "RISK_MONITOR_MONITOR_SWITCH");
             // Both flags are cleared together with the published Off switch, so trade and product
             // monitoring both read as stopped after unload.
-            this._Context.Prod_Flaf = this._Context.Trade_Flag = false;
+            _Context.Prod_Flaf = _Context.Trade_Flag = false;
             //关闭风险提醒通知服务
             _noticeService.Stop();
         }
         /// 插件打开
         private void PluginOpendeAction()
         {
-            this._Context.SetMenuId(MenuId);
+            _Context.SetMenuId(MenuId);
         }
         #endregion
         #region & 启停配置

@@ -1,7 +1,5 @@
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
-using PBOX.Domain.Constants;
-using PBOX.ShareRiskMonitor.Core.Mapper;
 using PBOX.ShareRiskMonitor.Core.Models;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
 using PBOX.ShareRiskMonitor.Models;
@@ -20,7 +18,7 @@ using System.Windows.Input;
 
 namespace PBOX.ShareRiskMonitor.ViewModels
 {
-    public class OpenPositionsVM : ViewModelBase, IWindow
+    public class OpenPositionsVM : ViewModelBase, IWindow, IHandle<RiskMsgBase>
     {
         private readonly ISecuHoldService _secuHoldService;
         private readonly IStockInfoService _stockInfoService;

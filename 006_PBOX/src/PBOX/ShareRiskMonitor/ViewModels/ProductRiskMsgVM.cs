@@ -6,7 +6,6 @@ using PBOX.ShareRiskMonitor.Core.Controls;
 using PBOX.ShareRiskMonitor.Core.Models;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
 using PBOX.ShareRiskMonitor.Core.Models.Stock;
-using PBOX.ShareRiskMonitor.Core.VMHelper;
 using PBOX.ShareRiskMonitor.Models.Product;
 using PBOX.ShareRiskMonitor.Services.Export;
 using PBOX.ShareRiskMonitor.Services.Product;
@@ -137,8 +136,8 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         /// </summary>
         private void PageChanged()
         {
-            // The current alert list is paged by the bound page index and page size.
-            var pagedList = new PagedList<RiskMsgBase>(this.RiskMsgList, this.PageIndex, (int)this.PageSize);
+            // The service's full alert list is paged by the bound page index and page size.
+            var pagedList = new PagedList<RiskMsgBase>(this.RiskMsgService.RiskMsgList, this.PageIndex, (int)this.PageSize);
             this.RiskMsgList = pagedList;
             // The page size and total count are read back from the paged list so the pager shows
             // the values the paging actually used.
@@ -226,7 +225,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             // Alerts are mapped to the export model so that only its columns are written to the
             // sheet.
             var dataSource = this.RiskMsgList.ToModels<RiskMsgBase, RiskMsgExportModel>();
-            var tabHeader = string.Format("风险监控信息-{0}", this.FilterCondition.BeginDate, this.FilterCondition.EndDate);
+            var tabHeader = string.Format("风险监控信息-{0}至{1}", this.FilterCondition.BeginDate, this.FilterCondition.EndDate);
             var tabName = "InitDate";
             // The callbacks run in the order before export, then success or failure. The loading
             // flag covers the whole export, and both outcomes clear it.

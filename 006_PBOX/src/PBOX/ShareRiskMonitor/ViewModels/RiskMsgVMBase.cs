@@ -253,6 +253,8 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 // Any value other than On, including Off, closes every window this screen opened.
                 default:
                     ClearOpenWnd();
+                    // 停止监控
+                    RiskMsgService.Stop();
                     break;
             }
         }

@@ -11,12 +11,10 @@ using HSUF.Framework.Models.LocalStorage;
 using PBOX.ShareRiskMonitor.Core.AutoMap;
 using PBOX.ShareRiskMonitor.Core.Models;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
-using PBOX.ShareRiskMonitor.Core.Providers;
-using PBOX.ShareRiskMonitor.Core.Providers.DataProviders;
 using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Models.RiskTradeRight;
 using PBOX.ShareRiskMonitor.Services.RiskTradeRight;
-using PBOX.ShareRiskMonitor.ViewModels.RiskTradeRightsControl;
+using RiskTradeRightInfo = PBOX.ShareRiskMonitor.Sdk.Model.F368015_Info;
 
 namespace PBOX.ShareRiskMonitor.ViewModels
 {
@@ -213,6 +211,11 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             });
             AccountLevelList.Add(new AccountLevelInfo()
             {
+                AccountLevel = AccountLevelType.PtinvestAccount,
+                AccountLevelName = "交易单元账户"
+            });
+            AccountLevelList.Add(new AccountLevelInfo()
+            {
                 AccountLevel = AccountLevelType.Product,
                 AccountLevelName = "产品"
             });
@@ -250,7 +253,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             // Only the account carried by RiskMsg is offered, and it is selected at once so the
             // request below has an account number.
             GetAccountName();
-            // SingleOrDefault gives null if RiskMsg.AccountLevel matches none of the three levels
+            // SingleOrDefault gives null if RiskMsg.AccountLevel matches none of the levels
             // added above, and the request below then dereferences AccountLevelCheckedItem.
             AccountLevelCheckedItem = AccountLevelList.SingleOrDefault(s => s.AccountLevel == RiskMsg.AccountLevel);
             //datafill

@@ -2,7 +2,6 @@ using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Framework.Models;
-using PBOX.ShareRiskMonitor.Common.Sdk.Action.UserCenter;
 using PBOX.ShareRiskMonitor.Common.Sdk.Model;
 using PBOX.ShareRiskMonitor.Common.Sdk.Request;
 using PBOX.ShareRiskMonitor.Common.Sdk.Response;

@@ -3,18 +3,14 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using PBOX.ShareRiskMonitor.Core.Infrastructure;
-using PBOX.ShareRiskMonitor.Services.Account;
 using PBOX.ShareRiskMonitor.Core.Types;
-using PBOX.ShareRiskMonitor.Services.Order;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor.Models.Order;
 using PBOX.ShareRiskMonitor.Services.TradeUnit;
 using PBOX.ShareRiskMonitor.Models;
 using PBOX.ShareRiskMonitor.UserControls;
 using System.Windows.Input;
-using PBOX.ShareRiskMonitor.Core.Utilities;
 using PBOX.ShareRiskMonitor.Core.Models;
-using HSUF.Utils;
 namespace PBOX.ShareRiskMonitor.ViewModels
 {
     /// <summary>

@@ -1,16 +1,11 @@
-using PBOX.ShareRiskMonitor.Models.Stock;
-using PBOX.ShareRiskMonitor.Services.Stock;
 using System.Linq;
 
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor.Services.TradeUnit;
-using PBOX.ShareRiskMonitor.Services.Order;
 using PBOX.ShareRiskMonitor.Models.Order;
 using PBOX.ShareRiskMonitor.Models.TradeUnit;
 using PBOX.ShareRiskMonitor.Core.Infrastructure;
-using HSUCF.WPF.Controls.DataGridHelpers;
 using PBOX.ShareRiskMonitor.Core.Models;
-using PBOX.ShareRiskMonitor.Core.Utilities;
 using PBOX.ShareRiskMonitor.Core.Models.Stock;
 
 namespace PBOX.ShareRiskMonitor.ViewModels

@@ -1,12 +1,12 @@
 using System.Linq;
 using System.Runtime.CompilerServices;
 using AutoMapper;
-using CYVAZA.ShareRiskMonitor.Core.Types;
-using CYVAZA.ShareRiskMonitor.Models.MC2;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
-using CYVAZA.ShareRiskMonitor.Services.Export;
+using PBOX.ShareRiskMonitor.Core.Types;
+using PBOX.ShareRiskMonitor.Models.MC2;
+using PBOX.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Services.Export;
 
-namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
+namespace PBOX.ShareRiskMonitor.Core.AutoMap
 {
     /// <summary>
     /// CreateMapping must run once before any of the conversion helpers are called. Until then
@@ -15,27 +15,34 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
     public static class AutoMapping
     {
         /// <summary>
+        /// 本模块的映射（AutoMapper 8：每个模块持有自己的配置）
+        /// </summary>
+        private static IMapper _mapper;
+
+        /// <summary>
         /// NoInlining keeps each helper as a separate method in stack traces and to the JIT.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreateMapping()
         {
+            var config = new MapperConfiguration(cfg =>
+            {
             // Members ignored here are not set by the map, so the caller must assign them after
             // mapping. The Pt* fields, ModelIndex and Number stay at their defaults for alerts
             // from this source.
-            Mapper.CreateMap<RiskMsgMC2, CYVAZA.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>()
+            cfg.CreateMap<RiskMsgMC2, PBOX.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>()
                 .ForMember(d => d.AssetProp, s => s.Ignore())
                 .ForMember(d => d.DetailInfo, s => s.MapFrom(m => m.Note))
                 .ForMember(d => d.Key, s => s.Ignore())
                 .ForMember(d => d.AccountName, s => s.MapFrom(m => m.AccountName))
                 .ForMember(d => d.AccountNo, s => s.MapFrom(m => m.AccountNo))
-                .ForMember(d => d.TriggerFlag, s => s.ResolveUsing<TriggerFlagsResolver>())
+                .ForMember(d => d.TriggerFlag, s => s.MapFrom<TriggerFlagsResolver>())
                 .ForMember(d => d.RiskIndexId, s => s.MapFrom(m => m.RiskIndexId))
                 .ForMember(d => d.RiskIndexName, s => s.MapFrom(m => m.RiskIndexName))
                 .ForMember(d => d.Threshold, s => s.MapFrom(m => m.ThresholdValue))
                 .ForMember(d => d.TriggerValue, s => s.MapFrom(m => m.UfkRiskValue))
-                .ForMember(d => d.PtcontrolType, s => s.ResolveUsing<PtcontrolTypeResolver>())
-                .ForMember(d => d.AccountLevel, s => s.ResolveUsing<AccountLevelResolver>())
+                .ForMember(d => d.PtcontrolType, s => s.MapFrom<PtcontrolTypeResolver>())
+                .ForMember(d => d.AccountLevel, s => s.MapFrom<AccountLevelResolver>())
                 .ForMember(d => d.BranchNo, s => s.MapFrom(m => m.BranchNo))
                 .ForMember(d => d.Number, s => s.Ignore())
                 .ForMember(d => d.PtReferdate, s => s.Ignore())
@@ -51,7 +58,7 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
             // This source has no trigger flag, control type, account level, branch or occurrence
             // time, so those members are ignored and keep their defaults. TriggerValue comes from
             // PtRisktriggerValue here, but from UfkRiskValue in the map above.
-            Mapper.CreateMap<F368038_Info, CYVAZA.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>()
+            cfg.CreateMap<F368038_Info, PBOX.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>()
                 .ForMember(d => d.AssetProp, s => s.Ignore())
                 .ForMember(d => d.DetailInfo, s => s.MapFrom(m => m.AlertInfo))
                 .ForMember(d => d.Key, s => s.Ignore())
@@ -78,7 +85,7 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
                 .ForMember(d => d.PtcontrolType, s => s.Ignore())
                 .ForMember(d => d.ModelIndex, s => s.Ignore());
 
-            Mapper.CreateMap<F6820200_Info.StockClob, CYVAZA.ShareRiskMonitor.Core.Models.Stock.StockHoldInfo>()
+            cfg.CreateMap<F6820200_Info.StockClob, PBOX.ShareRiskMonitor.Core.Models.Stock.StockHoldInfo>()
                 .ForMember(d => d.IsChecked, s => s.Ignore())
                 .ForMember(d => d.AccountName, s => s.MapFrom(m => m.ProductName))
                 .ForMember(d => d.StockCode, s => s.MapFrom(m => m.StockCode))
@@ -87,64 +94,67 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
 
             // MarketValue, Exposoure and StockHoldList are ignored, so they are left for the
             // caller to fill in after mapping.
-            Mapper.CreateMap<F6820200_Info, CYVAZA.ShareRiskMonitor.Models.Product.SummaryInfo>()
+            cfg.CreateMap<F6820200_Info, PBOX.ShareRiskMonitor.Models.Product.SummaryInfo>()
                 .ForMember(d => d.MarketValue, s => s.Ignore())
                 .ForMember(d => d.Exposoure, s => s.Ignore())
                 .ForMember(d => d.StockHoldList, s => s.Ignore())
-                .ForMember(d => d.StopplateFlag, s => s.ResolveUsing<StopplateFlagResolver>());
+                .ForMember(d => d.StopplateFlag, s => s.MapFrom<StopplateFlagResolver>());
 
             // The account is built by a resolver here, whereas the F6820200 holding map copies
             // ProdAccount directly.
-            Mapper.CreateMap<F6820202_Info.StockClob, CYVAZA.ShareRiskMonitor.Core.Models.Stock.StockHoldInfo>()
+            cfg.CreateMap<F6820202_Info.StockClob, PBOX.ShareRiskMonitor.Core.Models.Stock.StockHoldInfo>()
                 .ForMember(d => d.IsChecked, s => s.Ignore())
                 .ForMember(d => d.AccountName, s => s.MapFrom(m => m.ClientName))
                 .ForMember(d => d.StockCode, s => s.MapFrom(m => m.StockCode))
-                .ForMember(d => d.Account, s => s.ResolveUsing<StockAccountResolver>())
+                .ForMember(d => d.Account, s => s.MapFrom<StockAccountResolver>())
                 .ForMember(d => d.Number, s => s.Ignore());
 
-            Mapper.CreateMap<F6820202_Info.CrdtCompactClob, CYVAZA.ShareRiskMonitor.Models.TradeUnit.CrdtCompactInfo>()
+            cfg.CreateMap<F6820202_Info.CrdtCompactClob, PBOX.ShareRiskMonitor.Models.TradeUnit.CrdtCompactInfo>()
                 .ForMember(d => d.AccountName, s => s.MapFrom(m => m.ClientName))
                 .ForMember(d => d.Account, s => s.MapFrom(m => m.TradeUnit))
                 .ForMember(d => d.Number, s => s.Ignore());
 
             // F6820202_Info feeds two summary types. Each map must ignore its own list members, or
             // validation fails.
-            Mapper.CreateMap<F6820202_Info, CYVAZA.ShareRiskMonitor.Models.InvestAccount.InvestAccountSumInfo>()
+            cfg.CreateMap<F6820202_Info, PBOX.ShareRiskMonitor.Models.InvestAccount.InvestAccountSumInfo>()
                 .ForMember(d => d.StockHoldList, s => s.Ignore())
-                .ForMember(d => d.StopplateFlag, s => s.ResolveUsing<StopplateFlagResolver>());
+                .ForMember(d => d.StopplateFlag, s => s.MapFrom<StopplateFlagResolver>());
 
-            Mapper.CreateMap<F6820202_Info, CYVAZA.ShareRiskMonitor.Models.TradeUnit.TradeUnitSumInfo>()
+            cfg.CreateMap<F6820202_Info, PBOX.ShareRiskMonitor.Models.TradeUnit.TradeUnitSumInfo>()
                 .ForMember(d => d.StockHoldList, s => s.Ignore())
                 .ForMember(d => d.CrdtCompactList, s => s.Ignore())
-                .ForMember(d => d.StopplateFlag, s => s.ResolveUsing<StopplateFlagResolver>());
+                .ForMember(d => d.StopplateFlag, s => s.MapFrom<StopplateFlagResolver>());
 
-            Mapper.CreateMap<F6820201_Info, CYVAZA.ShareRiskMonitor.Models.Arg.StockCodeInfo>()
+            cfg.CreateMap<F6820201_Info, PBOX.ShareRiskMonitor.Models.Arg.StockCodeInfo>()
                 .ForMember(d => d.Key, s => s.Ignore());
 
-            Mapper.CreateMap<F6820207_Info, CYVAZA.ShareRiskMonitor.Models.SecuPosistionInfo>()
+            cfg.CreateMap<F6820207_Info, PBOX.ShareRiskMonitor.Models.SecuPosistionInfo>()
                 .ForMember(d => d.IsChecked, s => s.Ignore())
+                .ForMember(d => d.Number, s => s.Ignore())
                 .ForMember(d => d.Key, s => s.Ignore());
 
-            Mapper.CreateMap<F6820208_Info, CYVAZA.ShareRiskMonitor.Models.OpenPosistion.SecuEntrustInfo>()
-                .ForMember(d => d.IsChecked, s => s.Ignore());
+            cfg.CreateMap<F6820208_Info, PBOX.ShareRiskMonitor.Models.OpenPosistion.SecuEntrustInfo>()
+                .ForMember(d => d.IsChecked, s => s.Ignore())
+                .ForMember(d => d.Number, s => s.Ignore());
 
-            Mapper.CreateMap<F360218_Info, CYVAZA.ShareRiskMonitor.Models.Arg.StockCodeInfo>()
+            cfg.CreateMap<F360218_Info, PBOX.ShareRiskMonitor.Models.Arg.StockCodeInfo>()
                 .ForMember(d => d.Key, s => s.Ignore())
+                .ForMember(d => d.TradeUnit, s => s.Ignore())
                 .ForMember(s => s.AssetPrice, s => s.Ignore());
 
 
             // Unlisted levels fall through to '0', so a new AccountLevelType value maps to '0'
             // until it gets its own branch here. This is the reverse direction of the char codes,
             // and only this direction is registered.
-            Mapper.CreateMap<AccountLevelType, char>().ConvertUsing(s => s == AccountLevelType.ProductGroup ? '3' :
+            cfg.CreateMap<AccountLevelType, char>().ConvertUsing(s => s == AccountLevelType.ProductGroup ? '3' :
                 s == AccountLevelType.Product ? '2' :
                     s == AccountLevelType.PtinvestAccount ? '1' : '0');
 
             // Only '0' and '9' are recognised. Every other character, including '\0' from an unset
             // field, becomes Other.
-            Mapper.CreateMap<char, AssetPropType>().ConvertUsing(s => s == '0' ? AssetPropType.Secu : s == '9' ? AssetPropType.Melvinex : AssetPropType.Other);
+            cfg.CreateMap<char, AssetPropType>().ConvertUsing(s => s == '0' ? AssetPropType.Secu : s == '9' ? AssetPropType.Melvinex : AssetPropType.Other);
 
-            Mapper.CreateMap<CYVAZA.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase, RiskMsgExportModel>()
+            cfg.CreateMap<PBOX.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase, RiskMsgExportModel>()
                 .ForMember(d => d.Number, s => s.MapFrom(d => d.Number))
                 .ForMember(d => d.PtShareriskLevel, s => s.MapFrom(d => d.PtShareriskLevel))
                 .ForMember(d => d.InitDate, s => s.MapFrom(d => d.OccurDate))
@@ -166,7 +176,9 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
             // Throws at startup if any destination member of any map above is neither matched by
             // name, mapped explicitly nor ignored, so a member added to a model needs an entry
             // here or the whole mapping setup fails.
-            Mapper.AssertConfigurationIsValid();
+            });
+            _mapper = config.CreateMapper();
+            config.AssertConfigurationIsValid();
         }
 
 
@@ -182,7 +194,7 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
         {
             // The new() constraints are not used by the mapping itself. They only restrict which
             // types callers can pass.
-            return Mapper.Map<TSrc, TDes>(src);
+            return _mapper.Map<TSrc, TDes>(src);
         }
 
         /// <summary>
@@ -197,7 +209,7 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
         {
             // The result is materialised at once, so any mapping exception surfaces here rather
             // than on later enumeration. Enumerating a null source throws.
-            return src.Select(Mapper.Map<TSrc, TDes>).ToList();
+            return src.Select(_mapper.Map<TSrc, TDes>).ToList();
         }
 
         /// <summary>
@@ -212,7 +224,7 @@ namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
         {
             // Works only for value pairs that have a converter registered above, such as
             // AccountLevelType to char.
-            return Mapper.Map<TSrc, TDes>(src);
+            return _mapper.Map<TSrc, TDes>(src);
         }
     }
 }

@@ -1,17 +1,17 @@
 using AutoMapper;
-using CYVAZA.ShareRiskMonitor.Core.Types;
-using CYVAZA.ShareRiskMonitor.Models.MC2;
+using PBOX.ShareRiskMonitor.Core.Types;
+using PBOX.ShareRiskMonitor.Models.MC2;
 using System;
 
-namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
+namespace PBOX.ShareRiskMonitor.Core.AutoMap
 {
     /// <summary>
     /// Maps the single-character control scope code of a risk message; any code other than '0', '1'
     /// or '2' yields Unkown rather than throwing.
     /// </summary>
-    public class PtcontrolTypeResolver : ValueResolver<RiskMsgMC2, PtControlType>
+    public class PtcontrolTypeResolver : IValueResolver<RiskMsgMC2, object, PtControlType>
     {
-        protected override PtControlType ResolveCore(RiskMsgMC2 source)
+        public PtControlType Resolve(RiskMsgMC2 source, object destination, PtControlType destMember, ResolutionContext context)
         {
             switch (source.PtcontrolType)
             {

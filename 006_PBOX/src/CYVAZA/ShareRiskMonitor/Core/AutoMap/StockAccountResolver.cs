@@ -1,13 +1,13 @@
 using AutoMapper;
-using CYVAZA.ShareRiskMonitor.Core.Types;
-using CYVAZA.ShareRiskMonitor.Models.MC2;
-using CYVAZA.ShareRiskMonitor.Sdk.Model.F6820202_Info;
+using PBOX.ShareRiskMonitor.Core.Types;
+using PBOX.ShareRiskMonitor.Models.MC2;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 
-namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
+namespace PBOX.ShareRiskMonitor.Core.AutoMap
 {
-    public class StockAccountResolver : ValueResolver<StockClob, string>
+    public class StockAccountResolver : IValueResolver<F6820202_Info.StockClob, object, string>
     {
-        protected override string ResolveCore(StockClob source)
+        public string Resolve(F6820202_Info.StockClob source, object destination, string destMember, ResolutionContext context)
         {
             // Whitespace-only accounts count as empty, so the trade unit is shown instead;
             // TradeUnit is returned as is, even if null.

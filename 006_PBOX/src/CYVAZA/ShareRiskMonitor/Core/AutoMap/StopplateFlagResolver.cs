@@ -1,12 +1,11 @@
 using AutoMapper;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
-using CYVAZA.ShareRiskMonitor.Sdk.Model.F6820202_Info;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 
-namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
+namespace PBOX.ShareRiskMonitor.Core.AutoMap
 {
-    public class StopplateFlagResolver : ValueResolver<IStopplateFlag, bool>
+    public class StopplateFlagResolver : IValueResolver<IStopplateFlag, object, bool>
     {
-        protected override bool ResolveCore(IStopplateFlag source)
+        public bool Resolve(IStopplateFlag source, object destination, bool destMember, ResolutionContext context)
         {
             // Only '0' means not halted; '1' and any unrecognised code are treated as halted.
             switch (source.StopplateFlag)

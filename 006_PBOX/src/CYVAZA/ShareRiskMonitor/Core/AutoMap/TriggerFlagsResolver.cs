@@ -1,12 +1,12 @@
 using AutoMapper;
-using CYVAZA.ShareRiskMonitor.Core.Types;
-using CYVAZA.ShareRiskMonitor.Models.MC2;
+using PBOX.ShareRiskMonitor.Core.Types;
+using PBOX.ShareRiskMonitor.Models.MC2;
 
-namespace CYVAZA.ShareRiskMonitor.Core.AutoMap
+namespace PBOX.ShareRiskMonitor.Core.AutoMap
 {
-    public class TriggerFlagsResolver : ValueResolver<RiskMsgMC2, TriggerFlagsType>
+    public class TriggerFlagsResolver : IValueResolver<RiskMsgMC2, object, TriggerFlagsType>
     {
-        protected override TriggerFlagsType ResolveCore(RiskMsgMC2 source)
+        public TriggerFlagsType Resolve(RiskMsgMC2 source, object destination, TriggerFlagsType destMember, ResolutionContext context)
         {
             // Only 'a' and 'b' raise the level; '0', '1', '2' and any unrecognised code all map to
             // Normal.

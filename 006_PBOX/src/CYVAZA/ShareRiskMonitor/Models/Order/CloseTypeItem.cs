@@ -1,4 +1,4 @@
-namespace CYVAZA.ShareRiskMonitor.Models.Order
+namespace PBOX.ShareRiskMonitor.Models.Order
 {
     /// <summary>
     /// No change notification: set Name and CloseType before the item is bound.

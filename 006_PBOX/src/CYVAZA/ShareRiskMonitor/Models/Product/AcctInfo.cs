@@ -1,4 +1,4 @@
-namespace CYVAZA.ShareRiskMonitor.Models.Product
+namespace PBOX.ShareRiskMonitor.Models.Product
 {
     /// <summary>
     /// No change notification, so edits made after binding don't reach the screen.

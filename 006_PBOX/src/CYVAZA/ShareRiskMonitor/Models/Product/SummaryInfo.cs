@@ -1,8 +1,8 @@
 using System.Collections.ObjectModel;
 using HSUCF.WPF.Core;
-using CYVAZA.ShareRiskMonitor.Core.Models.Stock;
+using PBOX.ShareRiskMonitor.Core.Models.Stock;
 
-namespace CYVAZA.ShareRiskMonitor.Models.Product
+namespace PBOX.ShareRiskMonitor.Models.Product
 {
     /// <summary>
     /// Amounts are doubles that stay 0 until set. Each setter notifies even when the value is

@@ -1,7 +1,7 @@
 using HSUCF.WPF.Core;
-using CYVAZA.ShareRiskMonitor.Core.Types;
+using PBOX.ShareRiskMonitor.Core.Types;
 
-namespace CYVAZA.ShareRiskMonitor.Models.RiskTradeRight
+namespace PBOX.ShareRiskMonitor.Models.RiskTradeRight
 {
     /// <summary>
     /// Every setter raises PropertyChanged even when the value is unchanged. The string passed must

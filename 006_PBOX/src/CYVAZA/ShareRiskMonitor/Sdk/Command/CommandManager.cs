@@ -1,24 +1,19 @@
 using System.Linq;
 using System.Windows.Controls;
 using HSUF.Framework;
-using HSUF.Wpf.Core.Controls;
 using HSUF.Wpf.Core.Threading;
 
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
-using CYVAZA.ShareRiskMonitor.Sdk.Model.Report;
-using CYVAZA.ShareRiskMonitor.Sdk.Request;
-using CYVAZA.ShareRiskMonitor.Sdk.Request.Report;
-using CYVAZA.ShareRiskMonitor.Sdk.Response;
+using PBOX.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Sdk.Request;
+using PBOX.ShareRiskMonitor.Sdk.Response;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
-using CYVAZA.Domain;
-using CYVAZA.ShareRiskMonitor.Global.Command;
-using CYVAZA.ShareRiskMonitor.Library;
+using PBOX.Domain;
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Command
+namespace PBOX.ShareRiskMonitor.Sdk.Command
 {
     public class CommandManager
     {
@@ -187,7 +182,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Command
         public ObservableCollection<TModel> GetData<TModel, TRequest, TResponse>(TRequest arg)
             where TModel : PageBase, new()
             where TRequest : IRequestPage<TResponse>, new()
-            where TResponse : IResponseCollection<TModel>, new()
+            where TResponse : Response.IResponseCollection<TModel>, new()
         {
             // A page size of zero or below would never advance the cursor, so it falls back to 200
             // rows per call. The caller's request keeps the adjusted value afterwards.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using HSUCF.WPF.Core;
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Model
+namespace PBOX.ShareRiskMonitor.Sdk.Model
 {
     /// <summary>
     /// Position of one stock held by a fund, bound to WPF views through ObservableObject, together

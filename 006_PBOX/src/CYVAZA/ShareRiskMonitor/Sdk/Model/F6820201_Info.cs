@@ -1,4 +1,4 @@
-namespace CYVAZA.ShareRiskMonitor.Sdk.Model
+namespace PBOX.ShareRiskMonitor.Sdk.Model
 {
     /// <summary>
     /// Trading rules for one stock: trade unit, daily price limits, price step and sell unit. Plain

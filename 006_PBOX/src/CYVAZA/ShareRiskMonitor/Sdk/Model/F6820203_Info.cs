@@ -1,6 +1,6 @@
 using HSUCF.WPF.Core;
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Model
+namespace PBOX.ShareRiskMonitor.Sdk.Model
 {
     /// <summary>
     /// 资金账户资产信息

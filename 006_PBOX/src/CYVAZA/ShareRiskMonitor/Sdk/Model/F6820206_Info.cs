@@ -1,4 +1,4 @@
-namespace CYVAZA.ShareRiskMonitor.Sdk.Model
+namespace PBOX.ShareRiskMonitor.Sdk.Model
 {
     /// <summary>
     /// Plain holder for per-stock drop figures. It does not raise change notifications, so a

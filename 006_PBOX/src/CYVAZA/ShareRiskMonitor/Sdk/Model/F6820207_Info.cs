@@ -1,4 +1,4 @@
-namespace CYVAZA.ShareRiskMonitor.Sdk.Model
+namespace PBOX.ShareRiskMonitor.Sdk.Model
 {
     /// <summary>
     /// Same sixteen properties, names and types as F6820203_Info, but without change notification.

@@ -1,4 +1,4 @@
-namespace CYVAZA.ShareRiskMonitor.Sdk.Model
+namespace PBOX.ShareRiskMonitor.Sdk.Model
 {
     /// <summary>
     /// Order and fill record. The trailing comments on the fields give the width each value has at

@@ -3,10 +3,9 @@ using System.Linq;
 using System.Text;
 using HSUCF.Communication;
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Response;
-using CYVAZA.UI.Sdk.Base;
+using PBOX.ShareRiskMonitor.Sdk.Response;
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Request
+namespace PBOX.ShareRiskMonitor.Sdk.Request
 {
     /// <summary>
     /// Paged query request for function 6109002; unlike 6109501 and 6109502, it is keyed by trade

@@ -1,10 +1,10 @@
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 using System.Collections.ObjectModel;
 using HSUCF.Communication;
 
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Response
+namespace PBOX.ShareRiskMonitor.Sdk.Response
 {
     /// <summary>
     /// Collects one F6109002_Info per record; every call to either Parser appends, so the
@@ -16,7 +16,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// Created in the constructor, so Response is non-null unless a caller assigns null through
         /// the setter.
         /// </summary>
-        private ObservableCollection<CYVAZA.ShareRiskMonitor.Sdk.Model.F6109002_Info> _Response = null;
+        private ObservableCollection<PBOX.ShareRiskMonitor.Sdk.Model.F6109002_Info> _Response = null;
 
         #region IResponse 成员
 	
@@ -26,7 +26,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         }
         
 
-        public ObservableCollection< CYVAZA.ShareRiskMonitor.Sdk.Model.F6109002_Info> Response
+        public ObservableCollection< PBOX.ShareRiskMonitor.Sdk.Model.F6109002_Info> Response
         {
             get
             {
@@ -46,7 +46,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(IT2UnPacker unpacker)
         {
-            CYVAZA.ShareRiskMonitor.Sdk.Model.F6109002_Info item = new CYVAZA.ShareRiskMonitor.Sdk.Model.F6109002_Info();
+            PBOX.ShareRiskMonitor.Sdk.Model.F6109002_Info item = new PBOX.ShareRiskMonitor.Sdk.Model.F6109002_Info();
  
 		    item.InitDate = unpacker.GetInt("init_date");
         
@@ -166,7 +166,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(object info)
         {
-            this.Response.Add((CYVAZA.ShareRiskMonitor.Sdk.Model.F6109002_Info)info);
+            this.Response.Add((PBOX.ShareRiskMonitor.Sdk.Model.F6109002_Info)info);
         }
         #endregion
     }

@@ -1,10 +1,10 @@
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 using System.Collections.ObjectModel;
 using HSUCF.Communication;
 
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Response
+namespace PBOX.ShareRiskMonitor.Sdk.Response
 {
     /// <summary>
     /// Collects one holding record per call; both Parser overloads append and nothing here removes
@@ -15,7 +15,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// <summary>
         /// Non-null after construction unless the setter assigns null.
         /// </summary>
-        private ObservableCollection<CYVAZA.ShareRiskMonitor.Sdk.Model.F6109501_Info> _Response = null;
+        private ObservableCollection<PBOX.ShareRiskMonitor.Sdk.Model.F6109501_Info> _Response = null;
 
         #region IResponse 成员
 	
@@ -25,7 +25,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         }
         
 
-        public ObservableCollection< CYVAZA.ShareRiskMonitor.Sdk.Model.F6109501_Info> Response
+        public ObservableCollection< PBOX.ShareRiskMonitor.Sdk.Model.F6109501_Info> Response
         {
             get
             {
@@ -43,7 +43,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(IT2UnPacker unpacker)
         {
-            CYVAZA.ShareRiskMonitor.Sdk.Model.F6109501_Info item = new CYVAZA.ShareRiskMonitor.Sdk.Model.F6109501_Info();
+            PBOX.ShareRiskMonitor.Sdk.Model.F6109501_Info item = new PBOX.ShareRiskMonitor.Sdk.Model.F6109501_Info();
  
 		    item.PtinvestAccount = unpacker.GetStr("ptinvest_account");
         
@@ -106,7 +106,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(object info)
         {
-            this.Response.Add((CYVAZA.ShareRiskMonitor.Sdk.Model.F6109501_Info)info);
+            this.Response.Add((PBOX.ShareRiskMonitor.Sdk.Model.F6109501_Info)info);
         }
         #endregion
     }

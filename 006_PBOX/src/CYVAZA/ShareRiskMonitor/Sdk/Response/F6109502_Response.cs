@@ -1,10 +1,10 @@
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 using System.Collections.ObjectModel;
 using HSUCF.Communication;
 
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Response
+namespace PBOX.ShareRiskMonitor.Sdk.Response
 {
     /// <summary>
     /// Same record layout as F6109002 but with PtinvestAccount in place of TradeUnit and no
@@ -15,7 +15,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// <summary>
         /// Non-null after construction unless replaced with null through the setter.
         /// </summary>
-        private ObservableCollection<CYVAZA.ShareRiskMonitor.Sdk.Model.F6109502_Info> _Response = null;
+        private ObservableCollection<PBOX.ShareRiskMonitor.Sdk.Model.F6109502_Info> _Response = null;
 
         #region IResponse 成员
 	
@@ -25,7 +25,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         }
         
 
-        public ObservableCollection< CYVAZA.ShareRiskMonitor.Sdk.Model.F6109502_Info> Response
+        public ObservableCollection< PBOX.ShareRiskMonitor.Sdk.Model.F6109502_Info> Response
         {
             get
             {
@@ -45,7 +45,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(IT2UnPacker unpacker)
         {
-            CYVAZA.ShareRiskMonitor.Sdk.Model.F6109502_Info item = new CYVAZA.ShareRiskMonitor.Sdk.Model.F6109502_Info();
+            PBOX.ShareRiskMonitor.Sdk.Model.F6109502_Info item = new PBOX.ShareRiskMonitor.Sdk.Model.F6109502_Info();
  
 		    item.InitDate = unpacker.GetInt("init_date");
         
@@ -158,7 +158,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(object info)
         {
-            this.Response.Add((CYVAZA.ShareRiskMonitor.Sdk.Model.F6109502_Info)info);
+            this.Response.Add((PBOX.ShareRiskMonitor.Sdk.Model.F6109502_Info)info);
         }
         #endregion
     }

@@ -1,16 +1,16 @@
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 using HSUCF.Communication;
 
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Response
+namespace PBOX.ShareRiskMonitor.Sdk.Response
 {
     /// <summary>
     /// Holds one result; both the old entrust number and status are kept alongside the new number.
     /// </summary>
     public class F6111003_Response : IResponse
     {
-        private CYVAZA.ShareRiskMonitor.Sdk.Model.F6111003_Info _F6111003_Info;
+        private PBOX.ShareRiskMonitor.Sdk.Model.F6111003_Info _F6111003_Info;
 
         #region IResponse 成员
 	
@@ -20,7 +20,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         }
         
 
-        public CYVAZA.ShareRiskMonitor.Sdk.Model.F6111003_Info F6111003_Info
+        public PBOX.ShareRiskMonitor.Sdk.Model.F6111003_Info F6111003_Info
         {
             get
             {
@@ -60,7 +60,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(object info)
         {
-            _F6111003_Info = (CYVAZA.ShareRiskMonitor.Sdk.Model.F6111003_Info)info;
+            _F6111003_Info = (PBOX.ShareRiskMonitor.Sdk.Model.F6111003_Info)info;
         }
         #endregion
     }

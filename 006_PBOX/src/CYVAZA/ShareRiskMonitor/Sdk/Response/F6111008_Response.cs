@@ -1,16 +1,16 @@
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ShareRiskMonitor.Sdk.Model;
+using PBOX.ShareRiskMonitor.Sdk.Model;
 using HSUCF.Communication;
 
 
-namespace CYVAZA.ShareRiskMonitor.Sdk.Response
+namespace PBOX.ShareRiskMonitor.Sdk.Response
 {
     /// <summary>
     /// Holds a single result rather than a collection; each parse overwrites the same object.
     /// </summary>
     public class F6111008_Response : IResponse
     {
-        private CYVAZA.ShareRiskMonitor.Sdk.Model.F6111008_Info _F6111008_Info;
+        private PBOX.ShareRiskMonitor.Sdk.Model.F6111008_Info _F6111008_Info;
 
         #region IResponse 成员
 	
@@ -20,7 +20,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         }
         
 
-        public CYVAZA.ShareRiskMonitor.Sdk.Model.F6111008_Info F6111008_Info
+        public PBOX.ShareRiskMonitor.Sdk.Model.F6111008_Info F6111008_Info
         {
             get
             {
@@ -53,7 +53,7 @@ namespace CYVAZA.ShareRiskMonitor.Sdk.Response
         /// </summary>
         public void Parser(object info)
         {
-            _F6111008_Info = (CYVAZA.ShareRiskMonitor.Sdk.Model.F6111008_Info)info;
+            _F6111008_Info = (PBOX.ShareRiskMonitor.Sdk.Model.F6111008_Info)info;
         }
         #endregion
     }

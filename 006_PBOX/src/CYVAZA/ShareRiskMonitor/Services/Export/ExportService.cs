@@ -11,9 +11,9 @@ using NPOI.OpenXmlFormats.Dml;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.HPSF;
-using CYVAZA.ShareRiskMonitor.Common.UserAttributes;
+using PBOX.ShareRiskMonitor.Common.UserAttributes;
 
-namespace CYVAZA.ShareRiskMonitor.Services.Export
+namespace PBOX.ShareRiskMonitor.Services.Export
 {
     /// <summary>
     /// Writes any list of objects to one sheet, with one column per public instance property that

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
-using CYVAZA.ShareRiskMonitor.Common.UserAttributes;
+using PBOX.ShareRiskMonitor.Common.UserAttributes;
 
-namespace CYVAZA.ShareRiskMonitor.Services.Export
+namespace PBOX.ShareRiskMonitor.Services.Export
 {
     /// <summary>
     /// One exported alert row. Each attribute gives the column caption, the full type name of an
@@ -13,8 +13,8 @@ namespace CYVAZA.ShareRiskMonitor.Services.Export
         /// These full type names are passed to Assembly.CreateInstance by ExportService, so they
         /// only work if the converters can be found in that assembly.
         /// </summary>
-        public const string DICT_CONVERTER = "CYVAZA.ShareRiskMonitor.Common.Converters.DictConverter";
-        public const string SHARERISKLEVEL_CONVERTER = "CYVAZA.ShareRiskMonitor.Common.Converters.ShareRiskLevelConverter";
+        public const string DICT_CONVERTER = "PBOX.ShareRiskMonitor.Common.Converters.DictConverter";
+        public const string SHARERISKLEVEL_CONVERTER = "PBOX.ShareRiskMonitor.Common.Converters.ShareRiskLevelConverter";
 
         private int _number;
         private char _ptShareriskLevel;

@@ -7,10 +7,10 @@ namespace PBOX.ShareRiskMonitor.Core.AutoMap
     /// <summary>
     /// Maps the single-character account level of a message to the level enum.
     /// </summary>
-    public class AccountLevelResolver : ValueResolver<RiskMsgMC2, AccountLevelType>
+    public class AccountLevelResolver : IValueResolver<RiskMsgMC2, object, AccountLevelType>
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override AccountLevelType ResolveCore(RiskMsgMC2 source)
+        public AccountLevelType Resolve(RiskMsgMC2 source, object destination, AccountLevelType destMember, ResolutionContext context)
         {
             switch (source.AccountLevel)
             {

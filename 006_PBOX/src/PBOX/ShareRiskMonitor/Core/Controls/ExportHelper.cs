@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using HSUF.Wpf.Core.Threading;
 using HSUCF.WPF.Core;
-using HSUCF.WPF.Core.App;
-using PBOX.ShareRiskMonitor.Components;
-using PBOX.Models.App;
 using NPOI.HSSF.Util;
 using Microsoft.Win32;
 using PBOX.ShareRiskMonitor.Services.Export;
-using PBOX.Models;
 
 namespace PBOX.ShareRiskMonitor.Core.Controls
 {

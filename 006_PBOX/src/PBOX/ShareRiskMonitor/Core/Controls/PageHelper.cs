@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using HSUF.Wpf.Core.Threading;
-using PBOX.ShareRiskMonitor.Components;
 using System.Windows.Threading;
 using HSUCF.WPF.Core;
-using HSUCF.WPF.Core.App;
 
 namespace PBOX.ShareRiskMonitor.Core.Controls
 {

@@ -1,7 +1,6 @@
 using System;
 
 using HSUCF.WPF.Core;
-using HSUCF.WPF.Core.EnhancedPrism;
 
 using System.Windows;
 using System.Windows.Controls;

@@ -1,9 +1,6 @@
 using System;
 
 using HSUCF.WPF.Core;
-using HSUCF.WPF.Core.EnhancedPrism;
-using HSUF.Framework.Core.Apps;
-using PBOX.WPF.UCF.Core;
 
 using HSUCF.WPF.Controls;
 using System.Windows;

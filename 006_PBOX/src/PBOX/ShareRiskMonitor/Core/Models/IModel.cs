@@ -1,4 +1,3 @@
-using HSUF.Framework.MVVM;
 
 namespace PBOX.ShareRiskMonitor.Core.Models
 {

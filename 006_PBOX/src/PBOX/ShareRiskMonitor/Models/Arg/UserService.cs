@@ -5,7 +5,7 @@ using HSUCF.WPF.Core;
 using HSUF.Framework;
 using PBOX.Domain.Sdk.Model;
 using PBOX.Domain.Sdk.Request;
-using _Context = PBOX.ShareRiskMonitor.Core.Context;
+using _Context = PBOX.ShareRiskMonitor._Context;
 
 namespace PBOX.ShareRiskMonitor.Models.Arg
 {

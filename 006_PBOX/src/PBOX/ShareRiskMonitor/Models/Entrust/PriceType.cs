@@ -20,6 +20,14 @@ namespace PBOX.ShareRiskMonitor.Models.Entrust
         /// <summary>
         ///     最新价
         /// </summary>
-        Last = 3
+        Last = 3,
+        /// <summary>
+        ///     限价（同 Limit）
+        /// </summary>
+        限价 = Limit,
+        /// <summary>
+        ///     市价（委托价格为0，市价委托属性由调用方给出）
+        /// </summary>
+        市价 = 4
     }
 }

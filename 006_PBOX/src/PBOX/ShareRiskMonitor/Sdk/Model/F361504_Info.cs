@@ -1,6 +1,4 @@
 using HSUF.Wpf.Core.Sdk;
-using PBOX.ShareRiskMonitor.Sdk.Util;
-using HSUCF.WPF.Controls.Grid.ExcelLikeGrid;
 
 namespace PBOX.ShareRiskMonitor.Sdk.Model
 {

@@ -1,6 +1,4 @@
 using HSUF.Wpf.Core.Sdk;
-using PBOX.ShareRiskMonitor.Sdk.Util;
-using HSUF.Wpf.Core.ViewModel;
 
 namespace PBOX.ShareRiskMonitor.Sdk.Model
 {

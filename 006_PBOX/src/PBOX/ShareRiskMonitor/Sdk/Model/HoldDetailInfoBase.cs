@@ -1,4 +1,3 @@
-using HSUF.Wpf.Core.Command.Editor;
 using HSUF.Wpf.Core.Sdk;
 
 namespace PBOX.ShareRiskMonitor.Sdk.Model

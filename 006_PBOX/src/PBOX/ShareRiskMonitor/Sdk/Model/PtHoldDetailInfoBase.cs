@@ -1,6 +1,5 @@
 using PBOX.ShareRiskMonitor.Common;
 using PBOX.ShareRiskMonitor.Common.Sdk.Response;
-using PBOX.ShareRiskMonitor.Automation;
 using HSUCF.Communication;
 using HSUF.Wpf.Core.Sdk;
 

@@ -13,9 +13,10 @@ using PBOX.ShareRiskMonitor.Models.MC2;
 using System.Linq;
 using System.Collections.ObjectModel;
 using PBOX.ShareRiskMonitor.Core.Models;
+using PBOX.ShareRiskMonitor.Core.Services;
 namespace PBOX.ShareRiskMonitor.Services.RiskMsg
 {
-    public class RiskMsgService : IRiskMsgService
+    public class RiskMsgService : IRiskMsgService, ISharePledgeRiskService
     {
         public string SubName { get; private set; }
         //保存风险指标信息
@@ -151,6 +152,22 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
             }
         }
 
+        /// <summary>
+        /// 模块级风险消息监控：订阅风险指标主题
+        /// </summary>
+        public void WatchPledgeRiskMsgFromDatabase()
+        {
+            Subscriber("risk_index", new List<BatchSubscribeParam>(), null);
+        }
+
+        /// <summary>
+        /// 取消模块级风险消息监控
+        /// </summary>
+        public void CancelWatchPledgeRiskMsgFromDatabase()
+        {
+            CancelSubscriber();
+        }
+
         public void CancelSubscriber()
         {
             // Nothing to cancel if Subscriber was never called.
@@ -190,11 +207,8 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
                 bool isNew = UpdateRiskMsg(msg);
                 RiskMsgBase oldMsg = null;
                 // The list always shows the stored dictionary instance, not the incoming message
-                // object.
-                if (!isNew)
-                    _riskMsgDict.TryGetValue(msg.Key, out oldMsg);
-                // Given the lookup above, oldMsg is set only when isNew is false, so this branch
-                // never runs and new alerts are not shown on their first trigger.
+                // object; for a new alert that is the message itself, so it is shown on its first trigger.
+                _riskMsgDict.TryGetValue(msg.Key, out oldMsg);
                 if (isNew && (msg.TriggerFlag != TriggerFlagsType.Normal && oldMsg != null))//因为客户端在发起订阅之前也会收到一次正常的消息
                 {
                     RiskMsgList.Add(oldMsg);

@@ -1,6 +1,7 @@
 using System;
 using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Models.RiskTradeRight;
+using RiskTradeRightInfo = PBOX.ShareRiskMonitor.Sdk.Model.F368015_Info;
 
 
 namespace PBOX.ShareRiskMonitor.Services.RiskTradeRight

@@ -2,6 +2,7 @@ using PBOX.ShareRiskMonitor;
 using PBOX.ShareRiskMonitor.Core.AutoMap;
 using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Models.RiskTradeRight;
+using RiskTradeRightInfo = PBOX.ShareRiskMonitor.Sdk.Model.F368015_Info;
 using PBOX.ShareRiskMonitor.Sdk.Model;
 using PBOX.ShareRiskMonitor.Sdk.Request;
 using System;

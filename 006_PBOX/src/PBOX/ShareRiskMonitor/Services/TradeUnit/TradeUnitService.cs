@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using HSUCF.Communication;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using HSUF.Framework;
@@ -118,6 +120,8 @@ namespace PBOX.ShareRiskMonitor.Services.TradeUnit
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Start(int menuId, Action<string> errorCallback)
         {
+            // 订阅交易单元风险消息推送（Stop 时取消）
+            _riskMsgService.Subscriber("risk_index_t", new List<BatchSubscribeParam>(), errorCallback);
             // Admins send branch 0 while other operators send their own branch.
             var req = new F360515_Request
             {

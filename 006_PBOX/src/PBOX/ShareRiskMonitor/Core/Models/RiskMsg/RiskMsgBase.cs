@@ -2,7 +2,6 @@ using System;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Core.Controls;
-using PBOX.WPF.UCF.Core;
 
 namespace PBOX.ShareRiskMonitor.Core.Models.RiskMsg
 {

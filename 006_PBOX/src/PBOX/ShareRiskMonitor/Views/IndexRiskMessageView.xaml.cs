@@ -1,0 +1,30 @@
+using System.Windows.Controls;
+using HSUF.Framework.Core.Plugin;
+using PBOX.ShareRiskMonitor.ViewModels;
+
+namespace PBOX.ShareRiskMonitor.Views
+{
+    /// <summary>
+    /// 指标风险消息页（MonitorVM）：当前风险（ProductRiskMsgVM）与历史风险（HisProductRiskMsgVM）
+    /// </summary>
+    public partial class IndexRiskMessageView : UserControl
+    {
+        public IndexRiskMessageView()
+        {
+            InitializeComponent();
+            var product = new ProductRiskMsgVM { riskDataGrid = gridRiskMsg };
+            var his = new HisProductRiskMsgVM();
+            productPanel.DataContext = product;
+            hisPanel.DataContext = his;
+            // 嵌套VM取页面VM的菜单号
+            Loaded += (s, e) =>
+            {
+                var owner = DataContext as UfcViewModel;
+                if (owner == null)
+                    return;
+                product.Owner = his.Owner = owner;
+                product.MenuId = his.MenuId = owner.MenuId;
+            };
+        }
+    }
+}
