@@ -44,17 +44,17 @@ namespace PBOX.Shell
         static FrameworkElement Load(HSUF.Wpf.Core.Plugin.MvvmModule module, int menuId)
         {
             module.MvvmModuleLoad(null);
-            var tabs = new TabControl();
+            var panel = new System.Windows.Controls.Primitives.UniformGrid { Columns = 1 };
             foreach (var create in module.Views)
             {
                 var view = (FrameworkElement)create();
                 var vm = view.DataContext as UfcViewModel;
                 if (vm != null)
                     vm.MenuId = menuId;
-                tabs.Items.Add(new TabItem { Header = view.GetType().Name, Content = view });
+                panel.Children.Add(view);
             }
-            tabs.Unloaded += (s, e) => module.MvvmModuleStop();
-            return tabs;
+            panel.Unloaded += (s, e) => module.MvvmModuleStop();
+            return panel;
         }
 
         void OnMenuSelected(object sender, SelectionChangedEventArgs e)

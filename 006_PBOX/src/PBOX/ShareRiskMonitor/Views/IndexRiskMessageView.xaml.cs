@@ -1,4 +1,3 @@
-using System.Windows.Controls;
 using HSUF.Framework.Core.Plugin;
 using PBOX.ShareRiskMonitor.ViewModels;
 
@@ -7,7 +6,7 @@ namespace PBOX.ShareRiskMonitor.Views
     /// <summary>
     /// 指标风险消息页（MonitorVM）：当前风险（ProductRiskMsgVM）与历史风险（HisProductRiskMsgVM）
     /// </summary>
-    public partial class IndexRiskMessageView : UserControl
+    public partial class IndexRiskMessageView : UfcPluginBase
     {
         public IndexRiskMessageView()
         {
@@ -22,6 +21,8 @@ namespace PBOX.ShareRiskMonitor.Views
                 var owner = DataContext as UfcViewModel;
                 if (owner == null)
                     return;
+                // 页面即插件视图（报警设置窗口以其所在窗口为 Owner）
+                owner.CurrentPlugin = this;
                 product.Owner = his.Owner = owner;
                 product.MenuId = his.MenuId = owner.MenuId;
             };
