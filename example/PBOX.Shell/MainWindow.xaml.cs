@@ -31,6 +31,7 @@ namespace PBOX.Shell
             new KeyValuePair<string, Func<FrameworkElement>>("接口数据转入", () => Open(new PBOX.ImportTradedata.Views.InterfaceDataImportView(), 365201)),
             new KeyValuePair<string, Func<FrameworkElement>>("FOF产品管理", () => Open(new PBOX.FOFMgr.Views.FOFMgrView(), 363503)),
             new KeyValuePair<string, Func<FrameworkElement>>("FOF风险控制", () => Open(new PBOX.FOFMgr.Views.FOFRiskMgrView(), 363509)),
+            new KeyValuePair<string, Func<FrameworkElement>>("股票质押风险监控", () => Load(new PBOX.ShareRiskMonitor.ShareRiskMonitor(), 368038)),
         };
 
         public MainWindow()
@@ -40,6 +41,7 @@ namespace PBOX.Shell
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
             UcfContext.RegistObj<ICommonService, CommonService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<ICommonCommand, CommonCommand>(EnumLifeTime.Singleton);
+            HSUCF.WPF.Core.UcfContext.RegistObj<PBOX.Domain.Services.ICommonCommand, PBOX.Domain.Services.CommonCommand>(HSUCF.WPF.Core.EnumLifeTime.Singleton);
             menuList.ItemsSource = Menus;
         }
 
@@ -48,6 +50,23 @@ namespace PBOX.Shell
             plugin.MenuId = menuId;
             plugin.Loaded += (s, e) => plugin.RaisePluginOpened();
             return plugin;
+        }
+
+        /// <summary>Loads an MvvmModule (MvvmModuleLoad) and shows the views it registered, each with the menu id.</summary>
+        static FrameworkElement Load(HSUF.Wpf.Core.Plugin.MvvmModule module, int menuId)
+        {
+            module.MvvmModuleLoad(null);
+            var panel = new System.Windows.Controls.Primitives.UniformGrid { Columns = 1 };
+            foreach (var create in module.Views)
+            {
+                var view = (FrameworkElement)create();
+                var vm = view.DataContext as UfcViewModel;
+                if (vm != null)
+                    vm.MenuId = menuId;
+                panel.Children.Add(view);
+            }
+            panel.Unloaded += (s, e) => module.MvvmModuleStop();
+            return panel;
         }
 
         void OnMenuSelected(object sender, SelectionChangedEventArgs e)

@@ -1,5 +1,4 @@
-// Stand-in for the host framework: HSUF.Wpf.Core.Application.AppRuntime, the host's runtime with its container
-// (the same Unity container as UcfContext).
+// Stand-in for the host framework: the host's runtime, which hands out the objects registered in its container.
 using HSUCF.WPF.Core;
 using Unity;
 
@@ -9,8 +8,20 @@ namespace HSUF.Wpf.Core.Application
     {
         static readonly AppRuntime instance = new AppRuntime();
 
-        public static AppRuntime Instance { get { return instance; } }
+        public static AppRuntime Instance
+        {
+            get { return instance; }
+        }
 
-        public IUnityContainer Container { get { return UcfContext.Container; } }
+        /// <summary>The container behind UcfContext.</summary>
+        public IUnityContainer Container
+        {
+            get { return UcfContext.Container; }
+        }
+
+        public static T GetInstance<T>()
+        {
+            return instance.Container.Resolve<T>();
+        }
     }
 }
