@@ -21,6 +21,7 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("产品监控", () => Open(new PBOX.ProductMonitor.Views.ProductMonitorView(), 360720)),
         };
 
         public MainWindow()
@@ -29,6 +30,14 @@ namespace PBOX.Shell
             HsufContext.ApiHandler = new ApiHandler(Server);
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
             menuList.ItemsSource = Menus;
+            // A plug-in asks the host to close itself (by menu) and to open a plug-in (by assembly and type).
+            int closedMenuId = 0;
+            HSUCF.WPF.Core.UcfContext.PluginOper.Closing += menu =>
+            {
+                closedMenuId = (pluginHost.Content as UfcPluginBase)?.MenuId ?? 0;
+                pluginHost.Content = null;
+            };
+            HsufContext.PluginOpening += plugin => pluginHost.Content = Open((UfcPluginBase)plugin, closedMenuId);
         }
 
         static FrameworkElement Open(UfcPluginBase plugin, int menuId)

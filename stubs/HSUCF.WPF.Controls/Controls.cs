@@ -75,10 +75,6 @@ namespace HSUCF.WPF.Controls
         }
     }
 
-    public class HsWindow : Window
-    {
-    }
-
     public partial class HsDataGrid : DataGrid
     {
         public static readonly RoutedEvent GroupConfirmChangedEvent = EventManager.RegisterRoutedEvent(

@@ -10,12 +10,12 @@ namespace PBOX.ProductMonitor.Core
         /// <summary>
         /// Registers the services with the container. The ones marked Singleton share one instance
         /// for the whole app, so state they hold, such as timers or caches, is shared by every
-        /// consumer. ProductService and StockInfoService use the default lifetime.
+        /// consumer. StockInfoService uses the default lifetime.
         /// </summary>
         public static void Initialize()
         {
             // Must run before anything resolves these services, or resolution will not find them.
-            UcfContext.RegistObj<ProductService>();
+            UcfContext.RegistObj<ProductService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<T2ConnectStatusService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<OperatorAuthService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<ProductDetailService>(EnumLifeTime.Singleton);

@@ -64,10 +64,11 @@ namespace PBOX.ProductMonitor.Services
                  }
 
                  // Clearing before the empty check means a null or empty result leaves the list
-                 // empty, and no event is raised.
+                 // empty, and the no-data event is raised.
                  this.ProductNetValueList.Clear();
                  if (r.Result == null || r.Result.Count == 0)
                  {
+                     this.ProductNetValueNotDataEventHandler?.Invoke();
                      return;
                  }
 

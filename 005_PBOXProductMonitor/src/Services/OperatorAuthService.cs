@@ -1,5 +1,5 @@
+using HSUCF.WPF.Core;
 using HSUF.Framework;
-using HSUF.Wpf.Core.CommandEx;
 using HSUF.Wpf.Core.Threading;
 using PBOX.ProductMonitor.Core;
 using PBOX.ProductMonitor.Sdk;

@@ -381,8 +381,7 @@ namespace PBOX.ProductMonitor.Services
                 if (_mc2Sub != null)
                 {
                     _mc2Sub.OnPublished -= Sub_OnPublished;
-                    // Disposing ends the subscriber object, but _mc2Sub is not set to null
-                    // afterwards.
+                    // Disposing ends the subscriber object; the next subscribe gets a new one.
                     using (_mc2Sub)
                     {
                         if (_mc2Sub.HasSubscribed(_topicName))
@@ -397,6 +396,7 @@ namespace PBOX.ProductMonitor.Services
                             }
                         }
                     }
+                    _mc2Sub = null;
                 }
                 //验证线程是否已终止
                 if (_subThread.IsAlive)
@@ -493,13 +493,11 @@ namespace PBOX.ProductMonitor.Services
                     else
                     {
                         UpdateValue(item.Value, cacheItem);
-                        if (item.Value.RiskLevelFlag != RiskLevelFlag.Not)
+                        if (item.Value.RiskLevelFlag != RiskLevelFlags.Normal)
                         {
                             Int32 index = productInfoList.IndexOf(cacheItem);
-                            // The guard skips rows at indexes 0, 1 and 2: index 1 gives (index -
-                            // 1) == 0, so only rows at index 2 or later with a plain row right
-                            // above them are moved to the top.
-                            if (index != 0 && (index - 1) > 0 && productInfoList[index - 1].RiskLevelFlag == RiskLevelFlag.Not)
+                            // A risk row with a plain row right above it is moved to the top.
+                            if (index != 0 && (index - 1) >= 0 && productInfoList[index - 1].RiskLevelFlag == RiskLevelFlags.Normal)
                             {
                                 productInfoList.Move(index, 0);
                             }
@@ -623,6 +621,11 @@ namespace PBOX.ProductMonitor.Services
                 // Begin and End events bracket the list refresh. If the refresh throws, End is not
                 // raised.
                 RefreshProductInfoList();
+                RefreshTopProductInfoList();
+                TotalAsset = ProductInfoList.Sum(s => s.TotalAsset);
+                TotalExposure = ProductInfoList.Sum(s => s.Exposure);
+                TotalFundAsset = ProductInfoList.Sum(s => s.FundAsset);
+                ProductInfoTotalEventHandler?.Invoke(TotalAsset, TotalExposure, TotalFundAsset);
                 if (EndRefreshDataEventHandler != null)
                 {
                     EndRefreshDataEventHandler();

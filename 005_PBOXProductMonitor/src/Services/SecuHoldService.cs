@@ -8,6 +8,7 @@ using PBOX.ProductMonitor.Sdk.Request;
 using PBOX.ProductMonitor.Sdk.Model;
 using PBOX.ProductMonitor.Core;
 using PBOX.ProductMonitor.Core.AutoMapper;
+using HSUCF.WPF.Core;
 
 
 namespace PBOX.ProductMonitor.Services

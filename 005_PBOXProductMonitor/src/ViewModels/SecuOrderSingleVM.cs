@@ -8,7 +8,6 @@ using PBOX.ProductMonitor.Models;
 using HSUF.Framework.Models;
 using PBOX.ProductMonitor.Services.Arg;
 using HSUF.Framework;
-using PBOX.ProductMonitor.Command;
 using PBOX.ProductMonitor.Model.Arg;
 using PBOX.ProductMonitor.Common.Sdk;
 using HSUF.Wpf.Core.Threading;

@@ -157,7 +157,7 @@ namespace HSUF.Framework.Core.Plugin
         }
     }
 
-    public partial class UfcWindow : Window
+    public partial class UfcWindow : HSUCF.WPF.Controls.HsWindow
     {
         public T SetUfcViewModel<T>() where T : UfcViewModel
         {

@@ -41,7 +41,7 @@ namespace HSUF.Wpf.Core.Threading
         Task Execute(TRequest request, Action<IWorkResult<TResult>> callback);
 
         /// <summary>Runs the work inline; the callback has run when this returns.</summary>
-        IWorkResult<TResult> ExecuteSync(TRequest request, Action<IWorkResult<TResult>> callback);
+        IWorkResult<TResult> ExecuteSync(TRequest request, Action<IWorkResult<TResult>> callback = null);
     }
 
     public class WorkCommand<TRequest, TResult> : IWorkCommand<TRequest, TResult>
@@ -85,7 +85,7 @@ namespace HSUF.Wpf.Core.Threading
             });
         }
 
-        public IWorkResult<TResult> ExecuteSync(TRequest request, Action<IWorkResult<TResult>> callback)
+        public IWorkResult<TResult> ExecuteSync(TRequest request, Action<IWorkResult<TResult>> callback = null)
         {
             var result = Run(request);
             if (callback != null)

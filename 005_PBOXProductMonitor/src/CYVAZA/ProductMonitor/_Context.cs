@@ -1,10 +1,10 @@
 using System;
 using HSUCF.WPF.Core;
-using CYVAZA.ProductMonitor.Core;
+using PBOX.ProductMonitor.Core;
 using HSUF.Framework;
-using CYVAZA.ProductMonitor.Core.AutoMapper;
+using PBOX.ProductMonitor.Core.AutoMapper;
 
-namespace CYVAZA.ProductMonitor
+namespace PBOX.ProductMonitor
 {
     /// <summary>
     /// 全局管理类
@@ -27,9 +27,9 @@ namespace CYVAZA.ProductMonitor
         /// Each read builds a new CommandManager, so callers never share command state through this
         /// property.
         /// </summary>
-        public static CYVAZA.ProductMonitor.Sdk.Command.CommandManager CmdManager {
+        public static PBOX.ProductMonitor.Sdk.Command.CommandManager CmdManager {
             get {
-                return new CYVAZA.ProductMonitor.Sdk.Command.CommandManager();
+                return new PBOX.ProductMonitor.Sdk.Command.CommandManager();
             }
         }
 

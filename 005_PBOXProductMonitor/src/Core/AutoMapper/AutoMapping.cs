@@ -12,13 +12,19 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
     public static class AutoMapping
     {
         /// <summary>
+        ///     本模块的映射器（CreateMap 创建）
+        /// </summary>
+        private static IMapper Mapper;
+
+        /// <summary>
         ///     创建映射关系
         /// </summary>
         public static void CreateMap()
         {
+            var cfg = new global::AutoMapper.Configuration.MapperConfigurationExpression();
             // The products in this reply carry a manager but no asset value, unit value or
             // company. Those members are ignored, so they keep their defaults.
-            Mapper.CreateMap<F360516_Info, ProductDetailInfo>()
+            cfg.CreateMap<F360516_Info, ProductDetailInfo>()
                 .ForMember(d => d.EnAssetProp, o => o.MapFrom(s => s.EnAssetProp))
                 .ForMember(d => d.LastNetValue, o => o.MapFrom(s => s.LastNetValue))
                 .ForMember(d => d.ProdAccount, o => o.MapFrom(s => s.ProdAccount))
@@ -33,7 +39,7 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
             // This reply is the opposite of F360516_Info. It supplies asset value, unit value and
             // company but no manager. Both replies fill the same ProductDetailInfo, so which
             // fields get set depends on the source.
-            Mapper.CreateMap<F361555_Info, ProductDetailInfo>()
+            cfg.CreateMap<F361555_Info, ProductDetailInfo>()
                 .ForMember(d => d.EnAssetProp, o => o.MapFrom(s => s.EnAssetProp))
                 .ForMember(d => d.LastNetValue, o => o.MapFrom(s => s.LastNetValue))
                 .ForMember(d => d.ProdAccount, o => o.MapFrom(s => s.ProdAccount))
@@ -47,26 +53,26 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
 
             // The net value shown for a date comes from the source's LastNetValue, not from a
             // member named NetValue.
-            Mapper.CreateMap<F361855_Info, ProductNetValue>()
+            cfg.CreateMap<F361855_Info, ProductNetValue>()
                 .ForMember(d => d.InitDate, o => o.MapFrom(s => s.InitDate))
                 .ForMember(d => d.NetValue, o => o.MapFrom(s => s.LastNetValue));
 
             // The percentage members are worked out by resolvers rather than copied. Any change to
             // how they are calculated belongs in those resolver classes.
-            Mapper.CreateMap<F6820200_Info, SecuHoldDetailInfo>()
-                .ForMember(d => d.CapitalPercent, o => o.ResolveUsing<CapitalPercentResolver>())
-                .ForMember(d => d.CirculatePercent, o => o.ResolveUsing<CirculatePercentResolver>())
-                .ForMember(d => d.IssueExPercent, o => o.ResolveUsing<IssueExPercentResolver>())
-                .ForMember(d => d.CirculateExPercent, o => o.ResolveUsing<CirculateExPercentResolver>())
+            cfg.CreateMap<F6820200_Info, SecuHoldDetailInfo>()
+                .ForMember(d => d.CapitalPercent, o => o.MapFrom<CapitalPercentResolver>())
+                .ForMember(d => d.CirculatePercent, o => o.MapFrom<CirculatePercentResolver>())
+                .ForMember(d => d.IssueExPercent, o => o.MapFrom<IssueExPercentResolver>())
+                .ForMember(d => d.CirculateExPercent, o => o.MapFrom<CirculateExPercentResolver>())
                 .ForMember(d => d.HoldAmount, o => o.MapFrom(a => a.HoldAmount))
                 .ForMember(d => d.StockAsset, o => o.MapFrom(a => a.StockAsset))
                 .ForMember(d => d.StockCode, o => o.MapFrom(a => a.StockCode))
                 .ForMember(d => d.StockName, o => o.MapFrom(a => a.StockName))
-                .ForMember(d => d.Percent, o => o.ResolveUsing<SecuStockAssetPercentResolver>())
+                .ForMember(d => d.Percent, o => o.MapFrom<SecuStockAssetPercentResolver>())
                 .ForMember(d => d.StockType, o => o.MapFrom(a => a.StockType))
                 .ForMember(d => d.ExchangeType, o => o.MapFrom(a => a.ExchangeType));
 
-            Mapper.CreateMap<F6820300_Info, MelvinexHoldDetailInfo>()
+            cfg.CreateMap<F6820300_Info, MelvinexHoldDetailInfo>()
                 .ForMember(d => d.EntrustBs, o => o.MapFrom(a => a.EntrustBs))
                 .ForMember(d => d.ExchangeType, o => o.MapFrom(a => a.ExchangeType))
                 .ForMember(d => d.MelvinexCode, o => o.MapFrom(a => a.MelvinexCode))
@@ -80,7 +86,7 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
             // CashPercent is ignored, so it keeps its default. ProductItems, RiskLevelFlag and
             // UnionType are derived by resolvers. GroupNo is always set to an empty string,
             // whatever the source holds.
-            Mapper.CreateMap<MC2ProductInfo, ProductInfo>()
+            cfg.CreateMap<MC2ProductInfo, ProductInfo>()
                 .ForMember(d => d.AssetNetValue, o => o.MapFrom(s => s.AssetNetValue))
                 .ForMember(d => d.BranchNo, o => o.MapFrom(s => s.BranchNo))
                 .ForMember(d => d.BranchType, o => o.MapFrom(s => s.BranchType))
@@ -88,26 +94,28 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
                 .ForMember(d => d.Exposure, o => o.MapFrom(s => s.Exposure))
                 .ForMember(d => d.FundAsset, o => o.MapFrom(s => s.FundAsset))
                 .ForMember(d => d.ProdAccount, o => o.MapFrom(s => s.ProdAccount))
-                .ForMember(d => d.ProductItems, o => o.ResolveUsing<ProductGroupResolver>())
+                .ForMember(d => d.ProductItems, o => o.MapFrom<ProductGroupResolver>())
                 .ForMember(d => d.ProductName, o => o.MapFrom(s => s.ProductName))
                 .ForMember(d => d.TotalAsset, o => o.MapFrom(s => s.TotalAsset))
-                .ForMember(d => d.RiskLevelFlag, o => o.ResolveUsing<RiskLevelFlagResolver>())
-                .ForMember(d => d.UnionType, o => o.ResolveUsing<UnionTypeResolover>())
+                .ForMember(d => d.RiskLevelFlag, o => o.MapFrom<RiskLevelFlagResolver>())
+                .ForMember(d => d.UnionType, o => o.MapFrom<UnionTypeResolover>())
                 .ForMember(d => d.UnitNetValue, o => o.MapFrom(s => s.UnitNetValue))
-                .ForMember(d => d.GroupNo, o => o.UseValue(""));
+                .ForMember(d => d.GroupNo, o => o.MapFrom(s => ""));
 
             // IsChecked is a selection state in the view. Mapping never sets it, so a fresh model
             // starts unchecked.
-            Mapper.CreateMap<F6820203_Info, SecuPosistionInfo>()
+            cfg.CreateMap<F6820203_Info, SecuPosistionInfo>()
                 .ForMember(s => s.IsChecked, m => m.Ignore());
             // Key is left unmapped, so the caller has to fill it after conversion if it is needed.
-            Mapper.CreateMap<F6820201_Info, StockCodeInfo>()
+            cfg.CreateMap<F6820201_Info, StockCodeInfo>()
                 .ForMember(s => s.Key, o => o.Ignore());
 
             // Every destination member must be mapped, resolved or ignored above, or this call
             // throws at startup. When a member is added to a display model, it needs a mapping or
             // an Ignore here.
-            Mapper.AssertConfigurationIsValid();
+            var config = new MapperConfiguration(cfg);
+            config.AssertConfigurationIsValid();
+            Mapper = config.CreateMapper();
         }
 
         /// <summary>

@@ -8,9 +8,9 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
     /// Returns HoldAmount as a fraction of CapitalAmount, not a percentage. For example, 50 / 200
     /// gives 0.25.
     /// </summary>
-    public class CapitalPercentResolver : ValueResolver<F6820200_Info, double>
+    public class CapitalPercentResolver : IValueResolver<F6820200_Info, Models.SecuHoldDetailInfo, double>
     {
-        protected override double ResolveCore(F6820200_Info source)
+        public double Resolve(F6820200_Info source, Models.SecuHoldDetailInfo destination, double destMember, ResolutionContext context)
         {
             var value = Math.Round(source.CapitalAmount, 0);
 

@@ -8,9 +8,9 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
     /// Returns HoldAmount / CirculateAmount as a fraction. An amount that rounds to zero, such as
     /// 0.4, yields NaN.
     /// </summary>
-    public class CirculatePercentResolver : ValueResolver<F6820200_Info, double>
+    public class CirculatePercentResolver : IValueResolver<F6820200_Info, Models.SecuHoldDetailInfo, double>
     {
-        protected override double ResolveCore(F6820200_Info source)
+        public double Resolve(F6820200_Info source, Models.SecuHoldDetailInfo destination, double destMember, ResolutionContext context)
         {
             var value = Math.Round(source.CirculateAmount, 0);
 

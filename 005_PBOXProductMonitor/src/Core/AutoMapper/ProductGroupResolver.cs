@@ -8,14 +8,14 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
     /// <summary>
     /// MC2产品组资源转换器类
     /// </summary>
-    public class ProductGroupResolver : ValueResolver<MC2ProductInfo, ObservableCollection<ProductInfo>>
+    public class ProductGroupResolver : IValueResolver<MC2ProductInfo, ProductInfo, ObservableCollection<ProductInfo>>
     {
         /// <summary>
         /// 重写源信息到目标信息的转换方法
         /// </summary>
         /// <param name="source">合同信息</param>
         /// <returns>产品信息集合</returns>
-        protected override ObservableCollection<ProductInfo> ResolveCore(MC2ProductInfo source)
+        public ObservableCollection<ProductInfo> Resolve(MC2ProductInfo source, ProductInfo destination, ObservableCollection<ProductInfo> destMember, ResolutionContext context)
         {
             // The result is always a new collection. It stays empty when UnionType is not '1' or
             // the packet has no rows.

@@ -6,14 +6,14 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
     /// <summary>
     /// 预警线疑似标识转换器
     /// </summary>
-    public class RiskLevelFlagResolver : ValueResolver<MC2ProductInfo, RiskLevelFlags>
+    public class RiskLevelFlagResolver : IValueResolver<MC2ProductInfo, ProductInfo, RiskLevelFlags>
     {
         /// <summary>
         /// 重写源信息到目标信息的转换方法
         /// </summary>
         /// <param name="source">合同信息</param>
         /// <returns>预警线疑似标识</returns>
-        protected override RiskLevelFlags ResolveCore(MC2ProductInfo source)
+        public RiskLevelFlags Resolve(MC2ProductInfo source, ProductInfo destination, RiskLevelFlags destMember, ResolutionContext context)
         {
             return GetRiskLevelFlag(source.TriggerFlag);
         }

@@ -4,9 +4,9 @@ using PBOX.ProductMonitor.Sdk.Model;
 
 namespace PBOX.ProductMonitor.Core.AutoMapper
 {
-    public class SecuStockAssetPercentResolver : ValueResolver<F6820200_Info, double>
+    public class SecuStockAssetPercentResolver : IValueResolver<F6820200_Info, Models.SecuHoldDetailInfo, double>
     {
-        protected override double ResolveCore(F6820200_Info source)
+        public double Resolve(F6820200_Info source, Models.SecuHoldDetailInfo destination, double destMember, ResolutionContext context)
         {
             // A net value that rounds to zero is replaced by 1, so the result is then StockAsset
             // itself. For example, 0.3 becomes 1.

@@ -9,7 +9,8 @@ namespace PBOX.ProductMonitor.Model.Entrust
     Limit,
     Down,
     Up,
-    Last
+    Last,
+    AnyPrice
     
     }
 }

@@ -1,4 +1,3 @@
-using HSUCF.Communication.Attributes;
 
 namespace PBOX.ProductMonitor.Sdk.Model
 {

@@ -1,5 +1,4 @@
 using HSUF.Wpf.Core.Sdk;
-using HSUCF.Communication.Attributes;
 
 namespace PBOX.ProductMonitor.Sdk.Model
 {

@@ -1,5 +1,4 @@
 using HSUCF.WPF.Core;
-using HSUCF.Communication.Attributes;
 
 namespace PBOX.ProductMonitor.Sdk.Model
 {

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 
 using PBOX.ProductMonitor.Model.Arg;
-using PBOX.ProductMonitor.Model.Enums;
 using PBOX.ProductMonitor.Sdk;
 using Sdk = PBOX.ProductMonitor.Sdk;
 using PBOX.ProductMonitor.Core;
@@ -11,7 +10,6 @@ using PBOX.ProductMonitor.Sdk.Request;
 using PBOX.ProductMonitor.Sdk.Model;
 using PBOX.ProductMonitor.Core.AutoMapper;
 using HSUF.Framework;
-using PBOX.ProductMonitor.Core.Enums;
 using PBOX.ProductMonitor.Models;
 
 using PBOX.ProductMonitor.Core.Exceptions;

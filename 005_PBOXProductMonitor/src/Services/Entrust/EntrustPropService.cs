@@ -45,7 +45,7 @@ namespace PBOX.ProductMonitor.Services.Entrust
 
             // Only dictionary entries whose Value is in one of the code arrays above are kept, so
             // a code missing from the dictionary simply does not appear in any list.
-            var list = HsufContext.UfcDic.GetLightSysDictionaryBy("37031");
+            var list = HsufContext.UfcDic.GetLightSysDictionaryByDictEntry("37031");
             _entrustPropShNoraml =
                 new ObservableCollection<NameValue>(list.Where(s => _entrustShPropNormal.Contains(s.Value)).ToList());
             _entrustPropSzNoraml =

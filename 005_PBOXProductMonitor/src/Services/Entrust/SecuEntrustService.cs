@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PBOX.ProductMonitor.Core.Modules;
 using PBOX.ProductMonitor.Model.Entrust;
 using HSUCF.WPF.Core;
 using PBOX.ProductMonitor.Sdk.Model;
 using PBOX.ProductMonitor.Sdk.Request;
-using HSUF.Framework.Helper;
 using HSUF.Framework;
 using PBOX.ProductMonitor.Models.Entrust;
 using PBOX.ProductMonitor.Services.Arg;

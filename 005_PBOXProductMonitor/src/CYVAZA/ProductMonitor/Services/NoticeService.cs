@@ -4,11 +4,11 @@ using System.Linq;
 using System.Media;
 using System.Windows.Threading;
 using HSUCF.WPF.Core;
-using CYVAZA.ProductMonitor.Core.Infrastructure;
-using CYVAZA.ProductMonitor.Models;
-using CYVAZA.ProductMonitor.Properties;
+using PBOX.ProductMonitor.Core.Infrastructure;
+using PBOX.ProductMonitor.Models;
+using PBOX.ProductMonitor.Properties;
 
-namespace CYVAZA.ProductMonitor.Services
+namespace PBOX.ProductMonitor.Services
 {
    public class NoticeService:ScheduleService
    {

@@ -3,9 +3,9 @@ using System.Windows.Input;
 
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
-using CYVAZA.ProductMonitor.Properties;
+using PBOX.ProductMonitor.Properties;
 
-namespace CYVAZA.ProductMonitor.ViewModels
+namespace PBOX.ProductMonitor.ViewModels
 {
     public class ArgSettingVM : ViewModelBase
     {

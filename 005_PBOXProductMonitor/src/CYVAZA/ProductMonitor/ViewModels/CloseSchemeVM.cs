@@ -5,12 +5,12 @@ using System.Windows.Input;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Wpf.Core.Threading;
-using CYVAZA.ProductMonitor.Models;
-using CYVAZA.ProductMonitor.Models.Order;
-using CYVAZA.ProductMonitor.Sdk.Model;
-using CYVAZA.ProductMonitor.Sdk.Request;
+using PBOX.ProductMonitor.Models;
+using PBOX.ProductMonitor.Models.Order;
+using PBOX.ProductMonitor.Sdk.Model;
+using PBOX.ProductMonitor.Sdk.Request;
 
-namespace CYVAZA.ProductMonitor.ViewModels
+namespace PBOX.ProductMonitor.ViewModels
 {
     public class CloseSchemeVM : ViewModelBase
     {

@@ -2,17 +2,15 @@ using HSUCF.Communication;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
-using HSUF.Wpf.Core.Domain;
-using CYVAZA.ProductMonitor.Command.Commands;
-using CYVAZA.ProductMonitor.Model.Entrust;
-using CYVAZA.ProductMonitor.Models;
-using CYVAZA.ProductMonitor.Models.Entrust;
-using CYVAZA.ProductMonitor.Sdk.Model;
-using CYVAZA.ProductMonitor.Sdk.Request;
-using CYVAZA.ProductMonitor.Services;
-using CYVAZA.ProductMonitor.Services.Arg;
-using CYVAZA.ProductMonitor.Services.Entrust;
-using CYVAZA.ProductMonitor.Views;
+using PBOX.ProductMonitor.Model.Entrust;
+using PBOX.ProductMonitor.Models;
+using PBOX.ProductMonitor.Models.Entrust;
+using PBOX.ProductMonitor.Sdk.Model;
+using PBOX.ProductMonitor.Sdk.Request;
+using PBOX.ProductMonitor.Services;
+using PBOX.ProductMonitor.Services.Arg;
+using PBOX.ProductMonitor.Services.Entrust;
+using PBOX.ProductMonitor.Views;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -23,7 +21,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-namespace CYVAZA.ProductMonitor.ViewModels
+namespace PBOX.ProductMonitor.ViewModels
 {
     public class OpenPositionsVM : ViewModelBase
     {
@@ -461,7 +459,7 @@ namespace CYVAZA.ProductMonitor.ViewModels
                     {
                         EntrustAmount = item.DropAmount,
                         EntrustPrice = SecuOrderVM.IsMarketPrice ? 0 : item.LastPrice,
-                        EntrustPriceType = SecuOrderVM.IsMarketPrice ? PriceType.AnyPrice : PriceType.Lock,
+                        EntrustPriceType = SecuOrderVM.IsMarketPrice ? PriceType.AnyPrice : PriceType.Limit,
                         EntrustProp = entrustProp,
                         ExchangeType = item.ExchangeType,
                         StockCode = item.StockCode,
@@ -636,7 +634,7 @@ namespace CYVAZA.ProductMonitor.ViewModels
                 EntrustAmount = double.Parse(SecuOrderSingleVM.EntrustAmount.ToString()),
                 EntrustPrice = double.Parse(SecuOrderSingleVM.EntrustPrice.ToString()),
                 EntrustProp = SecuOrderSingleVM.EntrustPropSelectedItem?.Value,
-                EntrustPriceType = SecuOrderSingleVM.IsLastPrice ? PriceType.Lock : PriceType.AnyPrice,
+                EntrustPriceType = SecuOrderSingleVM.IsLastPrice ? PriceType.Limit : PriceType.AnyPrice,
                 StockCode = SecuOrderSingleVM.StockCode,
                 ExchangeType = SecuOrderSingleVM.ExchangeType,
                 TradeAccount = SecuOrderSingleVM.TradeUnitCheckedItem?.Value,

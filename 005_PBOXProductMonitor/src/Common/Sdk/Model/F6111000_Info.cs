@@ -1,5 +1,4 @@
 using HSUCF.WPF.Core;
-using HSUF.Utils;
 
 namespace PBOX.ProductMonitor.Common.Sdk.Model
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Controls;
 using System.Globalization;
-namespace CYVAZA.ProductMonitor.Common.Validation
+namespace PBOX.ProductMonitor.Common.Validation
 {
     /// <summary>
     /// 非负数Validation

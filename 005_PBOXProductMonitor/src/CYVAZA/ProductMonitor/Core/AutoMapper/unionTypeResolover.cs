@@ -1,18 +1,18 @@
-using CYVAZA.ProductMonitor.Models;
+using PBOX.ProductMonitor.Models;
 using AutoMapper;
 using System.Windows;
-using CYVAZA.ProductMonitor.Common;
+using PBOX.ProductMonitor.Common;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-namespace CYVAZA.ProductMonitor.Core.AutoMapper
+namespace PBOX.ProductMonitor.Core.AutoMapper
 {
     /// <summary>
     /// Maps the product's UnionType onto the UnionType enum during AutoMapper mapping.
     /// </summary>
-    public class UnionTypeResolover : ValueResolver<MC2ProductInfo , UnionType>
+    public class UnionTypeResolover : IValueResolver<MC2ProductInfo, ProductInfo, UnionType>
     {
-        protected  override UnionType ResolveCore(MC2ProductInfo source)
+        public UnionType Resolve(MC2ProductInfo source, ProductInfo destination, UnionType destMember, ResolutionContext context)
         {
             // A plain cast: a value with no matching enum member passes through unchanged.
             return (UnionType) source.UnionType ;

@@ -1,11 +1,11 @@
 using System.Linq;
 using System.Text;
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ProductMonitor.Common.Sdk.Response;
+using PBOX.ProductMonitor.Common.Sdk.Response;
 using HSUCF.Communication;
 using HSUF.Wpf.Core;
 
-namespace CYVAZA.ProductMonitor.Common.Sdk.Request
+namespace PBOX.ProductMonitor.Common.Sdk.Request
 {
     public class F6111000_Request : IRequest<F6111000_Response>
     {

@@ -1,8 +1,8 @@
 using HSUCF.Communication;
 using HSUF.Wpf.Core.Sdk;
-using CYVAZA.ProductMonitor.Common.Sdk.Model;
+using PBOX.ProductMonitor.Common.Sdk.Model;
 
-namespace CYVAZA.ProductMonitor.Common.Sdk.Response
+namespace PBOX.ProductMonitor.Common.Sdk.Response
 {
     public class F6111000_Response : IResponse
     {
@@ -32,13 +32,13 @@ namespace CYVAZA.ProductMonitor.Common.Sdk.Response
             F6111000_Info.ExchangeType = unpacker.GetStr("exchange_type");
             F6111000_Info.StockCode = unpacker.GetStr("stock_code");
             F6111000_Info.StockName = unpacker.GetStr("stock_name");
-            F6111000_Info.StockCode = unpacker.GetStr("stock_type");
+            F6111000_Info.StockType = unpacker.GetStr("stock_type");
             F6111000_Info.MoneyType = unpacker.GetStr("money_type");
-            // Prices, amounts, dates and par value are read as integers, while the balances and
+            // Prices are read as doubles; amounts, dates and par value as integers, and the balances and
             // quotas below are read as doubles.
-            F6111000_Info.LastPrice = unpacker.GetInt("last_price");
-            F6111000_Info.UpPrice = unpacker.GetInt("up_price");
-            F6111000_Info.DownPrice = unpacker.GetInt("down_price");
+            F6111000_Info.LastPrice = unpacker.GetDouble("last_price");
+            F6111000_Info.UpPrice = unpacker.GetDouble("up_price");
+            F6111000_Info.DownPrice = unpacker.GetDouble("down_price");
             F6111000_Info.HighAmount = unpacker.GetInt("high_amount");
             F6111000_Info.LowAmount = unpacker.GetInt("low_amount");
             F6111000_Info.HandFlag = unpacker.GetChar("hand_flag");
