@@ -43,7 +43,7 @@ namespace PBOX.Tests.ProductMonitor
 
         static ProductInfo Product(string account, double totalAsset, RiskLevelFlags flag = RiskLevelFlags.Normal)
         {
-            return new ProductInfo { ProdAccount = account, ProductName = account, TotalAsset = totalAsset, Exposure = totalAsset / 2, FundAsset = totalAsset / 2, RiskLevelFlag = flag, GroupNo = "", UnionType = UnionType.Product };
+            return new ProductInfo { ProdAccount = account, ProductName = account, TotalAsset = totalAsset, Exposure = totalAsset * 0.6, FundAsset = totalAsset * 0.4, RiskLevelFlag = flag, GroupNo = "", UnionType = UnionType.Product };
         }
 
         // The push is mapped into ProductInfo rows (AutoMapper; ProductInfo carries a WPF member, so the
@@ -64,10 +64,30 @@ namespace PBOX.Tests.ProductMonitor
             service.Execute();
 
             Assert.Equal(RiskLevelFlags.Stop, service.ProductInfoList[0].RiskLevelFlag);
-            Assert.Equal(new[] { 400d, 200d, 200d }, totals);
+            Assert.Equal(new[] { 400d, 240d, 160d }, totals);
             Assert.Equal(new[] { "P1", "P2" }, service.TopProductInfoList.Select(p => p.ProdAccount).OrderBy(a => a));
             Assert.Equal(300, service.GetCacheProductInfo("P2").TotalAsset);
             service.Desubcriber();
+        }
+
+        [Fact]
+        public void PieShowsCashAndExposureOfTheSelectedProduct()
+        {
+            TestHost.Start();
+            _Context.Initialize();
+            var products = UcfContext.GetObj<ProductService>();
+            typeof(ProductService).GetMethod("RefreshProudctInfoDict", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(products, new object[] { new List<ProductInfo> { Product("P1", 100), Product("P2", 300) } });
+            var exposure = UcfContext.GetObj<ExposureService>();
+
+            exposure.ProdAccount = "P2";
+            exposure.Execute();
+
+            Assert.Equal(new[] { "现金", "敞口" }, exposure.FundAssetExposure.Select(p => p.Label));
+            Assert.Equal(new[] { 120d, 180d }, exposure.FundAssetExposure.Select(p => p.Value));
+            exposure.ProdAccount = "P9";
+            exposure.Execute();
+            Assert.Equal(new[] { 0d, 0d }, exposure.FundAssetExposure.Select(p => p.Value));
         }
 
         [Fact]
