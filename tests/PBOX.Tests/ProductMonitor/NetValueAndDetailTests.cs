@@ -1,6 +1,8 @@
 using System.Linq;
 using HSUCF.WPF.Core;
 using PBOX.ProductMonitor;
+using PBOX.ProductMonitor.Core.AutoMapper;
+using PBOX.ProductMonitor.Sdk.Model;
 using PBOX.ProductMonitor.Sdk.Request;
 using PBOX.ProductMonitor.Services;
 using Xunit;
@@ -65,6 +67,18 @@ namespace PBOX.Tests.ProductMonitor
             Assert.Equal(3, futures.Result.Single().HoldAmount);
             Assert.Equal("P1", server.RequestsOf(6820200).Single().GetStr("prod_account"));
             Assert.Equal("P1", server.RequestsOf(6820300).Single().GetStr("prod_account"));
+        }
+
+        [Fact]
+        public void HoldingSharesAreFractionsAndNaNWithoutABase()
+        {
+            var hold = new F6820200_Info { HoldAmount = 50, CapitalAmount = 200, CirculateAmount = 0.4, StockAsset = 300, AssetNetValue = 1200 };
+            var noNetValue = new F6820200_Info { StockAsset = 300, AssetNetValue = 0.3 };
+
+            Assert.Equal(0.25, new CapitalPercentResolver().Resolve(hold, null, 0, null));
+            Assert.True(double.IsNaN(new CirculatePercentResolver().Resolve(hold, null, 0, null)));
+            Assert.Equal(0.25, new SecuStockAssetPercentResolver().Resolve(hold, null, 0, null));
+            Assert.Equal(300, new SecuStockAssetPercentResolver().Resolve(noNetValue, null, 0, null));
         }
 
         [Fact]
