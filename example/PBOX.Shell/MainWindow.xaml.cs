@@ -32,6 +32,7 @@ namespace PBOX.Shell
             new KeyValuePair<string, Func<FrameworkElement>>("FOF产品管理", () => Open(new PBOX.FOFMgr.Views.FOFMgrView(), 363503)),
             new KeyValuePair<string, Func<FrameworkElement>>("FOF风险控制", () => Open(new PBOX.FOFMgr.Views.FOFRiskMgrView(), 363509)),
             new KeyValuePair<string, Func<FrameworkElement>>("股票质押风险监控", () => Load(new PBOX.ShareRiskMonitor.ShareRiskMonitor(), 368038)),
+            new KeyValuePair<string, Func<FrameworkElement>>("产品监控", () => Open(new PBOX.ProductMonitor.Views.ProductMonitorView(), 360720)),
         };
 
         public MainWindow()
@@ -43,6 +44,14 @@ namespace PBOX.Shell
             UcfContext.RegistObj<ICommonCommand, CommonCommand>(EnumLifeTime.Singleton);
             HSUCF.WPF.Core.UcfContext.RegistObj<PBOX.Domain.Services.ICommonCommand, PBOX.Domain.Services.CommonCommand>(HSUCF.WPF.Core.EnumLifeTime.Singleton);
             menuList.ItemsSource = Menus;
+            // A plug-in asks the host to close itself (by menu) and to open a plug-in (by assembly and type).
+            int closedMenuId = 0;
+            HSUCF.WPF.Core.UcfContext.PluginOper.Closing += menu =>
+            {
+                closedMenuId = (pluginHost.Content as UfcPluginBase)?.MenuId ?? 0;
+                pluginHost.Content = null;
+            };
+            HsufContext.PluginOpening += plugin => pluginHost.Content = Open((UfcPluginBase)plugin, closedMenuId);
         }
 
         static FrameworkElement Open(UfcPluginBase plugin, int menuId)

@@ -3,7 +3,7 @@ namespace HSUCF.Communication
 {
     public interface IT2DataHandler
     {
-        bool Connected { get; }
+        bool Connected { get; set; }
         IT2Packer GetT2Packer(int version);
         void ReleaseT2Packer(IT2Packer packer);
         IT2ESBMessage GetT2Esbmsg(ESBMessageType type, int systemNo, int subSystemNo, int branchNo, int companyNo);

@@ -7,7 +7,8 @@ namespace HSUCF.Communication
 {
     public class T2DataHandler : IT2DataHandler
     {
-        public bool Connected { get { return HsufContext.ApiHandler != null; } }
+        /// <summary>The link to the in-process server is up unless the host (or a test) says not.</summary>
+        public bool Connected { get; set; } = true;
 
         public IT2Packer GetT2Packer(int version)
         {

@@ -71,7 +71,8 @@ namespace HSUF.Framework.Core.MC
 
         /// <summary>
         /// Publishes a packed message on a topic. A subscriber gets it when it has no filter for the topic or one
-        /// of its filters matches the message's field value. Returns the number of subscribers reached.
+        /// of its filters matches the message's field value; the raw subscribers of MC2Broker get it too.
+        /// Returns the number of subscribers reached.
         /// </summary>
         public int Publish(string topic, byte[] message)
         {
@@ -89,7 +90,7 @@ namespace HSUF.Framework.Core.MC
                 s.Deliver(unpacker);
                 reached++;
             }
-            return reached;
+            return reached + MC2Broker.Publish(topic, message);
         }
     }
 }
