@@ -104,7 +104,7 @@ namespace PBOX.ImportTradedata.ViewModels
         {
             get
             {
-                return new RelayCommand<Window>(LoadedCommandAction);
+                return new RelayCommand<HsWindow>(LoadedCommandAction);
             }
         }
         /// <summary>
@@ -130,7 +130,7 @@ namespace PBOX.ImportTradedata.ViewModels
         }
         #endregion
 
-        private void LoadedCommandAction(Window window)
+        private void LoadedCommandAction(HsWindow window)
         {
             editView = (DataInterfaceSetEditWnd)window;
             //初始化绑定列表

@@ -11,7 +11,7 @@ using NPOI.OpenXmlFormats.Dml;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.HPSF;
-using PBOX.ShareRiskMonitor.Common.UserAttributes;
+using PBOX.UI.Services.Interface.Export;
 
 namespace PBOX.ShareRiskMonitor.Services.Export
 {

@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using PBOX.ShareRiskMonitor.Common.UserAttributes;
+using PBOX.UI.Services.Interface.Export;
 
 namespace PBOX.ShareRiskMonitor.Services.Export
 {
