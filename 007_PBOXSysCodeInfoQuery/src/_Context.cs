@@ -3,7 +3,6 @@ using System.Windows;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using PBOX.UI;
-using PBOX.UI._Context;
 using PBOX.SysCodeInfoQuery.Common;
 using PBOX.SysCodeInfoQuery.Sdk.Command;
 using HSUCF.Communication;

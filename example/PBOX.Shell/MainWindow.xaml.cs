@@ -21,6 +21,12 @@ namespace PBOX.Shell
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
         {
             new KeyValuePair<string, Func<FrameworkElement>>("指令信息查询", () => Open(new PBOX.DirectQry.View.DirectQryView(), 361538)),
+            new KeyValuePair<string, Func<FrameworkElement>>("代码参数设置", () => Open(new PBOX.SysCodeInfoQuery.Views.CodeArgSetView(), 361321)),
+            new KeyValuePair<string, Func<FrameworkElement>>("期货合约代码", () => Open(new PBOX.SysCodeInfoQuery.Views.MelvinexCodeView(), 360412)),
+            new KeyValuePair<string, Func<FrameworkElement>>("确定券/标的券", () => Open(new PBOX.SysCodeInfoQuery.Views.MarginInformationView(), 360215)),
+            new KeyValuePair<string, Func<FrameworkElement>>("证券类别", () => Open(new PBOX.SysCodeInfoQuery.Views.StockTypeView(), 112020)),
+            new KeyValuePair<string, Func<FrameworkElement>>("代码模板", () => Open(new PBOX.SysCodeInfoQuery.Views.StockModelView(), 112024)),
+            new KeyValuePair<string, Func<FrameworkElement>>("期货合约代码模板", () => Open(new PBOX.SysCodeInfoQuery.Views.MelvinexCodeModelMgrView(), 360463)),
         };
 
         public MainWindow()

@@ -7,8 +7,11 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// <summary>
     /// 实体自动映射类
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
+        // 本模块自己的映射配置（CreateMap中生成），不与其他模块的映射互相覆盖
+        static IMapper mapper;
+
         /// <summary>
         /// 实体对实体的映射
         /// </summary>
@@ -21,9 +24,9 @@ namespace PBOX.SysCodeInfoQuery.Common
             where TSource : new()
             where TDes : new()
         {
-            // Uses the static Mapper, so a map for TSource to TDes must already be configured
-            // globally before this runs, or AutoMapper throws at call time.
-            return Mapper.Map<TSource, TDes>(source);
+            // Uses the mapper built by CreateMap, so a map for TSource to TDes must already be configured
+            // there before this runs, or AutoMapper throws at call time.
+            return mapper.Map<TSource, TDes>(source);
         }
 
         /// <summary>
@@ -43,7 +46,7 @@ namespace PBOX.SysCodeInfoQuery.Common
             foreach (var item in source)
             {
                 // Each item is mapped separately, so output order and count match the input.
-                dess.Add(Mapper.Map<TSource, TDes>(item));
+                dess.Add(mapper.Map<TSource, TDes>(item));
             }
             return dess;
         }

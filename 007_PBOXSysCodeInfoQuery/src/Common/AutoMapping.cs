@@ -10,7 +10,7 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// Holds the one-time AutoMapper setup for the code and code-type screens. The maps are global,
     /// so they apply to the whole process, not to a single window.
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// Registers every map on the static AutoMapper.Mapper and then validates them. Call it
@@ -23,10 +23,12 @@ namespace PBOX.SysCodeInfoQuery.Common
         /// </summary>
         public static void CreateMap()
         {
-            AutoMapper.Mapper.CreateMap<F112028_Info, StockCodeModel>()
+            var config = new AutoMapper.MapperConfiguration(cfg =>
+            {
+            cfg.CreateMap<F112028_Info, StockCodeModel>()
                .ForMember(d => d.StockCode, o => o.MapFrom(s => s.StockCode))
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))
-               .ForMember(d => d.Exchange_type, o => o.MapFrom(s => s.ExchangeType))
+               .ForMember(d => d.Exchange_type, o => o.MapFrom(s => s.Exchange_type))
                .ForMember(d => d.InternalCode, o => o.MapFrom(s => s.InternalCode))
                .ForMember(d => d.StockName, o => o.MapFrom(s => s.StockName))
                .ForMember(d => d.StockType, o => o.MapFrom(s => s.StockType))
@@ -88,7 +90,7 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.ReportUnit, o => o.MapFrom(s => s.ReportUnit))
                .ForMember(d => d.StoreUnit, o => o.MapFrom(s => s.StoreUnit))
                .ForMember(d => d.ExchangeTypeList, o => o.MapFrom(s => GlobalParameters.exchange_typeList))
-               .ForMember(d => d.ExchangeTypeSelected, o => o.MapFrom(s => GlobalParameters.exchange_typeList.GetSource(s.ExchangeType)))
+               .ForMember(d => d.ExchangeTypeSelected, o => o.MapFrom(s => GlobalParameters.exchange_typeList.GetSource(s.Exchange_type)))
                .ForMember(d => d.StockTypeList, o => o.MapFrom(s => GlobalParameters.stock_typeList))
                .ForMember(d => d.StockTypeSelected, o => o.MapFrom(s => GlobalParameters.stock_typeList.GetSource(s.StockType)))
                .ForMember(d => d.SubStockTypeList, o => o.MapFrom(s => GlobalParameters.subStockTypeList))
@@ -132,7 +134,7 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.EligRiskLevelList, o => o.MapFrom(s => GlobalParameters.eligRiskLevelList))
                .ForMember(d => d.EligRiskLevelSelected, o => o.MapFrom(s => GlobalParameters.eligRiskLevelList.GetSource(s.EligRiskLevel)))
                .ForMember(d => d.exchangeTypeList, o => o.MapFrom(s => GlobalParameters.exchange_typeList))
-               .ForMember(d => d.exchangeTypeSelected, o => o.MapFrom(s => GlobalParameters.exchange_typeList.GetSource(s.ExchangeType)))
+               .ForMember(d => d.exchangeTypeSelected, o => o.MapFrom(s => GlobalParameters.exchange_typeList.GetSource(s.Exchange_type)))
                .ForMember(d => d.subStockTypeSelected, o => o.MapFrom(s => GlobalParameters.subStockTypeList.GetSource(s.SubStockType)));
 
             // Map from the screen model to the F112025 request. Several names differ between the
@@ -140,10 +142,10 @@ namespace PBOX.SysCodeInfoQuery.Common
             // to ClosePrice, and FundRealback to FundRealBack. These need explicit ForMember
             // lines, because name matching alone would not pair them. Only the raw code fields are
             // sent, not the ...Selected option objects. Those objects are shown on screen, so the
-            // raw fields must already hold the chosen codes before mapping. The last six members
-            // (ActionIn, AuditAction, FunctionNo, MarketmakerAmount, MenuId, MoneyType) come from
-            // the model itself, so the caller sets them on the model before mapping.
-            AutoMapper.Mapper.CreateMap<StockCodeModel, F112025_Request>()
+            // raw fields must already hold the chosen codes before mapping. ActionIn, AuditAction,
+            // FunctionNo, MarketmakerAmount and MenuId are not on the model: the map leaves them
+            // and the caller sets them on the request after mapping. MoneyType comes from the model.
+            cfg.CreateMap<StockCodeModel, F112025_Request>()
                .ForMember(d => d.StockCode, o => o.MapFrom(s => s.StockCode))
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))
                .ForMember(d => d.ExchangeType, o => o.MapFrom(s => s.Exchange_type))
@@ -206,11 +208,11 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.StockRealBack, o => o.MapFrom(s => s.StockRealBack))
                .ForMember(d => d.ReportUnit, o => o.MapFrom(s => s.ReportUnit))
                .ForMember(d => d.StoreUnit, o => o.MapFrom(s => s.StoreUnit))
-                .ForMember(d => d.ActionIn, o => o.MapFrom(s => s.ActionIn))
-               .ForMember(d => d.AuditAction, o => o.MapFrom(s => s.AuditAction))
-               .ForMember(d => d.FunctionNo, o => o.MapFrom(s => s.FunctionNo))
-               .ForMember(d => d.MarketmakerAmount, o => o.MapFrom(s => s.MarketmakerAmount))
-               .ForMember(d => d.MenuId, o => o.MapFrom(s => s.MenuId))
+                .ForMember(d => d.ActionIn, o => o.Ignore())
+               .ForMember(d => d.AuditAction, o => o.Ignore())
+               .ForMember(d => d.FunctionNo, o => o.Ignore())
+               .ForMember(d => d.MarketmakerAmount, o => o.Ignore())
+               .ForMember(d => d.MenuId, o => o.Ignore())
                .ForMember(d => d.MoneyType, o => o.MapFrom(s => s.MoneyType));
 
             // Map from the screen model to the F112026 request. StockCode is configured twice
@@ -218,7 +220,7 @@ namespace PBOX.SysCodeInfoQuery.Common
             // StockCode is filled from the model's InternalCode, not from its StockCode.
             // Reordering or removing either line changes which value is sent. This map also
             // carries IssueDate, which the F112025 map does not list.
-            AutoMapper.Mapper.CreateMap<StockCodeModel, F112026_Request>()
+            cfg.CreateMap<StockCodeModel, F112026_Request>()
                .ForMember(d => d.StockCode, o => o.MapFrom(s => s.StockCode))
                 .ForMember(d => d.StockCode, o => o.MapFrom(s => s.InternalCode))
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))
@@ -283,11 +285,11 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.ReportUnit, o => o.MapFrom(s => s.ReportUnit))
                .ForMember(d => d.StoreUnit, o => o.MapFrom(s => s.StoreUnit))
                .ForMember(d => d.TransPrice, o => o.MapFrom(s => s.TransPrice))
-               .ForMember(d => d.ActionIn, o => o.MapFrom(s => s.ActionIn))
-               .ForMember(d => d.AuditAction, o => o.MapFrom(s => s.AuditAction))
-               .ForMember(d => d.FunctionNo, o => o.MapFrom(s => s.FunctionNo))
-               .ForMember(d => d.MarketmakerAmount, o => o.MapFrom(s => s.MarketmakerAmount))
-               .ForMember(d => d.MenuId, o => o.MapFrom(s => s.MenuId))
+               .ForMember(d => d.ActionIn, o => o.Ignore())
+               .ForMember(d => d.AuditAction, o => o.Ignore())
+               .ForMember(d => d.FunctionNo, o => o.Ignore())
+               .ForMember(d => d.MarketmakerAmount, o => o.Ignore())
+               .ForMember(d => d.MenuId, o => o.Ignore())
                .ForMember(d => d.MoneyType, o => o.MapFrom(s => s.MoneyType));
 
 
@@ -296,7 +298,7 @@ namespace PBOX.SysCodeInfoQuery.Common
             // by AutoMapper's same-name convention when a matching model property exists. Any
             // member with neither a ForMember line nor a matching name makes the check at the end
             // of CreateMap throw.
-            AutoMapper.Mapper.CreateMap<StockCodeModel, F112027_Request>()
+            cfg.CreateMap<StockCodeModel, F112027_Request>()
                .ForMember(d => d.StockCode, o => o.MapFrom(s => s.StockCode))
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))
                .ForMember(d => d.ExchangeType, o => o.MapFrom(s => s.Exchange_type))
@@ -356,24 +358,24 @@ namespace PBOX.SysCodeInfoQuery.Common
 
 
             // F360464_Info  transfor  MelvinexIntercomSpreadModel
-            AutoMapper.Mapper.CreateMap<F360464_Info, MelvinexIntercomSpreadModel>()
+            cfg.CreateMap<F360464_Info, MelvinexIntercomSpreadModel>()
                     .ForMember(d => d.RuleNo, o => o.MapFrom(s => s.RuleNo))
                      .ForMember(d => d.ExchangeType, o => o.MapFrom(s => s.ExchangeType))
                      .ForMember(d => d.EnableStatus, o => o.MapFrom(s => s.EnableStatus))
                      .ForMember(d => d.EnFutucodeType, o => o.MapFrom(s => s.EnFutucodeType));
 
             // MelvinexIntercomSpreadModel  transfor  F360464_Request
-            AutoMapper.Mapper.CreateMap<MelvinexIntercomSpreadModel, F360464_Request>()
+            cfg.CreateMap<MelvinexIntercomSpreadModel, F360464_Request>()
                   .ForMember(d => d.RuleNo, o => o.MapFrom(s => s.RuleNo))
                    .ForMember(d => d.ExchangeType, o => o.MapFrom(s => s.ExchangeType))
                    .ForMember(d => d.EnFutucodeType, o => o.MapFrom(s => s.EnFutucodeType))
-                   .ForMember(d => d.MenuId, o => o.MapFrom(s => s.MenuId))
-                   .ForMember(d => d.FunctionNo, o => o.MapFrom(s => s.FunctionNo))
-                   .ForMember(d => d.AuditAction, o => o.MapFrom(s => s.AuditAction))
-                   .ForMember(d => d.BranchNo, o => o.MapFrom(s => s.BranchNo));
+                   .ForMember(d => d.MenuId, o => o.Ignore())
+                   .ForMember(d => d.FunctionNo, o => o.Ignore())
+                   .ForMember(d => d.AuditAction, o => o.Ignore())
+                   .ForMember(d => d.BranchNo, o => o.Ignore());
 
             // MelvinexIntercomSpreadModel  transfor  F360465_Request
-            AutoMapper.Mapper.CreateMap<MelvinexIntercomSpreadModel, F360465_Request>()
+            cfg.CreateMap<MelvinexIntercomSpreadModel, F360465_Request>()
                   .ForMember(d => d.RuleNo, o => o.MapFrom(s => s.RuleNo))
                   .ForMember(d => d.ExchangeType, o => o.MapFrom(s => s.ExchangeType))
                   .ForMember(d => d.EnableStatus, o => o.MapFrom(s => s.EnableStatus))
@@ -381,11 +383,11 @@ namespace PBOX.SysCodeInfoQuery.Common
 
 
             // MelvinexIntercomSpreadModel  transfor  F360466_Request
-            AutoMapper.Mapper.CreateMap<MelvinexIntercomSpreadModel, F360466_Request>()
+            cfg.CreateMap<MelvinexIntercomSpreadModel, F360466_Request>()
                   .ForMember(d => d.RuleNo, o => o.MapFrom(s => s.RuleNo));
 
             // MelvinexIntercomSpreadModel  transfor  F360467_Request
-            AutoMapper.Mapper.CreateMap<MelvinexIntercomSpreadModel, F360467_Request>()
+            cfg.CreateMap<MelvinexIntercomSpreadModel, F360467_Request>()
                   .ForMember(d => d.RuleNo, o => o.MapFrom(s => s.RuleNo))
                   .ForMember(d => d.ExchangeType, o => o.MapFrom(s => s.ExchangeType))
                   .ForMember(d => d.EnableStatus, o => o.MapFrom(s => s.EnableStatus))
@@ -393,7 +395,7 @@ namespace PBOX.SysCodeInfoQuery.Common
 
 
             // F112020_Info → StockTypeModel（股票类型信息查询模型）
-            AutoMapper.Mapper.CreateMap<F112020_Info, StockTypeModel>()
+            cfg.CreateMap<F112020_Info, StockTypeModel>()
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))
                .ForMember(d => d.Exchange_type, o => o.MapFrom(s => s.ExchangeType))
                .ForMember(d => d.StockType, o => o.MapFrom(s => s.StockType))
@@ -409,7 +411,7 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.SellUnit, o => o.MapFrom(s => s.SellUnit))
                .ForMember(d => d.PriceStep, o => o.MapFrom(s => s.PriceStep))
                .ForMember(d => d.ParValue, o => o.MapFrom(s => s.ParValue))
-               .ForMember(d => d.EnNntrusWay, o => o.MapFrom(s => s.EnNntrusWay))
+               .ForMember(d => d.EnNntrusWay, o => o.MapFrom(s => s.EnEntrustWay))
                .ForMember(d => d.StockBackN, o => o.MapFrom(s => s.StockBackN))
                .ForMember(d => d.FundBackN, o => o.MapFrom(s => s.FundBackN))
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))
@@ -433,7 +435,7 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.Trustee, o => o.MapFrom(s => s.Trustee))
                .ForMember(d => d.Overdraw, o => o.MapFrom(s => s.Overdraw))
                .ForMember(d => d.AssetFlag, o => o.MapFrom(s => s.AssetFlag))
-               .ForMember(d => d.FundRealBack, o => o.MapFrom(s => s.FundRealback))
+               .ForMember(d => d.FundRealBack, o => o.MapFrom(s => s.FundRealBack))
                .ForMember(d => d.StockRealBack, o => o.MapFrom(s => s.StockRealBack))
                .ForMember(d => d.ReportUnit, o => o.MapFrom(s => s.ReportUnit))
                .ForMember(d => d.StoreUnit, o => o.MapFrom(s => s.StoreUnit))
@@ -463,7 +465,7 @@ namespace PBOX.SysCodeInfoQuery.Common
                .ForMember(d => d.DefaultpriceTypeList, o => o.MapFrom(s => GlobalParameters.priceList))
                .ForMember(d => d.DefaultpriceTypeSelected, o => o.MapFrom(s => GlobalParameters.priceList.GetSource(s.DefaultpriceType)))
                .ForMember(d => d.EnNntrusWayList, o => o.MapFrom(s => GlobalParameters.tradeWay))
-               .ForMember(d => d.EnNntrusWaysSelected, o => o.MapFrom(s => GlobalParameters.tradeWay.GetSources(s.EnNntrusWay)))
+               .ForMember(d => d.EnNntrusWaysSelected, o => o.MapFrom(s => GlobalParameters.tradeWay.GetSources(s.EnEntrustWay)))
                .ForMember(d => d.FlagTypeList, o => o.MapFrom(s => GlobalParameters.flagTypeList))
                .ForMember(d => d.FlagTypesSelected, o => o.MapFrom(s => GlobalParameters.flagTypeList.GetSources(s.StockTypeAss)))
                .ForMember(d => d.BasepriceTypeList, o => o.MapFrom(s => GlobalParameters.priceList))
@@ -491,7 +493,9 @@ namespace PBOX.SysCodeInfoQuery.Common
             // either by an explicit ForMember or by a matching source name. A new property added
             // to a model or request type without a matching source therefore stops the whole
             // setup. It fails here at startup rather than on the first Map call.
-            AutoMapper.Mapper.AssertConfigurationIsValid();
+            });
+            mapper = config.CreateMapper();
+            config.AssertConfigurationIsValid();
         }
        
     }

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Wpf.Core.Threading;
 using PBOX.Domain;
-using PBOX.UI.Control.CustomControl;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
 using HSUF.Framework.Core.Plugin;

@@ -1,10 +1,7 @@
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Wpf.Core.Authorization;
 using HSUF.Wpf.Core.Threading;
-using HSUF.Framework.Message;
-using HSUF.Wpf.Core.Plugin;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows;

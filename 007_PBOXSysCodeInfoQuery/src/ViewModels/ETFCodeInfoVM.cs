@@ -6,20 +6,15 @@ using System.Windows;
 using System.Windows.Input;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
-using HSUCF.Communication.ClientFactory;
 using PBOX.Domain;
 using PBOX.Domain.Models;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
-using PBOX.DataService.CommandFactory;
 using HSUF.Framework;
-using HSUF.Framework.Context;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Framework.Models.LocalStorage;
 using HSUF.Wpf.Core.Threading;
-using PBOX.UI.Context;
 using PBOX.SysCodeInfoQuery.Views;
-using PBOX.SysCodeInfoQuery.Util;
 
 namespace PBOX.SysCodeInfoQuery.ViewModels
 {
@@ -501,7 +496,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             try
             {
                 //发送请求
-                this._Context.CmdManger.F112123_Command.Execute(new F112123_Request
+                _Context.CmdManger.F112123_Command.Execute(new F112123_Request
                 {
                     MenuId = base.Parent.MenuId
                 }, wr =>
@@ -616,7 +611,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             //Loading条设置
             this.IsLoading = Visibility.Visible;
             //发送请求
-            this._Context.CmdManger.F112123_Command.Execute(new F112123_Request
+            _Context.CmdManger.F112123_Command.Execute(new F112123_Request
             {
                 MenuId = base.Parent.MenuId,
                 ExchangeType = exchange_type,

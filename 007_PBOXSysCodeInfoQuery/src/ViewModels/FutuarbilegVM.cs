@@ -1,9 +1,7 @@
 using AutoMapper;
 using HSUCF.WPF.Controls;
-using HSUCF.WPF.Controls.Mvvm;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
-using HSUF.Framework.Core.CommandManager.Command;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Wpf.Core.Threading;
 using PBOX.Domain;

@@ -136,9 +136,8 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             {
                 filter = new string[] { "1", "2" };
             }
-            // The dictionary entry key is the parent's StockType followed by "01", e.g. StockType
-            // "X" gives "X01". Parent must be a CodeArgSetVM or the cast throws.
-            List<AccordionModel> list = HSUF.Framework.HsufContext.UfcDic.Items.AsParallel().Where(e => e.DictEntry == (((CodeArgSetVM)Parent).SetArgs.StockType + "01") && filter.Contains(e.SubEntry)).Select(s => new AccordionModel() { Name = s.DictPrompt, Value = s.SubEntry, Children = new ObservableCollection<AccordionModel>() }).ToList();
+            // 交易类别字典1301，与其他标签页相同
+            List<AccordionModel> list = HSUF.Framework.HsufContext.UfcDic.Items.AsParallel().Where(e => e.DictEntry == "1301" && filter.Contains(e.SubEntry)).Select(s => new AccordionModel() { Name = s.DictPrompt, Value = s.SubEntry, Children = new ObservableCollection<AccordionModel>() }).ToList();
             Menu_InfoShow = new ObservableCollection<AccordionModel>(list);
 
             // This is always an empty list; the result is carried only in Menu_InfoShow.

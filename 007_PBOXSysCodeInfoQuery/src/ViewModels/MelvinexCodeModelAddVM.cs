@@ -13,7 +13,6 @@ using PBOX.Domain;
 using System.Windows.Input;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
-using PBOX.UI.Control.CustomControl;
 
 namespace PBOX.SysCodeInfoQuery.ViewModels
 {

@@ -7,7 +7,6 @@ using PBOX.Domain;
 using System.Windows.Input;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
-using PBOX.UI.Control.CustomControl;
 using HSUF.Framework;
 
 namespace PBOX.SysCodeInfoQuery.ViewModels

@@ -1,6 +1,5 @@
 using HSUCF.WPF.Core;
 using HSUF.Framework;
-using HSUF.Framework.Core.CommandManager.Command;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Wpf.Core.Threading;
 using PBOX.SysCodeInfoQuery.Sdk.Model;

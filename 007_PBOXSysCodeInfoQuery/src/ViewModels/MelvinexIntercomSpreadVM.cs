@@ -1,4 +1,3 @@
-using PBOX.UI.BaseFrame;
 using HSUCF.WPF.Controls;
 using System;
 using System.Linq;

@@ -1,4 +1,3 @@
-using HSUCF.Communication.Args;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Framework.Models.LocalStorage;
 using HSUF.Wpf.Core.Threading;
@@ -18,7 +17,6 @@ using System.Windows;
 using System.Windows.Input;
 using HSUF.Framework;
 using PBOX.UI;
-using PBOX.SysCodeInfoQuery.Sdk.Commands;
 using HSUF.Wpf.Core;
 
 namespace PBOX.SysCodeInfoQuery.ViewModels

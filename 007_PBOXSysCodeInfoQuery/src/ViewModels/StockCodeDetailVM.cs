@@ -1,20 +1,15 @@
 using System.Windows;
 using HSUCF.WPF.Core;
-using PBOX.SysCodeInfoQuery.SDK.Service.Json.Action;
 using PBOX.SysCodeInfoQuery.Properties;
 using PBOX.SysCodeInfoQuery.Common;
 using PBOX.SysCodeInfoQuery.Models;
 using PBOX.SysCodeInfoQuery.Services.StockCodeInfo;
 using PBOX.SysCodeInfoQuery.Sdk.Command;
-using PBOX.SysCodeInfoQuery.Sdk.Command.Implement;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
-using PBOX.SysCodeInfoQuery.SDK.Service.Bin;
 using HSUF.Wpf.Core.Threading;
-using PBOX.SysCodeInfoQuery.Sdk.Model.Base;
 using HSUF.Framework.Models;
 using System;
-using PBOX.SysCodeInfoQuery.Sdk.Request.Base;
 using HSUCF.WPF.Controls;
 
 namespace PBOX.SysCodeInfoQuery.ViewModels

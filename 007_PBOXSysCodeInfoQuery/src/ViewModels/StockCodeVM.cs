@@ -1,6 +1,5 @@
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
-using HSUF.Communication.Sdk.Client.CommandManage.Base;
 using HSUF.Framework;
 using HSUF.Framework.Core.Plugin;
 using HSUF.Framework.Models;
@@ -365,11 +364,11 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             var view = new StockCodeEditWnd(obj);
             if (obj != null)
             {
-                ((view.DataContext as StockCodeEditVM).StockCode_InfoShow.StockType = ((obj as F112028_Info).StockType));
+                (view.DataContext as StockCodeEditVM).StockCode_InfoShow.StockType = ((obj as F112028_Info).StockType);
             }
             else
             {
-                ((view.DataContext as StockCodeEditVM).StockCode_InfoShow.StockType = null);
+                (view.DataContext as StockCodeEditVM).StockCode_InfoShow.StockType = null;
             }
             (view.DataContext as StockCodeEditVM).CallBack = (exchangeType, stockType, stockCode, stockName, frozenCode, relativeCode, stkcodeStatus, isAdd) =>
             {

@@ -3,8 +3,6 @@ using AutoMapper;
 using HSUCF.WPF.Core;
 using HSUF.Framework.Core;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Managers;
-using HSUF.Framework.ViewModels;
 using HSUF.Wpf.Core.Threading;
 using PBOX.SysCodeInfoQuery.Common;
 using PBOX.SysCodeInfoQuery.Models;

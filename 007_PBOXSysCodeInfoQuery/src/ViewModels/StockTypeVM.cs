@@ -14,9 +14,7 @@ using PBOX.Domain.Models;
 using HSUF.Framework;
 using PBOX.Domain;
 using HSUF.Framework.Models.LocalStorage;
-using PBOX.SysCodeInfoQuery.Utils;
 using PBOX.SysCodeInfoQuery.Models;
-using AppModel.Manager;
 using System.Windows.Controls;
 using HSUF.Framework.Models;
 
@@ -196,7 +194,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
         public void PluginLoadedAction()
         {
             // The menu id is set before any request, because each request sends MenuId.
-            this._Context.SetMenuId(this.MenuId);
+            _Context.SetMenuId(this.MenuId);
             this.GetFatherMenuInfo();
             this.OneTimeLoad();
         }
@@ -216,7 +214,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
         {
             // Same reload sequence as MsgHandle: remember the pair, rebuild the exchange menu,
             // then reopen it.
-            this._Context.SetMenuId(this.MenuId);
+            _Context.SetMenuId(this.MenuId);
             f112020InfoSelect = obj;
             this._exchangeType = obj.Exchange_type;
             this._stockType = obj.StockType;
@@ -270,7 +268,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             this._exchangeType = exchange_type;
             try
             {
-                this._Context.CmdManger.F112020_Command.ExecuteSync(new F112020_Request()
+                _Context.CmdManger.F112020_Command.ExecuteSync(new F112020_Request()
                     {
                         MenuId = this.MenuId,
                         ExchangeType = exchange_type
@@ -457,7 +455,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
         /// <param name="o"></param>
         private void DelStockType(F112020_Info o)
         {
-            this._Context.CmdManger.F112019_Command.Execute(new F112019_Request()
+            _Context.CmdManger.F112019_Command.Execute(new F112019_Request()
             {
                 MenuId = this.MenuId,
                 ExchangeType = o.ExchangeType,

@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using PBOX.SysCodeInfoQuery.ViewModels;
-using PBOX.SysCodeInfoQuery.Sdk.Service;
 using HSUF.Framework.Core.Plugin;
 using HSUCF.WPF.Controls;
-using HSUF.Wpf.Core.Base;
-using HSUF.Framework.Core.ViewModel;
 
 namespace PBOX.SysCodeInfoQuery.Views
 {

@@ -5,7 +5,6 @@ using System.Windows.Media.Animation;
 using PBOX.SysCodeInfoQuery.ViewModels;
 using PBOX.SysCodeInfoQuery.Services;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.Templates;
 using HSUCF.WPF.Controls;
 
 namespace PBOX.SysCodeInfoQuery.Views
@@ -33,6 +32,8 @@ namespace PBOX.SysCodeInfoQuery.Views
             tabEtfCodeDate.Content = odetaildate as UIElement;
             ImpawnRateUC otabimpawnrate = new ImpawnRateUC();
             tabImpawnRate.Content = otabimpawnrate as UIElement;
+            StockCodeUC ostockcode = new StockCodeUC();
+            tabStockCode.Content = ostockcode as UIElement;
         }
     }
 }

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using PBOX.SysCodeInfoQuery.ViewModels;
 using HSUCF.WPF.Controls;
-using PBOX.SysCodeInfoQuery.Sdk.Service;
-using HSUF.Wpf.Core.Base;
 
 namespace PBOX.SysCodeInfoQuery.Views
 {

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using PBOX.SysCodeInfoQuery.ViewModels;
-using HSUF.Wpf.Core.Base;
 using HSUF.Framework.Core.Plugin;
-using Microsoft.Practices.Prism.Commands;
 using HSUCF.WPF.Controls;
 
 namespace PBOX.SysCodeInfoQuery.Views

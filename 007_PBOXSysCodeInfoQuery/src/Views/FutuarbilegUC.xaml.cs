@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using HSUCF.WPF.Controls;
 using PBOX.SysCodeInfoQuery.ViewModels;
-using HSUF.Wpf.Core.Base;
 using HSUF.Framework.Core.Plugin;
-using Microsoft.Practices.Prism.Commands;
 
 namespace PBOX.SysCodeInfoQuery.Views
 {

@@ -1,4 +1,3 @@
-using PBOX.Domain.Extensions.IExtensions;
 using PBOX.SysCodeInfoQuery.ViewModels;
 using System.Windows.Controls;
 

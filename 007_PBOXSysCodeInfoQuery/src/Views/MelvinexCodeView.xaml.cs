@@ -1,7 +1,4 @@
-using HSUCF.WPF.Core.UIHelpers;
-using HSUF.Framework.Core.Models;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.Services;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.ViewModels;
 using System.Windows;
@@ -24,10 +21,13 @@ namespace PBOX.SysCodeInfoQuery.Views
 
             _Context.Initialize();
 
-            // The contract code control gets this plugin as its host; only the first tab is filled
-            // here.
+            // The contract code control gets this plugin as its host; the other tabs hold the
+            // arbitrage codes, the arbitrage legs and the inter-commodity spread rules.
             MelvinexContractCodeUC ContractCodeUC = new MelvinexContractCodeUC(this);
             tabMelvinexCode.Content = ContractCodeUC;
+            tabMelvinex1Code.Content = new FutuarbicodeUC();
+            tabMelvinex2Code.Content = new FutuarbilegUC();
+            tabMelvinex3Code.Content = new MelvinexIntercomSpreadUC();
         }
 
     }

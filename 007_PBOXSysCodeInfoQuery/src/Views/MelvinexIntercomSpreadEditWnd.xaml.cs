@@ -1,5 +1,4 @@
 using HSUCF.WPF.Controls;
-using HSUCF.WPF.Core.UIHelpers;
 using HSUF.Framework.Core.Plugin;
 using PBOX.SysCodeInfoQuery.ViewModels;
 using System;

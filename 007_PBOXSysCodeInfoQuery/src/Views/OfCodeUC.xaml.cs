@@ -1,4 +1,3 @@
-using HSUCF.WPF.Core.UIHelpers;
 using HSUF.Framework.Core.Plugin;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.ViewModels;

@@ -4,7 +4,6 @@ using PBOX.SysCodeInfoQuery.Sdk.Model;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using HSUF.Framework;
-using HSUF.Framework.Extentions;
 using HSUF.Wpf.Core.Sdk;
 using Request = PBOX.SysCodeInfoQuery.Sdk.Request;
 using Response = PBOX.SysCodeInfoQuery.Sdk.Response;

@@ -2,7 +2,6 @@
 
 using System.Linq.Expressions;
 using HSUCF.WPF.Core;
-using PBOX.Domain.Attributes;
 
 #endregion
 

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Text;
 using HSUF.Wpf.Core.Sdk;
 using HSUCF.Communication;
-using HSUF.Wpf.Core.Domain;
 
 namespace PBOX.SysCodeInfoQuery.Sdk.Request
 {

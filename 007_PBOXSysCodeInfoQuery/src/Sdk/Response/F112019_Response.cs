@@ -1,5 +1,4 @@
 using HSUF.Wpf.Core.Sdk;
-using HSUF.Wpf.Core.Sdk.Business;
 using HSUCF.Communication;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 

@@ -1,5 +1,4 @@
 using HSUF.Wpf.Core.Sdk;
-using HSUF.Wpf.Core.Sdk.Business;
 using System.Collections.ObjectModel;
 using HSUF.Framework.Xaml.Converters;
 using HSUCF.Communication;

@@ -1,0 +1,65 @@
+namespace PBOX.SysCodeInfoQuery.Properties
+{
+    // 模块设置：期货交易类别过滤、各交易类别可选的品种类型过滤、证券代码编辑窗口的控件名。
+    // 默认值可由宿主程序的配置文件（applicationSettings）覆盖。
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        /// <summary>互联价差可选的交易类别</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("F1,F2,F3,F4,F5")]
+        public string MelvinexExchangeTypeFilter
+        {
+            get { return ((string)(this["MelvinexExchangeTypeFilter"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MelvinexIntercomSpreadF1Filter
+        {
+            get { return ((string)(this["MelvinexIntercomSpreadF1Filter"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MelvinexIntercomSpreadF2Filter
+        {
+            get { return ((string)(this["MelvinexIntercomSpreadF2Filter"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MelvinexIntercomSpreadF3Filter
+        {
+            get { return ((string)(this["MelvinexIntercomSpreadF3Filter"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MelvinexIntercomSpreadF4Filter
+        {
+            get { return ((string)(this["MelvinexIntercomSpreadF4Filter"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MelvinexIntercomSpreadF5Filter
+        {
+            get { return ((string)(this["MelvinexIntercomSpreadF5Filter"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string ControlName
+        {
+            get { return ((string)(this["ControlName"])); }
+        }
+    }
+}
