@@ -25,6 +25,9 @@ namespace PBOX.SysCodeInfoQuery.Common
         {
             var config = new AutoMapper.MapperConfiguration(cfg =>
             {
+            // 日期在应答/请求中是yyyyMMdd整数，在界面模型中是DateTime
+            cfg.CreateMap<int, System.DateTime>().ConvertUsing(i => Utils.IntParse.ToDate(i));
+            cfg.CreateMap<System.DateTime, int>().ConvertUsing(d => Utils.DateTimeParse.ToIntFromDate(d));
             cfg.CreateMap<F112028_Info, StockCodeModel>()
                .ForMember(d => d.StockCode, o => o.MapFrom(s => s.StockCode))
                .ForMember(d => d.AmountPerHand, o => o.MapFrom(s => s.AmountPerHand))

@@ -485,7 +485,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                 StockBackN = o.StockBackN,
                 ParValue = o.ParValue,
                 DefaultpriceType = o.DefaultpriceType,
-                LimitpriceType = o.DefaultpriceType,
+                LimitpriceType = o.LimitpriceType,
                 BasepriceType = o.BasepriceType,
                 BuyClient = o.BuyClient,
                 SellClient = o.SellClient,
