@@ -73,10 +73,12 @@ namespace PBOX.Tests.SysCodeInfoQuery
         class SpreadListener : IHandle<MelvinexIntercomSpreadMessage>
         {
             public readonly List<MelvinexIntercomSpreadMessage> Received = new List<MelvinexIntercomSpreadMessage>();
+            public readonly System.Threading.ManualResetEventSlim Arrived = new System.Threading.ManualResetEventSlim();
 
             public void MsgHandle(MelvinexIntercomSpreadMessage value, string srcHandleID = null)
             {
                 Received.Add(value);
+                Arrived.Set();
             }
         }
 
@@ -96,7 +98,7 @@ namespace PBOX.Tests.SysCodeInfoQuery
             Assert.Equal("2", sent.GetStr("en_futucode_type"));
             Assert.Equal("1", sent.GetStr("enable_status"));
             // The message is published after the callback.
-            Assert.True(System.Threading.SpinWait.SpinUntil(() => listener.Received.Count > 0, 5000));
+            Assert.True(listener.Arrived.Wait(5000));
             Assert.Equal(4, listener.Received.Single().RuleNo);
             UcfContext.EventAggregator.Unsubscribe(listener);
         }
