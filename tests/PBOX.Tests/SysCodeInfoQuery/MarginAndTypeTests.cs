@@ -1,5 +1,6 @@
 using System.Linq;
 using PBOX.SysCodeInfoQuery;
+using PBOX.SysCodeInfoQuery.Common;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
 using Xunit;
 
@@ -28,6 +29,24 @@ namespace PBOX.Tests.SysCodeInfoQuery
             server.Register(112020, TestHost.Row("exchange_type", "1", "stock_type_ass", "0", "stock_type", "A", "type_name", "A股"));
             var result = _Context.CmdManger.F112020_Command.ExecuteSync(new F112020_Request { MenuId = 112020 }, null);
             Assert.Equal("A股", result.Result.Single().TypeName);
+        }
+
+        [Fact]
+        public void StockTypeOpenedForChangeCarriesItsCodes()
+        {
+            var server = ModuleHost.Start();
+            HSUF.Framework.HsufContext.UfcDic.Add("1301", "1", "上海");
+            HSUF.Framework.HsufContext.UfcDic.Add("1201", "1", "柜台");
+            HSUF.Framework.HsufContext.UfcDic.Add("1201", "2", "电话");
+            HSUF.Framework.HsufContext.UfcDic.Add("1201", "3", "网上");
+            server.Register(112020, TestHost.Row("exchange_type", "1", "stock_type", "A", "en_entrust_way", "1,3", "fund_real_back", "1"));
+            _Context.Initialize();
+            var row = _Context.CmdManger.F112020_Command.ExecuteSync(new F112020_Request { MenuId = 112020 }, null).Result.Single();
+            var model = row.ToModel<PBOX.SysCodeInfoQuery.Sdk.Model.F112020_Info, PBOX.SysCodeInfoQuery.Models.StockTypeModel>();
+            Assert.Equal("1", model.ExchangeTypeSelected.Value);
+            Assert.Equal("1,3", model.EnNntrusWay);
+            Assert.Equal(new[] { "柜台", "网上" }, model.EnNntrusWaysSelected.Select(w => w.Name));
+            Assert.Equal('1', model.FundRealBack);
         }
 
         [Fact]
