@@ -7,7 +7,7 @@ using HSUF.Framework.Models;
 namespace PBOX.UITools.Util
 {
     /// <summary>
-    /// 全局参数：证券代码/证券类别编辑用的下拉列表（取自系统数据字典，每次读取时重新生成）。
+    /// 全局参数：证券代码/证券类别编辑用的下拉列表（取自系统数据字典，项为字典共用的实例，选中项与列表中的项相同）。
     /// </summary>
     public static class GlobalParameters
     {
@@ -32,8 +32,11 @@ namespace PBOX.UITools.Util
         public static ObservableCollection<NameValue> subStockTypeList { get { return Dict("1297"); } }
         /// <summary>申报方向（1251）</summary>
         public static ObservableCollection<NameValue> directionList { get { return Dict("1251"); } }
+        static readonly ObservableCollection<NameValue> matchTypes = Items("合同配对", "0");
+        static readonly ObservableCollection<NameValue> delistFlags = Items("正常", "0", "退市", "1");
+
         /// <summary>配对方式</summary>
-        public static ObservableCollection<NameValue> matchTypeList { get { return Items("合同配对", "0"); } }
+        public static ObservableCollection<NameValue> matchTypeList { get { return new ObservableCollection<NameValue>(matchTypes); } }
         /// <summary>证券状态（1265）</summary>
         public static ObservableCollection<NameValue> stkStatusList { get { return Dict("1265"); } }
         /// <summary>资金冻结方式（1254）</summary>
@@ -49,7 +52,7 @@ namespace PBOX.UITools.Util
         /// <summary>涨跌停价格类型（1259）</summary>
         public static ObservableCollection<NameValue> limitpriceTypeList { get { return Dict("1259"); } }
         /// <summary>退市标志</summary>
-        public static ObservableCollection<NameValue> delistFlagList { get { return Items("正常", "0", "退市", "1"); } }
+        public static ObservableCollection<NameValue> delistFlagList { get { return new ObservableCollection<NameValue>(delistFlags); } }
         /// <summary>买入客户类别（1051）</summary>
         public static ObservableCollection<NameValue> buyClientList { get { return Dict("1051"); } }
         /// <summary>卖出客户类别（1051）</summary>
