@@ -33,6 +33,12 @@ namespace PBOX.Shell
             new KeyValuePair<string, Func<FrameworkElement>>("FOF风险控制", () => Open(new PBOX.FOFMgr.Views.FOFRiskMgrView(), 363509)),
             new KeyValuePair<string, Func<FrameworkElement>>("股票质押风险监控", () => Load(new PBOX.ShareRiskMonitor.ShareRiskMonitor(), 368038)),
             new KeyValuePair<string, Func<FrameworkElement>>("产品监控", () => Open(new PBOX.ProductMonitor.Views.ProductMonitorView(), 360720)),
+            new KeyValuePair<string, Func<FrameworkElement>>("代码参数设置", () => Open(new PBOX.SysCodeInfoQuery.Views.CodeArgSetView(), 361321)),
+            new KeyValuePair<string, Func<FrameworkElement>>("期货合约代码", () => Open(new PBOX.SysCodeInfoQuery.Views.MelvinexCodeView(), 360412)),
+            new KeyValuePair<string, Func<FrameworkElement>>("确定券/标的券", () => Open(new PBOX.SysCodeInfoQuery.Views.MarginInformationView(), 360215)),
+            new KeyValuePair<string, Func<FrameworkElement>>("证券类别", () => Open(new PBOX.SysCodeInfoQuery.Views.StockTypeView(), 112020)),
+            new KeyValuePair<string, Func<FrameworkElement>>("代码模板", () => Open(new PBOX.SysCodeInfoQuery.Views.StockModelView(), 112024)),
+            new KeyValuePair<string, Func<FrameworkElement>>("期货合约代码模板", () => Open(new PBOX.SysCodeInfoQuery.Views.MelvinexCodeModelMgrView(), 360463)),
         };
 
         public MainWindow()

@@ -1,5 +1,5 @@
-// Stand-in for the control library: HsPagination, a pager over PageIndex (1-based), PageSize and TotalCount
-// that raises PageIndexChanged when the user moves to another page.
+// Stand-in for the host's control library: a pager. CurrentPageIndex (1-based, two-way) moves with the
+// buttons, and PageIndexChanged is raised each time it changes.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -8,52 +8,31 @@ namespace HSUCF.WPF.Controls
 {
     public class HsPagination : StackPanel
     {
-        public static readonly DependencyProperty PageIndexProperty = DependencyProperty.Register(
-            "PageIndex", typeof(int), typeof(HsPagination),
-            new FrameworkPropertyMetadata(1, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((HsPagination)d).Refresh()));
         public static readonly DependencyProperty PageSizeProperty = DependencyProperty.Register(
             "PageSize", typeof(int), typeof(HsPagination), new PropertyMetadata(10, (d, e) => ((HsPagination)d).Refresh()));
-        public static readonly DependencyProperty TotalCountProperty = DependencyProperty.Register(
-            "TotalCount", typeof(int), typeof(HsPagination), new PropertyMetadata(0, (d, e) => ((HsPagination)d).Refresh()));
+        public static readonly DependencyProperty RecordCountProperty = DependencyProperty.Register(
+            "RecordCount", typeof(int), typeof(HsPagination), new PropertyMetadata(0, (d, e) => ((HsPagination)d).Refresh()));
+        public static readonly DependencyProperty MaxPageCountProperty = DependencyProperty.Register(
+            "MaxPageCount", typeof(int), typeof(HsPagination), new PropertyMetadata(0, (d, e) => ((HsPagination)d).Refresh()));
+        public static readonly DependencyProperty CurrentPageIndexProperty = DependencyProperty.Register(
+            "CurrentPageIndex", typeof(int), typeof(HsPagination),
+            new FrameworkPropertyMetadata(1, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((HsPagination)d).OnPageIndexChanged()));
         public static readonly RoutedEvent PageIndexChangedEvent = EventManager.RegisterRoutedEvent(
             "PageIndexChanged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(HsPagination));
 
-        readonly TextBlock text = new TextBlock { VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(4, 0, 4, 0) };
+        readonly TextBlock text = new TextBlock { VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(6, 0, 6, 0) };
 
         public HsPagination()
         {
             Orientation = Orientation.Horizontal;
             var previous = new Button { Content = "上一页" };
+            previous.Click += (s, e) => { if (CurrentPageIndex > 1) CurrentPageIndex--; };
             var next = new Button { Content = "下一页" };
-            previous.Click += (s, e) => MoveTo(PageIndex - 1);
-            next.Click += (s, e) => MoveTo(PageIndex + 1);
+            next.Click += (s, e) => { if (CurrentPageIndex < PageCount) CurrentPageIndex++; };
             Children.Add(previous);
             Children.Add(text);
             Children.Add(next);
             Refresh();
-        }
-
-        public int PageIndex
-        {
-            get { return (int)GetValue(PageIndexProperty); }
-            set { SetValue(PageIndexProperty, value); }
-        }
-
-        public int PageSize
-        {
-            get { return (int)GetValue(PageSizeProperty); }
-            set { SetValue(PageSizeProperty, value); }
-        }
-
-        public int TotalCount
-        {
-            get { return (int)GetValue(TotalCountProperty); }
-            set { SetValue(TotalCountProperty, value); }
-        }
-
-        public int PageCount
-        {
-            get { return PageSize <= 0 ? 1 : Math.Max(1, (int)Math.Ceiling(TotalCount / (double)PageSize)); }
         }
 
         public event RoutedEventHandler PageIndexChanged
@@ -62,17 +41,44 @@ namespace HSUCF.WPF.Controls
             remove { RemoveHandler(PageIndexChangedEvent, value); }
         }
 
-        void MoveTo(int index)
+        public int PageSize
         {
-            if (index < 1 || index > PageCount || index == PageIndex)
-                return;
-            PageIndex = index;
+            get { return (int)GetValue(PageSizeProperty); }
+            set { SetValue(PageSizeProperty, value); }
+        }
+
+        public int RecordCount
+        {
+            get { return (int)GetValue(RecordCountProperty); }
+            set { SetValue(RecordCountProperty, value); }
+        }
+
+        public int MaxPageCount
+        {
+            get { return (int)GetValue(MaxPageCountProperty); }
+            set { SetValue(MaxPageCountProperty, value); }
+        }
+
+        public int CurrentPageIndex
+        {
+            get { return (int)GetValue(CurrentPageIndexProperty); }
+            set { SetValue(CurrentPageIndexProperty, value); }
+        }
+
+        int PageCount
+        {
+            get { return MaxPageCount > 0 ? MaxPageCount : PageSize > 0 ? (int)Math.Ceiling(RecordCount / (double)PageSize) : 0; }
+        }
+
+        void OnPageIndexChanged()
+        {
+            Refresh();
             RaiseEvent(new RoutedEventArgs(PageIndexChangedEvent, this));
         }
 
         void Refresh()
         {
-            text.Text = PageIndex + "/" + PageCount + "  共" + TotalCount + "条";
+            text.Text = string.Format("第 {0} / {1} 页，共 {2} 条", Math.Max(1, CurrentPageIndex), PageCount, RecordCount);
         }
     }
 }
