@@ -1,4 +1,6 @@
 // Stand-in for the host's control library (HSUCF.WPF.Controls): thin subclasses of the WPF controls.
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -113,8 +115,8 @@ namespace HSUCF.WPF.Controls
             "CheckedItem", typeof(NameValue), typeof(HsComboBox),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
         public static readonly DependencyProperty CheckedItemsProperty = DependencyProperty.Register(
-            "CheckedItems", typeof(List<NameValue>), typeof(HsComboBox),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            "CheckedItems", typeof(IList), typeof(HsComboBox),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((HsComboBox)d).OnCheckedItemsChanged()));
         public static readonly DependencyProperty IsStartValidationProperty = DependencyProperty.Register(
             "IsStartValidation", typeof(bool), typeof(HsComboBox), new PropertyMetadata(false));
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
@@ -131,16 +133,8 @@ namespace HSUCF.WPF.Controls
                     CheckedItem = item;
                     Value = item != null ? item.Value : null;
                 }
-                else if (item != null)
-                {
-                    item.IsSelected = !item.IsSelected;
-                    var list = new List<NameValue>();
-                    if (ItemsSource != null)
-                        foreach (var o in ItemsSource)
-                            if (o is NameValue && ((NameValue)o).IsSelected)
-                                list.Add((NameValue)o);
-                    CheckedItems = list;
-                }
+                else if (SelectedItem != null)
+                    ToggleChecked(SelectedItem);
             };
         }
 
@@ -156,10 +150,48 @@ namespace HSUCF.WPF.Controls
             set { SetValue(CheckedItemProperty, value); }
         }
 
-        public List<NameValue> CheckedItems
+        /// <summary>
+        /// The checked items (multi selection). Each pick toggles an item; the control then sets a new collection of
+        /// the same type as the one bound (a List&lt;NameValue&gt; or List&lt;object&gt; when none is), so any list type binds two-way.
+        /// </summary>
+        public IList CheckedItems
         {
-            get { return (List<NameValue>)GetValue(CheckedItemsProperty); }
+            get { return (IList)GetValue(CheckedItemsProperty); }
             set { SetValue(CheckedItemsProperty, value); }
+        }
+
+        readonly List<object> checkedItems = new List<object>();
+        bool settingChecked;
+
+        void OnCheckedItemsChanged()
+        {
+            if (settingChecked)
+                return;
+            checkedItems.Clear();
+            if (CheckedItems != null)
+                foreach (var o in CheckedItems)
+                    checkedItems.Add(o);
+            if (ItemsSource != null)
+                foreach (var o in ItemsSource)
+                    if (o is NameValue)
+                        ((NameValue)o).IsSelected = checkedItems.Contains(o);
+        }
+
+        void ToggleChecked(object item)
+        {
+            if (!checkedItems.Remove(item))
+                checkedItems.Add(item);
+            if (item is NameValue)
+                ((NameValue)item).IsSelected = checkedItems.Contains(item);
+            var current = CheckedItems;
+            IList list = current != null && !current.IsFixedSize && current.GetType().GetConstructor(Type.EmptyTypes) != null
+                ? (IList)Activator.CreateInstance(current.GetType())
+                : checkedItems.TrueForAll(o => o is NameValue) ? (IList)new List<NameValue>() : new List<object>();
+            foreach (var o in checkedItems)
+                list.Add(o);
+            settingChecked = true;
+            try { CheckedItems = list; }
+            finally { settingChecked = false; }
         }
 
         public bool IsStartValidation
