@@ -63,7 +63,8 @@ namespace PBOX.Shell
         static FrameworkElement Open(UfcPluginBase plugin, int menuId)
         {
             plugin.MenuId = menuId;
-            plugin.Loaded += (s, e) => plugin.RaisePluginOpened();
+            // Opened is raised once the plug-in and its children have loaded.
+            plugin.Loaded += (s, e) => plugin.Dispatcher.BeginInvoke(new Action(plugin.RaisePluginOpened), System.Windows.Threading.DispatcherPriority.Loaded);
             return plugin;
         }
 
