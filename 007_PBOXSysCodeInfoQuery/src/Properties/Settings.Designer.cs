@@ -2,6 +2,8 @@ namespace PBOX.SysCodeInfoQuery.Properties
 {
     // 模块设置：期货交易类别过滤、各交易类别可选的品种类型过滤、证券代码编辑窗口的控件名。
     // 默认值可由宿主程序的配置文件（applicationSettings）覆盖。
+    // F1Filter…F5Filter：各交易类别可选的品种类型（字典250026的编码，如 "1,2"），属产品数据，由宿主配置；
+    // 为空时该交易类别下无可选品种。ControlName：代码编辑窗口的控件名（逗号分隔），仅存入 StockCodeEditVM.ControlNames。
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
     {
