@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using HSUCF.Communication;
 using HSUCF.WPF.Core;
@@ -9,6 +10,7 @@ using PBOX.TradeBehaviorControl;
 using PBOX.TradeBehaviorControl.Models;
 using PBOX.TradeBehaviorControl.Sdk.Model;
 using PBOX.TradeBehaviorControl.Sdk.Request;
+using PBOX.TradeBehaviorControl.ViewModels;
 using Xunit;
 
 namespace PBOX.Tests.TradeBehaviorControl
@@ -170,6 +172,30 @@ namespace PBOX.Tests.TradeBehaviorControl
             Assert.Equal(2, req.GetInt("action_in"));
             Assert.Equal("P001", req.GetStr("account_no"));
             Assert.True(new T2UnPacker(req.GetRaw("ptriskparameter_clob")).IsEmpty);
+        }
+
+        /// <summary>
+        /// IndexSettingVM loads under Mono, but only its paging path runs here: the 368008 callback in IndexQuery
+        /// (grouping, the 3-character asset-detail parse, Num) and the delete callback call HsMessageBox.Show, whose
+        /// result type System.Windows.MessageBoxResult is in PresentationFramework, and Create(int) news an
+        /// IndexSettingInfoView (UfcWindow : Window). IndexSettingInfoVM and TradeBehaviorControlVM hold a view in a field.
+        /// </summary>
+        [Fact]
+        public void PageChangeShowsThePageOfTheMergedRows()
+        {
+            var vm = new IndexSettingVM(368008, new ObservableCollection<F360516_Info>());
+            vm.F368008_InfoList = new ObservableCollection<F368008_Info>(new[] { "R1", "R2", "R3" }.Select(id => new F368008_Info { PtRiskIndexId = id }));
+
+            vm.RiskIndexPageIndexChangedCommand.Execute(null);
+            Assert.Equal(1000, vm.PageSize);
+            Assert.Equal(new[] { "R1", "R2", "R3" }, vm.F368008_InfoShow.Select(f => f.PtRiskIndexId));
+
+            vm.PageSize = 2;
+            vm.CurrentPageIndex = 2;
+            vm.RiskIndexPageIndexChangedCommand.Execute(null);
+
+            Assert.Equal(new[] { "R3" }, vm.F368008_InfoShow.Select(f => f.PtRiskIndexId));
+            Assert.Equal(3, vm.TotalCount);
         }
     }
 }
