@@ -6,7 +6,7 @@ namespace PBOX.ImportTradedata.Imp
     internal partial class FuncReqDataEnterSub
     {
         /// <summary>
-        /// 目标功能的应答：成功则计入本页条数并按新的定位串继续取下一页；
+        /// 目标功能的应答：成功则计入本页条数，DealBussiness 再按新的定位串取本批下一页；
         /// 失败则抛出错误信息（读法同 BaseProxyResponse.On_CallBack），由 DealQryUpacker 记为转入失败。
         /// </summary>
         private void callback_ReceivedCallBackHandler(IT2DataHandler sender, IT2ESBMessage esbmsg)
@@ -32,7 +32,6 @@ namespace PBOX.ImportTradedata.Imp
             // 已计入的条数清零，结束时不再重复累计
             this.secuModelSub.SuccessNum = 0;
             this.secuModelSub.CurrQryNum = 0;
-            this.ExeAsy();
         }
     }
 }

@@ -186,6 +186,8 @@ namespace PBOX.ImportTradedata.Imp
                             try
                             {
                                 this.DealQryUpacker(result.Unpacker);
+                                // 本批已转入一页：按新的定位串再取本批下一页，取空后才到下一批
+                                j--;
                             }
                             finally
                             {

@@ -501,12 +501,13 @@ namespace PBOX.ImportTradedata.ViewModels
                     // order.
                     if (item.FilePath.Contains("GPXX") || item.FilePath.Contains("ZQXX") || item.FilePath.Contains("JJXX") || item.FilePath.Contains("ZXPJ"))
                     {
-                        // Asset type codes are 0 for stock, 1 for bond, 2 for fund and 3 for
-                        // rating. Only fund and stock go through CommonImFunc.
-                        var AssetType = 0;
+                        // Asset type codes are the 资产大类 values getAssetTypeDetail takes: 1 for
+                        // stock, 0 for bond, 2 for fund; 3 marks the rating file. Only fund and
+                        // stock go through CommonImFunc.
+                        var AssetType = 1;
                         if (item.FilePath.Contains("ZQXX"))
                         {
-                            AssetType = 1;
+                            AssetType = 0;
                             BondBasicInfoAssistantDataList(AssetType, item, dataList =>
                                 {
                                     ImportReadList(item, dataList, 1000, importTradedataService.ImportBondBasicInfoData);

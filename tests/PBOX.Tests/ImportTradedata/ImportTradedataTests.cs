@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using HSUCF.Communication;
 using HSUF.Wpf.Core.Sdk;
@@ -126,18 +127,68 @@ namespace PBOX.Tests.ImportTradedata
                 var vm = new ImportTradedataVM();
                 vm.ImportFileList.Add(file);
 
-                var read = Wait<List<BondBasicInfo>>(cb => vm.ReadBaseInfo(file, cb, 1));
+                var read = Wait<List<BondBasicInfo>>(cb => vm.ReadBaseInfo(file, cb, 0));
                 var ok = Wait<bool>(cb => new ImportTradedataService().ImportBondBasicInfoData(read, 1000, (sign, errors) => cb(sign)));
 
                 var bond = read.Single();
                 Assert.Equal("112233", bond.StockCode);
                 Assert.Equal(20300115, bond.BondEndDate);
                 Assert.Equal(1234, bond.Me);
-                Assert.Equal("+1a,", bond.PtAssetTypeDetail);
                 Assert.True(ok);
                 var clob = new T2UnPacker(server.RequestsOf(365095)[0].GetRaw("settle_clob"));
                 Assert.Equal(1, clob.RowCount);
                 Assert.Equal("ORG1", clob.GetStr("organ_code"));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+                File.Delete(path);
+            }
+        }
+
+        class UiContext : SynchronizationContext
+        {
+            public readonly ManualResetEventSlim Read = new ManualResetEventSlim();
+            public List<BondBasicInfo> Rows;
+
+            // The rows a reader hands to the UI thread are kept; nothing runs on a UI thread here.
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (state is List<BondBasicInfo>)
+                {
+                    Rows = (List<BondBasicInfo>)state;
+                    Read.Set();
+                }
+            }
+        }
+
+        [Fact]
+        public void ImportOfABondFileClassesItsRowsAsBonds()
+        {
+            Start();
+            var path = Path.Combine(Path.GetTempPath(), "ZQXX_" + Guid.NewGuid().ToString("N") + ".xls");
+            var book = new HSSFWorkbook();
+            var sheet = book.CreateSheet("ZQXX");
+            var values = new[] { new[] { "ZQDM", "JYSC", "FXRBH", "SJFXL", "ZXLTL", "ZQLB", "FXRQ", "DQRQ", "PMLL", "DQME" }, new[] { "112233", "2", "ORG1", "100", "80", "a", "20250101", "20300115", "3.5", "1" } };
+            for (int r = 0; r < values.Length; r++)
+                for (int c = 0; c < values[r].Length; c++)
+                    (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(values[r][c]);
+            using (var fs = File.Create(path))
+                book.Write(fs);
+            var old = SynchronizationContext.Current;
+            var ui = new UiContext();
+            SynchronizationContext.SetSynchronizationContext(ui);
+            try
+            {
+                var vm = new ImportTradedataVM();
+                vm.ImportFileList.Add(new ImportFile { FileNo = 1000, FilePath = path, ExpfileType = '2', IsCheck = true });
+
+                // ConfigCommand's action also holds a message box, which can't load here: enter at
+                // the dispatch it hands the checked files to.
+                typeof(ImportTradedataVM).GetMethod("DataEnterFromFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, new object[] { vm.ImportFileList });
+
+                Assert.True(ui.Read.Wait(10000));
+                Assert.Equal("", ui.Rows.Single().PtAssetTypeDetail);
             }
             finally
             {
@@ -337,6 +388,42 @@ namespace PBOX.Tests.ImportTradedata
             var sql = server.RequestsOf(320013)[1].GetStr("sql_str");
             Assert.Contains("in  (A1)", sql);
             Assert.Contains("position_str > 'p2'", sql);
+        }
+
+        [Fact]
+        public void MoreThan100AccountsAreCopiedPageAfterPage()
+        {
+            var server = Start();
+            _Context.tradeaccuntList = Enumerable.Range(0, 150).Select(n => new F360217_Info { TradeAccount = "A" + n.ToString("000") }).ToList();
+            int running = 0, overlaps = 0;
+            server.Register(365203);
+            server.Register(365201);
+            server.Register(320013, req =>
+            {
+                if (Interlocked.Increment(ref running) > 1)
+                    Interlocked.Increment(ref overlaps);
+                Thread.Sleep(10);
+                var sql = req.GetStr("sql_str");
+                var batch = sql.Substring(sql.IndexOf("in  (") + 5);
+                var rows = batch.Substring(0, batch.IndexOf(')')).Split(',')
+                    .Where(a => string.CompareOrdinal(a, req.GetStr("position_str")) > 0).Take(req.GetInt("request_num"))
+                    .Select(a => TestHost.Row("fund_account", a, "position_str", a)).ToList();
+                Interlocked.Decrement(ref running);
+                return rows;
+            });
+            var model = Table();
+            model.RequestNum = 60;
+            var vm = new EnterVm();
+
+            new FuncReqDataEnterMain(model, vm).DataEnterExe();
+
+            Assert.True(vm.Done.Wait(10000));
+            Thread.Sleep(200);
+            Assert.Equal(0, overlaps);
+            Assert.Equal(150, model.EnterNum);
+            var sent = server.RequestsOf(365201).SelectMany(r => Enumerable.Range(0, r.RowCount).Select(i => { var v = r.GetStr("fund_account"); r.Next(); return v; })).ToList();
+            Assert.Equal(150, sent.Distinct().Count());
+            Assert.Equal(150, sent.Count);
         }
 
         [Fact]
