@@ -37,7 +37,7 @@ namespace PBOX.Tests.ShareRiskMonitor
         }
 
         [Fact]
-        public void MonitoringOnLoadsProductsAndTradeUnitsAndSubscribes()
+        public void MonitoringOnLoadsProductsAndTradeUnits()
         {
             var server = Host.Start();
             server.Register(360516, Row("prod_account", "P001", "product_name", "产品一"), Row("prod_account", "P002", "product_name", "产品二"));
@@ -52,10 +52,8 @@ namespace PBOX.Tests.ShareRiskMonitor
             Assert.Equal("P001,P002", product.FilterCondition.EnProdCode);
             Assert.Equal(0, server.RequestsOf(360516)[0].GetInt("branch_no"));
             Assert.Equal(368038, server.RequestsOf(360515)[0].GetInt("menu_id"));
-            Assert.Equal(2, HsufContext.MC2Manager.SubscriberNames.Count(n => n.StartsWith("risk_index_")));
             product.Stop();
             tradeUnit.Stop();
-            Assert.Empty(HsufContext.MC2Manager.SubscriberNames);
         }
 
         [Fact]
@@ -136,16 +134,21 @@ namespace PBOX.Tests.ShareRiskMonitor
         }
 
         [Fact]
-        public void PushedAlertsAddUpdateAndRemoveAndSetTheSoundFlag()
+        public void PushesToTheModuleWatchUpdateBothPagesAndSetTheSoundFlags()
         {
             Host.Start();
+            var watch = UcfContext.GetObj<ISharePledgeRiskService>();
+            watch.WatchPledgeRiskMsgFromDatabase();
             var product = (IRiskMsgSub)UcfContext.GetObj<IProductService>();
+            var tradeUnit = (IRiskMsgSub)UcfContext.GetObj<ITradeUnitService>();
             product.Start(368038, null);
+            tradeUnit.Start(368038, null);
 
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", 'a'));
             var alert = Assert.Single(product.RiskMsgList);
             Assert.Equal(TriggerFlagsType.Warn1, alert.TriggerFlag);
-            Assert.True(_Context.Prod_Flaf);
+            Assert.NotSame(alert, Assert.Single(tradeUnit.RiskMsgList));
+            Assert.True(_Context.Prod_Flaf && _Context.Trade_Flag);
 
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", 'b'));
             Assert.Same(alert, Assert.Single(product.RiskMsgList));
@@ -153,20 +156,11 @@ namespace PBOX.Tests.ShareRiskMonitor
 
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", '0'));
             Assert.Empty(product.RiskMsgList);
+            Assert.Empty(tradeUnit.RiskMsgList);
+            Assert.False(_Context.Prod_Flaf || _Context.Trade_Flag);
+
             product.Stop();
-        }
-
-        [Fact]
-        public void ModuleWatchSubscribesUntilItIsCancelled()
-        {
-            Host.Start();
-            var watch = UcfContext.GetObj<ISharePledgeRiskService>();
-
-            watch.WatchPledgeRiskMsgFromDatabase();
-            HsufContext.MC2Manager.Publish(Topic, Alert("T009", 'a', '0'));
-            var msg = Assert.Single(((RiskMsgService)watch).RiskMsgList);
-            Assert.Equal(AccountLevelType.TradeUnit, msg.AccountLevel);
-
+            tradeUnit.Stop();
             watch.CancelWatchPledgeRiskMsgFromDatabase();
             Assert.Empty(HsufContext.MC2Manager.SubscriberNames);
         }

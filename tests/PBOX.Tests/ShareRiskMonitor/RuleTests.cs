@@ -2,6 +2,7 @@ using System.Linq;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
+using PBOX.ShareRiskMonitor.Core.Services;
 using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Services.Product;
 using PBOX.ShareRiskMonitor.Services.RiskMsg;
@@ -52,6 +53,8 @@ namespace PBOX.Tests.ShareRiskMonitor
         public void ANormalPushOnlyRemovesAndARepeatDoesNotDuplicate()
         {
             Host.Start();
+            var watch = UcfContext.GetObj<ISharePledgeRiskService>();
+            watch.WatchPledgeRiskMsgFromDatabase();
             var product = (IRiskMsgSub)UcfContext.GetObj<IProductService>();
             product.Start(368038, null);
             var mc = HSUF.Framework.HsufContext.MC2Manager;
@@ -68,6 +71,7 @@ namespace PBOX.Tests.ShareRiskMonitor
             Assert.Equal("y", product.RiskMsgList.Single().StockCode);
             Assert.Equal(1, product.RiskMsgList.Single().Number);
             product.Stop();
+            watch.CancelWatchPledgeRiskMsgFromDatabase();
         }
     }
 }

@@ -11,7 +11,8 @@ namespace PBOX.ShareRiskMonitor.Views
         public IndexRiskMessageView()
         {
             InitializeComponent();
-            var product = new ProductRiskMsgVM { riskDataGrid = gridRiskMsg };
+            // 每页条数取自资源 PboxPageSizeBase（PBOX.UI）
+            var product = new ProductRiskMsgVM { riskDataGrid = gridRiskMsg, PageSize = (uint)(int)FindResource("PboxPageSizeBase") };
             var his = new HisProductRiskMsgVM();
             productPanel.DataContext = product;
             hisPanel.DataContext = his;

@@ -54,6 +54,9 @@ namespace PBOX.ShareRiskMonitor.Core.AutoMap
                 .ForMember(d => d.PtShareriskLevel, s => s.Ignore())
                 .ForMember(d => d.ModelIndex, s => s.Ignore());
 
+            // 模块级监控转发的风险消息：每个页面服务各持一份副本
+            cfg.CreateMap<PBOX.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase, PBOX.ShareRiskMonitor.Core.Models.RiskMsg.RiskMsgBase>();
+
 
             // This source has no trigger flag, control type, account level, branch or occurrence
             // time, so those members are ignored and keep their defaults. TriggerValue comes from

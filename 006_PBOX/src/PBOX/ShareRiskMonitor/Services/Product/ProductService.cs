@@ -9,8 +9,6 @@ using PBOX.ShareRiskMonitor.Sdk.Model;
 using PBOX.ShareRiskMonitor.Sdk.Request;
 using PBOX.ShareRiskMonitor.Services.RiskMsg;
 using System;
-using System.Collections.Generic;
-using HSUCF.Communication;
 using System.Collections.ObjectModel;
 using System.Linq;
 using PBOX.ShareRiskMonitor.Core.AutoMap;
@@ -85,8 +83,8 @@ namespace PBOX.ShareRiskMonitor.Services.Product
 
         public void Start(int menuId, Action<string> errorCallback)
         {
-            // 订阅产品风险消息推送（Stop 时取消）
-            _riskMsgService.Subscriber("risk_index_p", new List<BatchSubscribeParam>(), errorCallback);
+            // 接收模块级监控转发的产品风险消息（Stop 时取消）
+            _riskMsgService.JoinWatch("risk_index_p");
             // Admins send branch 0, and everyone else sends their own operator branch. Start and
             // QueryShareRiskInfo use the same rule.
             _Context.CmdManager.F360516_Command.Execute(new F360516_Request { BranchNo = _Context.IsAdmin ? 0 : HsufContext.CurrOpeartor.OperatorBranch, MenuId = menuId }, r =>

@@ -26,6 +26,12 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
         void Subscriber(string subName,List<BatchSubscribeParam> paramList,Action<string> errorCallback);
 
         /// <summary>
+        /// 加入模块级监控（ISharePledgeRiskService），接收其转发的风险消息
+        /// </summary>
+        /// <param name="subName">订阅名称（声音标志按此名称设置）</param>
+        void JoinWatch(string subName);
+
+        /// <summary>
         /// 取消订阅
         /// </summary>
         void CancelSubscriber();

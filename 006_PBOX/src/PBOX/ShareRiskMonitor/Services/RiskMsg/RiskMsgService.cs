@@ -16,9 +16,11 @@ using PBOX.ShareRiskMonitor.Core.Models;
 using PBOX.ShareRiskMonitor.Core.Services;
 namespace PBOX.ShareRiskMonitor.Services.RiskMsg
 {
-    public class RiskMsgService : IRiskMsgService, ISharePledgeRiskService
+    public class RiskMsgService : IRiskMsgService, ISharePledgeRiskService, IHandle<RiskMsgBase>
     {
         public string SubName { get; private set; }
+        //加入模块级监控时的订阅名称（声音标志按此名称设置）
+        private string _watchSubName;
         //保存风险指标信息
         private Dictionary<string, RiskMsgBase> _riskMsgDict;
         private readonly ObservableCollection<RiskMsgBase> _riskMsgList;
@@ -81,6 +83,8 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
                                                                             // The flag update uses the name passed in, not the
                                                                             // suffixed and truncated SubName.
                                                                             UpdateVoiceFlag(subName);
+                                                                            // 转发给加入监控的页面服务（JoinWatch）
+                                                                            UcfContext.EventAggregator.Publish(msg, false, Properties.Settings.Default.RiskMsgIndexTopic);
                                                                         }
                                                                         catch (Exception exception)
                                                                         {
@@ -168,8 +172,27 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
             CancelSubscriber();
         }
 
+        /// <summary>
+        /// 加入模块级监控：接收其转发的风险消息
+        /// </summary>
+        public void JoinWatch(string subName)
+        {
+            _watchSubName = subName;
+            UcfContext.EventAggregator.Subscribe(this, Properties.Settings.Default.RiskMsgIndexTopic);
+        }
+
+        /// <summary>
+        /// 模块级监控转发的风险消息：以副本更新本服务的列表与声音标志
+        /// </summary>
+        public void MsgHandle(RiskMsgBase value, string srcHandleID = null)
+        {
+            UpdateRiskMsgList(AutoMapping.ToModel<RiskMsgBase, RiskMsgBase>(value));
+            UpdateVoiceFlag(_watchSubName);
+        }
+
         public void CancelSubscriber()
         {
+            UcfContext.EventAggregator.Unsubscribe(this);
             // Nothing to cancel if Subscriber was never called.
             if (string.IsNullOrWhiteSpace(SubName)) return;
 

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using HSUCF.Communication;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using HSUF.Framework;
@@ -120,8 +118,8 @@ namespace PBOX.ShareRiskMonitor.Services.TradeUnit
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Start(int menuId, Action<string> errorCallback)
         {
-            // 订阅交易单元风险消息推送（Stop 时取消）
-            _riskMsgService.Subscriber("risk_index_t", new List<BatchSubscribeParam>(), errorCallback);
+            // 接收模块级监控转发的交易单元风险消息（Stop 时取消）
+            _riskMsgService.JoinWatch("risk_index_t");
             // Admins send branch 0 while other operators send their own branch.
             var req = new F360515_Request
             {
