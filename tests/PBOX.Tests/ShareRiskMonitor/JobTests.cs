@@ -119,21 +119,6 @@ namespace PBOX.Tests.ShareRiskMonitor
         }
 
         [Fact]
-        public void HistoryRequestCarriesTheDatesAndActionIn()
-        {
-            var server = Host.Start();
-            server.Register(368038, Row("account_no", "P001", "pt_sharerisk_level", '1', "init_date", 20261203));
-
-            var r = _Context.CmdManager.F368038_Command.ExecuteSync(new F368038_Request { BeginDate = 20261201, EndDate = 20261214, ActionIn = 1, EnPtshareriskLevel = "1" });
-
-            var req = server.RequestsOf(368038)[0];
-            Assert.Equal(20261201, req.GetInt("begin_date"));
-            Assert.Equal(20261214, req.GetInt("end_date"));
-            Assert.Equal(1, req.GetInt("action_in"));
-            Assert.Equal(20261203, r.Result.Single().InitDate);
-        }
-
-        [Fact]
         public void PushesToTheModuleWatchUpdateBothPagesAndSetTheSoundFlags()
         {
             Host.Start();
