@@ -45,6 +45,7 @@ namespace PBOX.FOFMgr.ViewModels
 
         private void PluginLoadedAction()
         {
+            _Context.SetMenuId(this.MenuId);
         }
 
         /// <summary>
