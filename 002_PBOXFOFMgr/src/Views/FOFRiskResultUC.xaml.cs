@@ -16,7 +16,7 @@ namespace PBOX.FOFMgr.Views
             InitializeComponent();           
             // Each instance gets its own view model, so two copies of this control never share
             // result state.
-            this.SetUfcViewModel<FOFRiskResultVM>();                       
+            this.DataContext = new FOFRiskResultVM();                       
         }
 
         /// <summary>
