@@ -140,19 +140,6 @@ namespace HSUF.Framework.Core.Plugin
         {
             var vm = ViewModelFactory.Create<T>(this);
             vm.CurrentUserControl = this;
-            Loaded += (s, e) =>
-            {
-                DependencyObject node = this;
-                while (node != null && !(node is UfcPluginBase))
-                    node = System.Windows.Media.VisualTreeHelper.GetParent(node) ?? LogicalTreeHelper.GetParent(node);
-                var plugin = node as UfcPluginBase;
-                if (plugin != null && vm.CurrentPlugin == null)
-                {
-                    vm.CurrentPlugin = plugin;
-                    vm.Parent = vm.Parent ?? plugin.DataContext as UfcViewModel;
-                    vm.MenuId = plugin.MenuId;
-                }
-            };
             return vm;
         }
     }
