@@ -1,5 +1,5 @@
-// Stand-in for the host framework (message centre): in-process topics with filters. The example host or a
-// test publishes a packed message on a topic, and the handlers of the matching subscribers run.
+// Stand-in for the host framework (message centre): named subscribers on topics with filters. Each one is an
+// MC2Subscriber of the in-process broker, so a message published on a topic reaches typed and raw subscribers alike.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,15 +9,7 @@ namespace HSUF.Framework.Core.MC
 {
     public partial class MC2Manager
     {
-        class Subscription
-        {
-            public string Name;
-            public string Topic;
-            public List<BatchSubscribeParam> Filters;
-            public Action<T2UnPacker> Deliver;
-        }
-
-        readonly List<Subscription> subscriptions = new List<Subscription>();
+        readonly Dictionary<string, MC2Subscriber> named = new Dictionary<string, MC2Subscriber>();
 
         /// <summary>
         /// Registers a named subscriber on a topic. addParams adds the filters (none: every message of the
@@ -29,68 +21,59 @@ namespace HSUF.Framework.Core.MC
             var filters = new List<BatchSubscribeParam>();
             if (addParams != null)
                 addParams(filters);
-            lock (subscriptions)
+            var subscriber = new MC2Subscriber(subName);
+            lock (named)
             {
-                if (subscriptions.Any(s => s.Name == subName))
+                if (named.ContainsKey(subName))
                     throw new MC2Exception("订阅者[" + subName + "]已存在");
-                subscriptions.Add(new Subscription
-                {
-                    Name = subName,
-                    Topic = topic,
-                    Filters = filters,
-                    Deliver = unpacker =>
-                    {
-                        var args = new MC2ReceivedEventArgs<T>();
-                        try
-                        {
-                            args.Reuslt = new List<T> { parse(unpacker) };
-                        }
-                        catch (Exception ex)
-                        {
-                            args.IsError = true;
-                            args.ErrorMessage = ex.Message;
-                        }
-                        onData(this, args);
-                    }
-                });
+                named.Add(subName, subscriber);
             }
+            subscriber.OnPublished += (id, data, recv) =>
+            {
+                var args = new MC2ReceivedEventArgs<T>();
+                try
+                {
+                    args.Reuslt = new List<T> { parse(new T2UnPacker(data)) };
+                }
+                catch (Exception ex)
+                {
+                    args.IsError = true;
+                    args.ErrorMessage = ex.Message;
+                }
+                onData(this, args);
+            };
+            var topicFilters = filters.Where(f => (string.IsNullOrEmpty(f.TopicName) || f.TopicName == topic)
+                && !string.IsNullOrEmpty(f.FilterField1)).ToList();
+            if (topicFilters.Count == 0)
+                subscriber.Subscribe(topic, Enumerable.Empty<KeyValuePair<string, string>>());
+            foreach (var f in topicFilters)
+                subscriber.Subscribe(topic, new[] { new KeyValuePair<string, string>(f.FilterField1, f.FilterValue1) });
         }
 
         /// <summary>Cancels the named subscriber; false when there is none.</summary>
         public bool Exit(string subName)
         {
-            lock (subscriptions)
-                return subscriptions.RemoveAll(s => s.Name == subName) > 0;
+            MC2Subscriber subscriber;
+            lock (named)
+                if (!named.TryGetValue(subName, out subscriber) || !named.Remove(subName))
+                    return false;
+            subscriber.CancelSubscribe();
+            return true;
         }
 
         /// <summary>The names of the subscribers registered now.</summary>
         public IList<string> SubscriberNames
         {
-            get { lock (subscriptions) return subscriptions.Select(s => s.Name).ToList(); }
+            get { lock (named) return named.Keys.ToList(); }
         }
 
         /// <summary>
-        /// Publishes a packed message on a topic. A subscriber gets it when it has no filter for the topic or one
-        /// of its filters matches the message's field value; the raw subscribers of MC2Broker get it too.
-        /// Returns the number of subscribers reached.
+        /// Publishes a packed message on a topic to every subscriber of the broker whose filters it matches
+        /// (a subscriber with several values for one field takes any of them). Returns the number reached.
         /// </summary>
         public int Publish(string topic, byte[] message)
         {
-            List<Subscription> current;
-            lock (subscriptions)
-                current = subscriptions.Where(s => s.Topic == topic).ToList();
-            int reached = 0;
-            foreach (var s in current)
-            {
-                var filters = s.Filters.Where(f => string.IsNullOrEmpty(f.TopicName) || f.TopicName == topic)
-                    .Where(f => !string.IsNullOrEmpty(f.FilterField1)).ToList();
-                var unpacker = new T2UnPacker(message);
-                if (filters.Count > 0 && !filters.Any(f => unpacker.GetStr(f.FilterField1) == f.FilterValue1))
-                    continue;
-                s.Deliver(unpacker);
-                reached++;
-            }
-            return reached + MC2Broker.Publish(topic, message);
+            return MC2Broker.Publish(topic, message);
         }
     }
 }
