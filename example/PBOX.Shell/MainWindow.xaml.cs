@@ -48,7 +48,6 @@ namespace PBOX.Shell
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
             UcfContext.RegistObj<ICommonService, CommonService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<ICommonCommand, CommonCommand>(EnumLifeTime.Singleton);
-            HSUCF.WPF.Core.UcfContext.RegistObj<PBOX.Domain.Services.ICommonCommand, PBOX.Domain.Services.CommonCommand>(HSUCF.WPF.Core.EnumLifeTime.Singleton);
             menuList.ItemsSource = Menus;
             // A plug-in asks the host to close itself (by menu) and to open a plug-in (by assembly and type).
             int closedMenuId = 0;
