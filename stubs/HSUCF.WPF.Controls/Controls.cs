@@ -214,9 +214,58 @@ namespace HSUCF.WPF.Controls
         public bool ShowValidationBorder { get; set; }
     }
 
+    /// <summary>A number box; a bound Text outside Minimum..Maximum is a validation error of its binding
+    /// (checked as the text changes and when the form validates).</summary>
     public class HsNumericUpDown : TextBox, IInputControl
     {
+        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register(
+            "Minimum", typeof(decimal), typeof(HsNumericUpDown), new PropertyMetadata(decimal.MinValue));
+        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(
+            "Maximum", typeof(decimal), typeof(HsNumericUpDown), new PropertyMetadata(decimal.MaxValue));
+
         public bool ShowValidationBorder { get; set; }
+
+        public decimal Minimum
+        {
+            get { return (decimal)GetValue(MinimumProperty); }
+            set { SetValue(MinimumProperty, value); }
+        }
+
+        public decimal Maximum
+        {
+            get { return (decimal)GetValue(MaximumProperty); }
+            set { SetValue(MaximumProperty, value); }
+        }
+
+        protected override void OnInitialized(EventArgs e)
+        {
+            base.OnInitialized(e);
+            var binding = System.Windows.Data.BindingOperations.GetBinding(this, TextProperty);
+            if (binding != null)
+                binding.ValidationRules.Add(new RangeRule(this));
+        }
+
+        class RangeRule : ValidationRule
+        {
+            readonly HsNumericUpDown owner;
+
+            public RangeRule(HsNumericUpDown owner)
+            {
+                this.owner = owner;
+            }
+
+            public override ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo)
+            {
+                decimal number;
+                if (!decimal.TryParse(Convert.ToString(value, cultureInfo), System.Globalization.NumberStyles.Number, cultureInfo, out number))
+                    return ValidationResult.ValidResult;
+                if (number < owner.Minimum)
+                    return new ValidationResult(false, "不能小于 " + owner.Minimum);
+                if (number > owner.Maximum)
+                    return new ValidationResult(false, "不能大于 " + owner.Maximum);
+                return ValidationResult.ValidResult;
+            }
+        }
     }
 
     public class HsDatePicker : DatePicker, IInputControl
