@@ -8,7 +8,7 @@ using PBOX.Domain.Models.Attributies;
 namespace PBOX.UI.UserControls
 {
     /// <summary>
-    /// 详情面板：按TextSource的[LabelItem]属性逐行显示标题与值；IsNeedFilter为真且DispalyFields非空时，只显示其中列出的字段（标题或属性名）。
+    /// 详情面板：按TextSource的[LabelItem]属性逐行显示标题与值；IsNeedFilter为真时，只显示DispalyFields中列出（标题或属性名）且该行具有的字段；该行一个也没有（或列表为空）时显示全部字段。
     /// </summary>
     public partial class TextTableContentUC : UserControl
     {
@@ -39,9 +39,13 @@ namespace PBOX.UI.UserControls
                 itemsContent.ItemsSource = null;
                 return;
             }
-            itemsContent.ItemsSource = source.GetType().GetProperties()
+            var items = source.GetType().GetProperties()
                 .Select(p => new { p, label = p.GetCustomAttribute<LabelItemAttribute>() })
-                .Where(x => x.label != null && (!IsNeedFilter || DispalyFields.Count == 0 || DispalyFields.Contains(x.label.Caption) || DispalyFields.Contains(x.p.Name)))
+                .Where(x => x.label != null).ToList();
+            var listed = items.Where(x => DispalyFields.Contains(x.label.Caption) || DispalyFields.Contains(x.p.Name)).ToList();
+            if (IsNeedFilter && listed.Count > 0)
+                items = listed;
+            itemsContent.ItemsSource = items
                 .Select(x => new KeyValuePair<string, string>(x.label.Label, x.label.Format(x.p.GetValue(source, null))))
                 .ToList();
         }

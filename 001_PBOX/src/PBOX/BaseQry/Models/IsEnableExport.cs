@@ -37,9 +37,7 @@ namespace PBOX.BaseQry.Models
         public bool IsExcleEnable
         {
             get { return isExcleEnable; }
-            // The setter raises no change notification, so a binding that has already read the
-            // value will not see a later grant.
-            set { isExcleEnable = value; }
+            set { isExcleEnable = value; RaisePropertyChanged(() => IsExcleEnable); }
         }  
 
         #region 判断一个操作员是否具有导出权限
