@@ -121,13 +121,25 @@ namespace PBOX.Tests.ShareRiskMonitor
         [Fact]
         public void PushesToTheModuleWatchUpdateBothPagesAndSetTheSoundFlags()
         {
-            Host.Start();
+            var server = Host.Start();
+            server.Register(368038, Row("account_no", "P002", "ptriskindex_id", "R1", "stock_code", "600000", "exchange_type", "1", "pt_sharerisk_level", '2'));
             var watch = UcfContext.GetObj<ISharePledgeRiskService>();
             watch.WatchPledgeRiskMsgFromDatabase();
             var product = (IRiskMsgSub)UcfContext.GetObj<IProductService>();
             var tradeUnit = (IRiskMsgSub)UcfContext.GetObj<ITradeUnitService>();
             product.Start(368038, null);
             tradeUnit.Start(368038, null);
+
+            // 查询列出的预警：推送更新该行，正常推送移除它
+            bool done = false;
+            ((IProductService)product).QueryShareRiskInfo(() => done = true, null);
+            Host.Until(() => done);
+            var listed = Assert.Single(product.RiskMsgList);
+            HsufContext.MC2Manager.Publish(Topic, Alert("P002", 'b'));
+            Assert.Same(listed, Assert.Single(product.RiskMsgList));
+            Assert.Equal(TriggerFlagsType.Stop, listed.TriggerFlag);
+            HsufContext.MC2Manager.Publish(Topic, Alert("P002", '0'));
+            Assert.Empty(product.RiskMsgList);
 
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", 'a'));
             var alert = Assert.Single(product.RiskMsgList);

@@ -213,6 +213,11 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 {
                     //加载完成
                     this.IsRiskMsgLoading = false;
+                    // 已跳页时按新结果刷新当前页；总数随每次查询刷新
+                    if (this.RiskMsgList is PagedList<RiskMsgBase>)
+                        this.PageChanged();
+                    else
+                        this.TotalCount = this.RiskMsgService.RiskMsgList.Count;
                 }, msg =>
                 {
                     //加载完成

@@ -289,6 +289,8 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 OpenWindow<OpenPositionsWnd, OpenPositionsVM>(msg,
                     (wnd, vm) =>
                     {
+                        // 预警平仓窗口只处理所开的预警，不跟随客户持仓页选择的产品
+                        UcfContext.EventAggregator.Unsubscribe(vm);
                         vm.Owner = wnd;
                         vm.RiskMsg = msg;
                     });

@@ -202,13 +202,15 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
 
         public void RefershRiskMsgList(IList<RiskMsgBase> riskMsgList)
         {
-            // Replaces the whole list and renumbers from 1 in the given order.
+            // Replaces the whole list and renumbers from 1 in the given order. The listed alerts
+            // also go into the dictionary, so a later push for one of them updates its row.
             RiskMsgList.Clear();
             int i = 1;
             foreach (var item in riskMsgList)
             {
                 item.Number = i++;
                 RiskMsgList.Add(item);
+                _riskMsgDict[item.Key] = item;
             }
 
         }
