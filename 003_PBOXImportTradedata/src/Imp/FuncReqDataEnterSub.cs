@@ -118,6 +118,8 @@ namespace PBOX.ImportTradedata.Imp
             if (tradeaccuntList!=null && tradeaccuntList.Count>0)
             {
                 string infoStr = "";
+                // 每批都从起始定位串取起
+                string firstPositionStr = this.secuModelSub.PositionStr;
                 //以100条为单位，分批次请求
                 int num = tradeaccuntList.Count % 100 == 0 ? tradeaccuntList.Count / 100 : tradeaccuntList.Count / 100 + 1;
                 for (int j = 0; j < num; j++)
@@ -199,6 +201,7 @@ namespace PBOX.ImportTradedata.Imp
                         else
                         {
                             i++;
+                            this.secuModelSub.PositionStr = firstPositionStr;
                         }
                         // i counts batches that returned no rows. Success is reported only when
                         // every batch was empty, for example 3 empty results out of 3 batches.
@@ -214,6 +217,7 @@ namespace PBOX.ImportTradedata.Imp
                         this.secuModelSub.CurrQryNum = 0;
                         this.secuModelSub.DealStatus = "转入失败";
                         this.secuModelSub.ErrorInfo = this.secuModelSub.FileName + " 请求失败:" + ex.Message + "  " + ex.InnerException.Message;
+                        this.secuModelSub.PositionStr = firstPositionStr;
                         // A failed batch reports the error, and the loop goes on with the next
                         // batch.
                         this.mn.InitAndFineshed(this.secuModelSub, 3, true);

@@ -1,4 +1,5 @@
 using HSUCF.WPF.Controls;
+using HSUCF.WPF.Core;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -245,9 +246,13 @@ namespace PBOX.ImportTradedata.ViewModels
         private void UpdateFuc()
         {
             this.ClearLogInfoAction();
-            // MemoSync returns true on failure, so the update chain starts only after the sync
-            // command reports success.
-            if (this.MemoSync())
+            // MemoSync returns true on failure, after handing the failure to the report below, so
+            // the update chain starts only after the sync command reports success.
+            if (this.MemoSync(resstr =>
+            {
+                LogPrint("内存表同步失败：" + resstr, false);
+                HsMessageBox.Show("内存表同步失败:" + resstr);
+            }))
             {
                 return;
             }
@@ -288,7 +293,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// 发送同步请求
         /// </summary>
-        public bool MemoSync()
+        public bool MemoSync(Action<string> fuc = null)
         {
             // hasError is set from the command callback, which ExecuteSync runs before returning.
             var hasError = false;
@@ -298,6 +303,8 @@ namespace PBOX.ImportTradedata.ViewModels
                     if (result.IsError)
                     {
                         hasError = true;
+                        UcfContext.LogError(result.ErrorMessage, "MemoSync");
+                        fuc?.Invoke(result.CustErrorMessage);
                         return;
                     }
                 });

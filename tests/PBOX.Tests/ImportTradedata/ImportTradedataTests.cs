@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using HSUCF.Communication;
+using HSUCF.WPF.Core;
 using HSUF.Wpf.Core.Sdk;
 using NPOI.HSSF.UserModel;
 using PBOX.ImportTradedata;
@@ -289,9 +290,13 @@ namespace PBOX.Tests.ImportTradedata
         {
             var server = Start();
             server.Register(365107, TestHost.Row("error_no", 1, "error_info", "同步失败"));
+            server.Register(368031);
 
-            Assert.True(new ImportTradedataVM().MemoSync());
+            // The failure goes on to the view's log line and a message box: WPF, which can't load here.
+            Assert.Contains("PresentationFramework", Record.Exception(() => new ImportTradedataVM().UpdateCommand.Execute(null)).Message);
             Assert.Equal(3, server.RequestsOf(365107)[0].GetInt("action_in"));
+            Assert.Contains(UcfContext.Log, l => l.StartsWith("ERROR [MemoSync]") && l.Contains("同步失败"));
+            Assert.Empty(server.RequestsOf(368031));
         }
 
         [Fact]
@@ -394,7 +399,8 @@ namespace PBOX.Tests.ImportTradedata
         public void MoreThan100AccountsAreCopiedPageAfterPage()
         {
             var server = Start();
-            _Context.tradeaccuntList = Enumerable.Range(0, 150).Select(n => new F360217_Info { TradeAccount = "A" + n.ToString("000") }).ToList();
+            // The second batch (A000-A049) sorts before where the first (A050-A149) ends.
+            _Context.tradeaccuntList = Enumerable.Range(0, 150).Select(n => new F360217_Info { TradeAccount = "A" + (149 - n).ToString("000") }).ToList();
             int running = 0, overlaps = 0;
             server.Register(365203);
             server.Register(365201);
@@ -405,7 +411,7 @@ namespace PBOX.Tests.ImportTradedata
                 Thread.Sleep(10);
                 var sql = req.GetStr("sql_str");
                 var batch = sql.Substring(sql.IndexOf("in  (") + 5);
-                var rows = batch.Substring(0, batch.IndexOf(')')).Split(',')
+                var rows = batch.Substring(0, batch.IndexOf(')')).Split(',').OrderBy(a => a, StringComparer.Ordinal)
                     .Where(a => string.CompareOrdinal(a, req.GetStr("position_str")) > 0).Take(req.GetInt("request_num"))
                     .Select(a => TestHost.Row("fund_account", a, "position_str", a)).ToList();
                 Interlocked.Decrement(ref running);
