@@ -55,7 +55,7 @@ namespace PBOX.ProductMonitor.Services
             };
             _Context.CmdManager.F361855Command.Execute(arg, (r) =>
              {
-                 // On error the list keeps its previous contents and no event is raised.
+                 // On error the list keeps its previous contents and only the error event is raised.
                  if (r.IsError)
                  {
                      this.ExecuteErrorMessageFilter(r.CustErrorMessage);

@@ -81,6 +81,7 @@ namespace PBOX.ProductMonitor.Services
         private ConcurrentDictionary<string, ProductInfo> _productInfoCacheDict;
         private Object _lock = new Object();
         private Boolean _isFirst = true;
+        private Int32 _isCacheChanged;//推送数据更新缓存后置1，定时刷新时取走
         private List<BatchSubscribeParam> _bachSubscribeParams;
         private MC2Subscriber _mc2Sub;
         private Thread _subThread;
@@ -434,6 +435,7 @@ namespace PBOX.ProductMonitor.Services
                     RefreshProductGroupDict(item.ProductItems);
                 }
             }
+            Interlocked.Exchange(ref _isCacheChanged, 1);
         }
 
         private void RefreshProductGroupDict(IList<ProductInfo> sources)
@@ -620,12 +622,17 @@ namespace PBOX.ProductMonitor.Services
                 }
                 // Begin and End events bracket the list refresh. If the refresh throws, End is not
                 // raised.
+                Boolean isCacheChanged = Interlocked.Exchange(ref _isCacheChanged, 0) == 1;
                 RefreshProductInfoList();
                 RefreshTopProductInfoList();
                 TotalAsset = ProductInfoList.Sum(s => s.TotalAsset);
                 TotalExposure = ProductInfoList.Sum(s => s.Exposure);
                 TotalFundAsset = ProductInfoList.Sum(s => s.FundAsset);
-                ProductInfoTotalEventHandler?.Invoke(TotalAsset, TotalExposure, TotalFundAsset);
+                // 仅在推送数据更新缓存后发出汇总，收到汇总即表示数据在流动
+                if (isCacheChanged)
+                {
+                    ProductInfoTotalEventHandler?.Invoke(TotalAsset, TotalExposure, TotalFundAsset);
+                }
                 if (EndRefreshDataEventHandler != null)
                 {
                     EndRefreshDataEventHandler();

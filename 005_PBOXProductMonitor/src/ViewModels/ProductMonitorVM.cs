@@ -393,6 +393,7 @@ namespace PBOX.ProductMonitor.ViewModels
             ProductNetValueList = _netValueService.ProductNetValueList;
             _netValueService.ProductNetValueEventHandler += _productDetailService_ProductNetValueEventHandler;
             _netValueService.ProductNetValueNotDataEventHandler += _productDetailService_ProductNetValueNotDataEventHandler;
+            _netValueService.ExecuteErrorMessageEventHandler += _netValueService_ExecuteErrorMessageEventHandler;
 
             //读取配置文件中保存的用户选择项
             IsDayLine = Settings.Default.IsDayLine;
@@ -427,6 +428,15 @@ namespace PBOX.ProductMonitor.ViewModels
             // line type or product.
             IsNetValueEnabled = true;
             HsMessageBox.Show("未查询到产品净值", true);
+        }
+
+        /// <summary>
+        /// 查询产品净值失败时
+        /// </summary>
+        private void _netValueService_ExecuteErrorMessageEventHandler(string message)
+        {
+            IsNetValueEnabled = true;
+            HsMessageBox.Show(message, true);
         }
 
         /// <summary>

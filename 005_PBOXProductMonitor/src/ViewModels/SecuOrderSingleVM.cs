@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
+using System.Windows.Controls;
 using System.Windows.Input;
 using HSUCF.WPF.Core;
 using PBOX.ProductMonitor.Models;
@@ -328,11 +329,11 @@ namespace PBOX.ProductMonitor.ViewModels
         }
 
         /// <summary>
-        /// 交易单元变化命令。
+        /// 交易单元变化命令（持仓刷新重建列表时选中项被清空，AddedItems 为空，不执行）。
         /// </summary>
         public ICommand SelectionChangedCommand
         {
-            get { return new RelayCommand(TradeUnitChange); }
+            get { return new RelayCommand<SelectionChangedEventArgs>(e => { if (e.AddedItems.Count > 0) TradeUnitChange(); }); }
         }
 
         public SecuOrderSingleVM()

@@ -58,14 +58,16 @@ namespace PBOX.Tests.ProductMonitor
             double[] totals = null;
             service.ProductInfoTotalEventHandler += (asset, exposure, fund) => totals = new[] { asset, exposure, fund };
 
-            refresh.Invoke(service, new object[] { new List<ProductInfo> { Product("P1", 100), Product("P2", 300) } });
+            refresh.Invoke(service, new object[] { new List<ProductInfo> { Product("P1", 100), Product("P2", 300), Product("P3", 200) } });
             service.Execute();
-            refresh.Invoke(service, new object[] { new List<ProductInfo> { Product("P2", 300, RiskLevelFlags.Stop) } });
+            Assert.Equal("P1", service.ProductInfoList[2].ProdAccount);
+            refresh.Invoke(service, new object[] { new List<ProductInfo> { Product("P1", 100, RiskLevelFlags.Stop) } });
             service.Execute();
 
+            Assert.Equal("P1", service.ProductInfoList[0].ProdAccount);
             Assert.Equal(RiskLevelFlags.Stop, service.ProductInfoList[0].RiskLevelFlag);
-            Assert.Equal(new[] { 400d, 240d, 160d }, totals);
-            Assert.Equal(new[] { "P1", "P2" }, service.TopProductInfoList.Select(p => p.ProdAccount).OrderBy(a => a));
+            Assert.Equal(new[] { 600d, 360d, 240d }, totals);
+            Assert.Equal(new[] { "P1", "P2", "P3" }, service.TopProductInfoList.Select(p => p.ProdAccount).OrderBy(a => a));
             Assert.Equal(300, service.GetCacheProductInfo("P2").TotalAsset);
             service.Desubcriber();
         }

@@ -52,6 +52,7 @@ namespace PBOX.ProductMonitor.Sdk.Response
             info.Telephone = unpacker.GetStr("telephone");
             // Asset value is read here, a field F360516 does not read.
             info.AssetValue = unpacker.GetDouble("asset_value");
+            info.UnitAssetValue = unpacker.GetDouble("unit_asset_value");
 
             F361555_InfoList.Add(info);
         }
