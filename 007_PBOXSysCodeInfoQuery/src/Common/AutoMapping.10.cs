@@ -1,5 +1,4 @@
 using AutoMapper;
-using PBOX.Domain.Entities;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 
 namespace PBOX.SysCodeInfoQuery.Common

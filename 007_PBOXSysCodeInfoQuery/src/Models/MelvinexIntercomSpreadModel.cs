@@ -5,7 +5,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using PBOX.SysCodeInfoQuery.Properties;
-using PBOX.SysCodeInfoQuery.Properties;
 
 namespace PBOX.SysCodeInfoQuery.Models
 {

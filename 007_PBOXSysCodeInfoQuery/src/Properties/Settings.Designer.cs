@@ -2,7 +2,8 @@ namespace PBOX.SysCodeInfoQuery.Properties
 {
     // 模块设置：期货交易类别过滤、各交易类别可选的品种类型过滤、证券代码编辑窗口的控件名。
     // 默认值可由宿主程序的配置文件（applicationSettings）覆盖。
-    // F1Filter…F5Filter：各交易类别可选的品种类型（字典250026的编码，如 "1,2"），属产品数据，由宿主配置；
+    // 过滤设置均为字符串集合（StringCollection），按整项比较编码，宿主配置中以 <ArrayOfString><string>…</string></ArrayOfString> 给出。
+    // F1Filter…F5Filter：各交易类别可选的品种类型（字典250026的编码，如 "1"、"2"），属产品数据，由宿主配置；
     // 为空时该交易类别下无可选品种。ControlName：代码编辑窗口的控件名（逗号分隔），仅存入 StockCodeEditVM.ControlNames。
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
@@ -16,45 +17,45 @@ namespace PBOX.SysCodeInfoQuery.Properties
 
         /// <summary>互联价差可选的交易类别</summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("F1,F2,F3,F4,F5")]
-        public string MelvinexExchangeTypeFilter
+        [global::System.Configuration.DefaultSettingValueAttribute("<ArrayOfString><string>F1</string><string>F2</string><string>F3</string><string>F4</string><string>F5</string></ArrayOfString>")]
+        public global::System.Collections.Specialized.StringCollection MelvinexExchangeTypeFilter
         {
-            get { return ((string)(this["MelvinexExchangeTypeFilter"])); }
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MelvinexExchangeTypeFilter"])); }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string MelvinexIntercomSpreadF1Filter
+        [global::System.Configuration.DefaultSettingValueAttribute("<ArrayOfString />")]
+        public global::System.Collections.Specialized.StringCollection MelvinexIntercomSpreadF1Filter
         {
-            get { return ((string)(this["MelvinexIntercomSpreadF1Filter"])); }
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MelvinexIntercomSpreadF1Filter"])); }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string MelvinexIntercomSpreadF2Filter
+        [global::System.Configuration.DefaultSettingValueAttribute("<ArrayOfString />")]
+        public global::System.Collections.Specialized.StringCollection MelvinexIntercomSpreadF2Filter
         {
-            get { return ((string)(this["MelvinexIntercomSpreadF2Filter"])); }
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MelvinexIntercomSpreadF2Filter"])); }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string MelvinexIntercomSpreadF3Filter
+        [global::System.Configuration.DefaultSettingValueAttribute("<ArrayOfString />")]
+        public global::System.Collections.Specialized.StringCollection MelvinexIntercomSpreadF3Filter
         {
-            get { return ((string)(this["MelvinexIntercomSpreadF3Filter"])); }
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MelvinexIntercomSpreadF3Filter"])); }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string MelvinexIntercomSpreadF4Filter
+        [global::System.Configuration.DefaultSettingValueAttribute("<ArrayOfString />")]
+        public global::System.Collections.Specialized.StringCollection MelvinexIntercomSpreadF4Filter
         {
-            get { return ((string)(this["MelvinexIntercomSpreadF4Filter"])); }
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MelvinexIntercomSpreadF4Filter"])); }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string MelvinexIntercomSpreadF5Filter
+        [global::System.Configuration.DefaultSettingValueAttribute("<ArrayOfString />")]
+        public global::System.Collections.Specialized.StringCollection MelvinexIntercomSpreadF5Filter
         {
-            get { return ((string)(this["MelvinexIntercomSpreadF5Filter"])); }
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MelvinexIntercomSpreadF5Filter"])); }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]

@@ -210,11 +210,10 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             {
                 // On modify, the rule being edited is skipped so its own types don't count as a
                 // clash; on add, every rule counts, because the new rule's number may match an
-                // existing one. The check is a substring Contains on EnFutucodeType, not an exact
-                // match.
-                if (this.filterList.Exists(p =>(p.RuleNo != this.MelvinexIntercomSpread.RuleNo || this.IsAddAction)&& p.EnFutucodeType.Contains(item.Value)))
+                // existing one. Each rule's EnFutucodeType is split and compared code by code.
+                if (this.filterList.Exists(p =>(p.RuleNo != this.MelvinexIntercomSpread.RuleNo || this.IsAddAction)&& p.EnFutucodeType.Split(',').Contains(item.Value)))
                 {
-                    ErrorPrint(string.Format("优惠类别{0}已经存在于第{1}条规则！", item.Name, this.filterList.FirstOrDefault(p =>(p.RuleNo != this.MelvinexIntercomSpread.RuleNo || this.IsAddAction) && p.EnFutucodeType.Contains(item.Value)).RuleNo));
+                    ErrorPrint(string.Format("优惠类别{0}已经存在于第{1}条规则！", item.Name, this.filterList.FirstOrDefault(p =>(p.RuleNo != this.MelvinexIntercomSpread.RuleNo || this.IsAddAction) && p.EnFutucodeType.Split(',').Contains(item.Value)).RuleNo));
                     return true;
                 }
             }

@@ -176,8 +176,8 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
         /// </summary>
         private void MakeAsideMenu()
         {
-            // The menu lists only entries from dictionary 1301 whose value is contained in the
-            // MelvinexExchangeTypeFilter setting; Contains on a string setting matches substrings.
+            // The menu lists only entries from dictionary 1301 whose value is one of the codes in
+            // the MelvinexExchangeTypeFilter setting.
             foreach (NameValue item in new ObservableCollection<NameValue>(HsufContext.UfcDic.GetLightSysDictionaryByDictEntry("1301")
                 .Where(p => Settings.Default.MelvinexExchangeTypeFilter.Contains(p.Value))))
             {

@@ -12,6 +12,8 @@ namespace PBOX.SysCodeInfoQuery.Views
         {
             InitializeComponent();
             SetUfcViewModel<StockTypeVM>();
+
+            _Context.Initialize();
         }
     }
 }

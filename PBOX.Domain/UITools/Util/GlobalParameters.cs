@@ -34,6 +34,7 @@ namespace PBOX.UITools.Util
         public static ObservableCollection<NameValue> directionList { get { return Dict("1251"); } }
         static readonly ObservableCollection<NameValue> matchTypes = Items("合同配对", "0");
         static readonly ObservableCollection<NameValue> delistFlags = Items("正常", "0", "退市", "1");
+        static readonly ObservableCollection<NameValue> flagTypes = Items("证券托管", "1", "新指定可卖空", "2", "计算市值", "3", "回报资金", "4", "回报证券", "5", "按手申报", "6", "按手存放", "7");
 
         /// <summary>配对方式</summary>
         public static ObservableCollection<NameValue> matchTypeList { get { return new ObservableCollection<NameValue>(matchTypes); } }
@@ -44,7 +45,9 @@ namespace PBOX.UITools.Util
         /// <summary>价格类型（1258）</summary>
         public static ObservableCollection<NameValue> priceList { get { return Dict("1258"); } }
         /// <summary>证券控制标志（1244）</summary>
-        public static ObservableCollection<NameValue> flagTypeList { get { return Dict("1244"); } }
+        public static ObservableCollection<NameValue> stkcodeCtrlstrList { get { return Dict("1244"); } }
+        /// <summary>交易标志</summary>
+        public static ObservableCollection<NameValue> flagTypeList { get { return new ObservableCollection<NameValue>(flagTypes); } }
         /// <summary>委托方式（1201）</summary>
         public static ObservableCollection<NameValue> tradeWay { get { return Dict("1201"); } }
         /// <summary>交收方式（1262）</summary>

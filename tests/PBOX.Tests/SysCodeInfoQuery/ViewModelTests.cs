@@ -104,7 +104,7 @@ namespace PBOX.Tests.SysCodeInfoQuery
             // The host sets these in its configuration; the module's own defaults are empty.
             var settings = (System.Configuration.SettingsBase)typeof(_Context).Assembly
                 .GetType("PBOX.SysCodeInfoQuery.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["MelvinexIntercomSpreadF1Filter"] = "2";
+            settings["MelvinexIntercomSpreadF1Filter"] = new System.Collections.Specialized.StringCollection { "2" };
             try
             {
                 var vm = new MelvinexIntercomSpreadEditVM(null);
@@ -115,8 +115,38 @@ namespace PBOX.Tests.SysCodeInfoQuery
             }
             finally
             {
-                settings["MelvinexIntercomSpreadF1Filter"] = "";
+                settings["MelvinexIntercomSpreadF1Filter"] = new System.Collections.Specialized.StringCollection();
             }
+        }
+
+        [Fact]
+        public void ARuleWithCIsSavedBesideARuleWithCF()
+        {
+            var server = ModuleHost.Start();
+            server.Register(360465, TestHost.Row("serial_no", 1));
+            HSUF.Framework.HsufContext.UfcDic.Add("1301", "F1", "郑州");
+            HSUF.Framework.HsufContext.UfcDic.Add("250026", "C", "玉米");
+            HSUF.Framework.HsufContext.UfcDic.Add("250026", "CF", "棉花");
+            _Context.Initialize();
+            var vm = new MelvinexIntercomSpreadEditVM(null);
+            vm.filterList = new System.Collections.Generic.List<MelvinexIntercomSpreadModel> { new MelvinexIntercomSpreadModel { RuleNo = 1, ExchangeType = "F1", EnFutucodeType = "CF" } };
+            vm.MelvinexIntercomSpread.RuleNo = 2;
+            vm.MelvinexIntercomSpread.ExchangeType = "F1";
+            vm.MelvinexIntercomSpread.EnFutucodeType = "C";
+            // OK: "C" is not one of rule 1's codes, so the rule goes to the server. The reply's message
+            // box is WPF: with no UI context the callback runs (and fails) inside the discarded task.
+            var old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                vm.BtnOkCommand.Execute(null);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+            }
+            Assert.True(SpinWait.SpinUntil(() => server.RequestsOf(360465).Count == 1, 5000), "not sent");
+            Assert.Equal("C", server.RequestsOf(360465)[0].GetStr("en_futucode_type"));
         }
     }
 }
