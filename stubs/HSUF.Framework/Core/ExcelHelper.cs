@@ -21,13 +21,21 @@ namespace HSUCF.WPF.Core
         /// Reads the named sheet (the first one when the name is empty or unknown) into a table of text cells.
         /// With firstRowIsColumn the first row gives the column names and the data starts below it;
         /// the columns span the first row's cells. Empty rows stay as empty rows, so row indexes match the sheet's.
+        /// A file that can't be read (missing, locked, not a workbook) gives null.
         /// </summary>
         public DataTable ExcelToDataTable(string sheetName, bool firstRowIsColumn)
         {
             var table = new DataTable();
             IWorkbook workbook;
-            using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
-                workbook = fileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new HSSFWorkbook(fs) : new XSSFWorkbook(fs);
+            try
+            {
+                using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                    workbook = fileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new HSSFWorkbook(fs) : new XSSFWorkbook(fs);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
             ISheet sheet = (string.IsNullOrEmpty(sheetName) ? null : workbook.GetSheet(sheetName)) ?? workbook.GetSheetAt(0);
             if (sheet == null)
                 return table;

@@ -75,7 +75,12 @@ namespace HSUCF.WPF.Core
             this.canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        /// <summary>With a can-execute check, bound controls re-ask it whenever WPF requeries (CommandManager.RequerySuggested).</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { if (canExecute != null) CommandManager.RequerySuggested += value; }
+            remove { if (canExecute != null) CommandManager.RequerySuggested -= value; }
+        }
 
         public bool CanExecute(object parameter)
         {
@@ -89,9 +94,7 @@ namespace HSUCF.WPF.Core
 
         public void RaiseCanExecuteChanged()
         {
-            var handler = CanExecuteChanged;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
+            CommandManager.InvalidateRequerySuggested();
         }
     }
 
@@ -106,7 +109,12 @@ namespace HSUCF.WPF.Core
             this.canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        /// <summary>With a can-execute check, bound controls re-ask it whenever WPF requeries (CommandManager.RequerySuggested).</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { if (canExecute != null) CommandManager.RequerySuggested += value; }
+            remove { if (canExecute != null) CommandManager.RequerySuggested -= value; }
+        }
 
         public bool CanExecute(object parameter)
         {
@@ -120,9 +128,7 @@ namespace HSUCF.WPF.Core
 
         public void RaiseCanExecuteChanged()
         {
-            var handler = CanExecuteChanged;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
+            CommandManager.InvalidateRequerySuggested();
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for the host framework: input validation of a plug-in's user control. When IsStartValidation turns true,
 // the controls named in ValidationControlNames are checked (a validation error, an empty text or no selection)
 // and HasErrors is set, so the bound view model reads the result right after it starts the validation.
+// IsStartValidation then goes back to false through its two-way binding, so the view model's next "true" (a view
+// model raises no change for an unchanged value) validates again.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -13,7 +15,14 @@ namespace HSUF.Framework.Core.Plugin
     {
         public static readonly DependencyProperty IsStartValidationProperty = DependencyProperty.Register(
             "IsStartValidation", typeof(bool), typeof(UfcUserControl),
-            new PropertyMetadata(false, (d, e) => { if ((bool)e.NewValue) ((UfcUserControl)d).Validate(); }));
+            new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) =>
+            {
+                if (!(bool)e.NewValue)
+                    return;
+                ((UfcUserControl)d).Validate();
+                // Not at once: a change made while the binding hands its value over does not go back to the source.
+                d.Dispatcher.BeginInvoke(new Action(() => d.SetCurrentValue(IsStartValidationProperty, false)));
+            }));
         public static readonly DependencyProperty ValidationControlNamesProperty = DependencyProperty.Register(
             "ValidationControlNames", typeof(string), typeof(UfcUserControl), new PropertyMetadata(null));
         public static readonly DependencyProperty HasErrorsProperty = DependencyProperty.Register(

@@ -35,20 +35,24 @@ namespace HSUF.Framework
             return GetSysDictionaryByDictEntry(dictEntry, (string[])null);
         }
 
-        /// <summary>The rows of the entry except the sub-entries given (e.g. "!", the title row).</summary>
-        public List<UfcDictionaryItem> GetSysDictionaryByDictEntry(string dictEntry, string[] excluded)
+        /// <summary>
+        /// The rows of the entry: "!"/"！" given leave out those title rows; any other codes given keep only those rows.
+        /// </summary>
+        public List<UfcDictionaryItem> GetSysDictionaryByDictEntry(string dictEntry, string[] subEntries)
         {
-            return items.Where(i => i.DictEntry == dictEntry && (excluded == null || !excluded.Contains(i.SubEntry))).ToList();
+            var codes = (subEntries ?? new string[0]).Where(s => s != "!" && s != "！").ToList();
+            return items.Where(i => i.DictEntry == dictEntry
+                && (codes.Count > 0 ? codes.Contains(i.SubEntry) : subEntries == null || !subEntries.Contains(i.SubEntry))).ToList();
         }
 
         /// <summary>
-        /// The rows of the entry except the sub-entries given, as the shared NameValue instances
+        /// The rows of the entry chosen as above, as the shared NameValue instances
         /// (Name = prompt, Value = code).
         /// </summary>
-        public ObservableCollection<NameValue> GetLightSysDictionaryByDictEntry(string dictEntry, params string[] excluded)
+        public ObservableCollection<NameValue> GetLightSysDictionaryByDictEntry(string dictEntry, params string[] subEntries)
         {
             var result = new ObservableCollection<NameValue>();
-            foreach (var item in GetSysDictionaryByDictEntry(dictEntry, excluded))
+            foreach (var item in GetSysDictionaryByDictEntry(dictEntry, subEntries))
             {
                 NameValue nv;
                 if (!light.TryGetValue(item, out nv))

@@ -15,7 +15,10 @@ namespace HSUF.Wpf.Core.Sdk
 
         public T2Server Server { get; private set; }
 
-        /// <summary>Packs the request, sends it and calls Parser once per returned row.</summary>
+        /// <summary>
+        /// Packs the request, sends it and calls Parser once per returned row. A server error comes as an
+        /// HsufException with the server's text, the server's exception as its InnerException.
+        /// </summary>
         public TResponse Execute<TResponse>(IRequest<TResponse> request) where TResponse : IResponse, new()
         {
             var response = new TResponse();
@@ -27,10 +30,6 @@ namespace HSUF.Wpf.Core.Sdk
             try
             {
                 reply = Server.Call(request.FunctionNo, packer.PackerBuffer);
-            }
-            catch (HsufException)
-            {
-                throw;
             }
             catch (Exception ex)
             {

@@ -441,6 +441,15 @@ namespace PBOX.Tests.ImportTradedata
             Assert.True(vm.Done.Wait(10000));
             Assert.True(vm.IsError);
             Assert.Contains("账户不存在", vm.Message);
+
+            // A refused clear fails the row with the server's text.
+            server.Register(365203, TestHost.Row("error_no", 1, "error_info", "无权清除"));
+            var model = Table();
+            var refused = new EnterVm();
+            new FuncReqDataEnterMain(model, refused).DataEnterExe();
+            Assert.True(refused.Done.Wait(10000));
+            Assert.Equal("转入失败", model.DealStatus);
+            Assert.Contains("无权清除", refused.Message);
         }
     }
 }
