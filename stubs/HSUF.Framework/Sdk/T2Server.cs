@@ -32,8 +32,8 @@ namespace HSUF.Wpf.Core.Sdk
         }
 
         /// <summary>
-        /// Answers the function with these rows. A request carrying request_num &gt; 0 gets the page of at most
-        /// that many rows after the row whose position_str it sends.
+        /// Answers the function with these rows. A request that sends a position_str gets the rows after the row
+        /// of that position_str (rows that carry none are not paged by it); request_num &gt; 0 caps how many.
         /// </summary>
         public void Register(int functionNo, params IDictionary<string, object>[] rows)
         {
@@ -43,16 +43,14 @@ namespace HSUF.Wpf.Core.Sdk
         static IEnumerable<IDictionary<string, object>> Page(IList<IDictionary<string, object>> rows, T2UnPacker req)
         {
             int num = req.GetInt("request_num");
-            if (num <= 0)
-                return rows;
             string position = req.GetStr("position_str");
             int start = 0;
-            if (!string.IsNullOrWhiteSpace(position))
+            if (!string.IsNullOrWhiteSpace(position) && rows.Any(r => r.ContainsKey("position_str")))
             {
                 int at = rows.ToList().FindIndex(r => r.ContainsKey("position_str") && Convert.ToString(r["position_str"]) == position);
                 start = at < 0 ? rows.Count : at + 1;
             }
-            return rows.Skip(start).Take(num);
+            return num > 0 ? rows.Skip(start).Take(num) : rows.Skip(start);
         }
 
         public void Clear()

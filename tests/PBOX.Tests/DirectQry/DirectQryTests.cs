@@ -76,11 +76,15 @@ namespace PBOX.Tests.DirectQry
         }
 
         [Fact]
-        public void BasketDetailIsFunction361596()
+        public void BasketNextPageFollowsTheCursorAndDetailIsFunction361596()
         {
             var server = TestHost.Start();
+            server.Register(361538, Enumerable.Range(1, 3).Select(i => TestHost.Row(Row361538(i, "B" + i))).ToArray());
             server.Register(361596, TestHost.Row("stock_code", "600000", "entrust_amount", 300));
+            // As the basket grid asks for the rows after its last one: no page size, the last row's cursor.
+            var next = _Context.CmdManger.F361539Basket_Direct_Command.ExecuteSync(new F361539_Basket_Direct_Request { ActionIn = 6, RequestNum = 0, PositionStr = "B1" }, null);
             var wr = _Context.CmdManger.F361017_Command.ExecuteSync(new F361017_Request { DirectNo = 12 }, null);
+            Assert.Equal(new[] { 2, 3 }, next.Result.Select(r => r.DirectNo));
             Assert.Equal("600000", wr.Result.Single().StockCode);
             Assert.Equal(12, server.RequestsOf(361596)[0].GetInt("direct_no"));
         }
