@@ -59,15 +59,15 @@ namespace PBOX.Tests.TradeBehaviorControl
         }
 
         [Fact]
-        public void InitializeLeavesOutTitleRowsAndTheCodesNamed()
+        public void InitializeLeavesOutTitleRowsAndKeepsTheCodesNamed()
         {
             Start();
-            Dict("37054", "!", "控制范围", "\uff01", "控制范围", "0", "单账户", "1", "一", "2", "二", "3", "合并");
+            Dict("37044", "!", "资产类别", "\uff01", "资产类别", "1", "类别一", "3", "类别三", "4", "类别四", "8", "类别八");
             Dict("37088", "!", "指标", "0", "委撤比");
 
             _Context.Initialize();
 
-            Assert.Equal(new[] { "0", "3" }, _Context.Dict37054.Select(n => n.Value));
+            Assert.Equal(new[] { "3", "4", "8" }, _Context.Dict37044.Select(n => n.Value));
             Assert.Equal(new[] { "0" }, _Context.Dict37088.Select(n => n.Value));
         }
 
@@ -176,7 +176,7 @@ namespace PBOX.Tests.TradeBehaviorControl
 
         /// <summary>
         /// IndexSettingVM loads under Mono, but only its paging path runs here: the 368008 callback in IndexQuery
-        /// (grouping, the 3-character asset-detail parse, Num) and the delete callback call HsMessageBox.Show, whose
+        /// (grouping, the asset-detail parse, Num) and the delete callback call HsMessageBox.Show, whose
         /// result type System.Windows.MessageBoxResult is in PresentationFramework, and Create(int) news an
         /// IndexSettingInfoView (UfcWindow : Window). IndexSettingInfoVM and TradeBehaviorControlVM hold a view in a field.
         /// </summary>

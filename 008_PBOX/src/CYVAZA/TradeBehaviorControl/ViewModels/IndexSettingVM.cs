@@ -62,7 +62,7 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                 if (result.IsError == false)
                 {
                     // With an empty result both lists stay cleared from above, so the grid shows
-                    // nothing, and no pagination runs.
+                    // nothing, and the pager's count is set to 0 below.
                     if (result.Result.Count > 0)
                     {
                         foreach (F368008_Info item in result.Result)
@@ -105,16 +105,14 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                             f.PtTradeBehaviorKind = s.PtTradeBehaviorKind;
                             f.PtControlKind = s.PtControlKind;
                             f.PtAssetType = s.PtAssetType;
-                            // The detail string is read as 3-character codes, each followed by one
-                            // separator character, so the step is 4. "abc,def" (length 7) gives
-                            // codes at 0 and 4. Substring(i,3) needs at least 3 characters left at
-                            // every step.
-                            for(int i=0;i<s.EnPtassetTypeDetail.Length;i += 4)
+                            // The detail string holds the sub-type codes joined with ",", of two or
+                            // three characters each: "IF,101" gives "IF" and "101".
+                            foreach (string code in s.EnPtassetTypeDetail.Split(','))
                             {
                                 NameValue nv = new NameValue();
                                 // Each code is turned into its display name through dictionary
                                 // "37052", and the names are joined with "," below.
-                                nv.Name = (dict.Convert(s.EnPtassetTypeDetail.Substring(i,3),typeof(string), "37052",null )).ToString();
+                                nv.Name = (dict.Convert(code,typeof(string), "37052",null )).ToString();
                                 EnPtAssetTypeDetail.Add(nv);
                             }
                             f.EnPtAssetTypeDetail = string.Join(",", EnPtAssetTypeDetail.Select(t => t.Name));
@@ -137,6 +135,10 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                         // current page by PaginationData.
                         this.F368008_InfoShow = f002List;
                         this.PaginationData(F368008_InfoShow);
+                    }
+                    else
+                    {
+                        TotalCount = 0;
                     }
                 }
                 else

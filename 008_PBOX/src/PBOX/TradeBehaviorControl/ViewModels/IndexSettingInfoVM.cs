@@ -693,13 +693,11 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                 {
                     foreach (NameValue value in SubCategoryList)
                     {
-                        // EnPtAssetTypeDetail is read as fixed three-character codes joined by a
-                        // single comma, so the step is 4; "101,102" yields "101" and "102". A code
-                        // of any other length breaks this parse, and a string whose length is not
-                        // a multiple of 4 minus 1 makes Substring throw at the last slice.
-                        for (int i = 0; i < item.EnPtAssetTypeDetail.Length; i += 4)
+                        // EnPtAssetTypeDetail holds the sub-type codes joined with ",", of two or
+                        // three characters each: "IF,101" yields "IF" and "101".
+                        foreach (string code in item.EnPtAssetTypeDetail.Split(','))
                         {
-                            if (value.Value == item.EnPtAssetTypeDetail.Substring(i, 3))
+                            if (value.Value == code)
                             {
                                 value.IsSelected = true;
                             }
