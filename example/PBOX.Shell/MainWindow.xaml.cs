@@ -18,7 +18,7 @@ namespace PBOX.Shell
     /// </summary>
     public partial class MainWindow : Window
     {
-        /// <summary>The rows the server stand-in answers with; fill them to try a module.</summary>
+        /// <summary>The rows the server stand-in answers with: those of the data file (server-data.txt), loaded at start.</summary>
         public static readonly T2Server Server = new T2Server();
 
         static readonly List<KeyValuePair<string, Func<FrameworkElement>>> Menus = new List<KeyValuePair<string, Func<FrameworkElement>>>
@@ -45,6 +45,7 @@ namespace PBOX.Shell
         {
             InitializeComponent();
             HsufContext.ApiHandler = new ApiHandler(Server);
+            ServerData.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.txt"), Server, HsufContext.UfcDic);
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
             UcfContext.RegistObj<ICommonService, CommonService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<ICommonCommand, CommonCommand>(EnumLifeTime.Singleton);
