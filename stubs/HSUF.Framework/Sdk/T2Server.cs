@@ -33,7 +33,8 @@ namespace HSUF.Wpf.Core.Sdk
 
         /// <summary>
         /// Answers the function with these rows. A request that sends a position_str gets the rows after the row
-        /// of that position_str (rows that carry none are not paged by it); request_num &gt; 0 caps how many.
+        /// of that position_str, or, when no row holds it, the rows whose position_str sorts after it (rows that carry
+        /// none are not paged by it); request_num &gt; 0 caps how many.
         /// </summary>
         public void Register(int functionNo, params IDictionary<string, object>[] rows)
         {
@@ -48,7 +49,8 @@ namespace HSUF.Wpf.Core.Sdk
             if (!string.IsNullOrWhiteSpace(position) && rows.Any(r => r.ContainsKey("position_str")))
             {
                 int at = rows.ToList().FindIndex(r => r.ContainsKey("position_str") && Convert.ToString(r["position_str"]) == position);
-                start = at < 0 ? rows.Count : at + 1;
+                start = at >= 0 ? at + 1 : rows.Count(r => r.ContainsKey("position_str")
+                    && string.CompareOrdinal(Convert.ToString(r["position_str"]), position) <= 0);
             }
             return num > 0 ? rows.Skip(start).Take(num) : rows.Skip(start);
         }
