@@ -39,7 +39,7 @@ namespace PBOX.Tests.SysCodeInfoQuery
             HSUF.Framework.HsufContext.UfcDic.Add("1201", "1", "柜台");
             HSUF.Framework.HsufContext.UfcDic.Add("1201", "2", "电话");
             HSUF.Framework.HsufContext.UfcDic.Add("1201", "3", "网上");
-            server.Register(112020, TestHost.Row("exchange_type", "1", "stock_type", "A", "en_entrust_way", "1,3", "fund_real_back", "1"));
+            server.Register(112020, TestHost.Row("exchange_type", "1", "stock_type", "A", "en_entrust_way", "1,3", "fund_real_back", "1", "bondinv_flag", "0"));
             _Context.Initialize();
             var row = _Context.CmdManger.F112020_Command.ExecuteSync(new F112020_Request { MenuId = 112020 }, null).Result.Single();
             var model = row.ToModel<PBOX.SysCodeInfoQuery.Sdk.Model.F112020_Info, PBOX.SysCodeInfoQuery.Models.StockTypeModel>();
@@ -47,6 +47,7 @@ namespace PBOX.Tests.SysCodeInfoQuery
             Assert.Equal("1,3", model.EnNntrusWay);
             Assert.Equal(new[] { "柜台", "网上" }, model.EnNntrusWaysSelected.Select(w => w.Name));
             Assert.Equal('1', model.FundRealBack);
+            Assert.Equal('0', model.BondinvFlag);
         }
 
         [Fact]
