@@ -293,7 +293,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// 发送同步请求
         /// </summary>
-        public bool MemoSync(Action<string> fuc = null)
+        public bool MemoSync(Action<string> fuc)
         {
             // hasError is set from the command callback, which ExecuteSync runs before returning.
             var hasError = false;
@@ -304,7 +304,7 @@ namespace PBOX.ImportTradedata.ViewModels
                     {
                         hasError = true;
                         UcfContext.LogError(result.ErrorMessage, "MemoSync");
-                        fuc?.Invoke(result.CustErrorMessage);
+                        fuc(result.CustErrorMessage);
                         return;
                     }
                 });
