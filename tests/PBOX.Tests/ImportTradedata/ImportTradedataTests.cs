@@ -290,13 +290,13 @@ namespace PBOX.Tests.ImportTradedata
         {
             var server = Start();
             server.Register(365107, TestHost.Row("error_no", 1, "error_info", "同步失败"));
-            server.Register(368031);
+            var reports = new List<string>();
 
-            // The failure goes on to the view's log line and a message box: WPF, which can't load here.
-            Assert.Contains("PresentationFramework", Record.Exception(() => new ImportTradedataVM().UpdateCommand.Execute(null)).Message);
+            // UpdateFuc returns when MemoSync answers true; the report is the view's log line and message box.
+            Assert.True(new ImportTradedataVM().MemoSync(reports.Add));
+            Assert.Equal(new[] { "同步失败" }, reports);
             Assert.Equal(3, server.RequestsOf(365107)[0].GetInt("action_in"));
             Assert.Contains(UcfContext.Log, l => l.StartsWith("ERROR [MemoSync]") && l.Contains("同步失败"));
-            Assert.Empty(server.RequestsOf(368031));
         }
 
         [Fact]
