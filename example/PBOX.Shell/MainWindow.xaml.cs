@@ -41,11 +41,15 @@ namespace PBOX.Shell
             new KeyValuePair<string, Func<FrameworkElement>>("期货合约代码模板", () => Open(new PBOX.SysCodeInfoQuery.Views.MelvinexCodeModelMgrView(), 360463)),
         };
 
+        readonly System.Threading.Timer feed;
+
         public MainWindow()
         {
             InitializeComponent();
             HsufContext.ApiHandler = new ApiHandler(Server);
-            ServerData.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.txt"), Server, HsufContext.UfcDic);
+            var pushes = ServerData.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.txt"), Server, HsufContext.UfcDic);
+            // The message centre's live feed: the push lines of the data file, published every few seconds off the UI thread.
+            feed = new System.Threading.Timer(_ => pushes.ForEach(p => HsufContext.MC2Manager.Publish(p.Key, p.Value)), null, 3000, 3000);
             HsufContext.CurrOpeartor = new UfcOperator { OperatorNo = "1", OperatorName = "admin", OperatorBranch = 1, MainBranchNo = 1, InitDate = int.Parse(DateTime.Today.ToString("yyyyMMdd")) };
             UcfContext.RegistObj<ICommonService, CommonService>(EnumLifeTime.Singleton);
             UcfContext.RegistObj<ICommonCommand, CommonCommand>(EnumLifeTime.Singleton);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using HSUCF.Communication;
 using HSUF.Framework;
 using HSUF.Wpf.Core.Sdk;
 
@@ -9,19 +10,34 @@ namespace PBOX.Shell
     /// <summary>
     /// Reads the data file (stubs/server-data.txt, copied beside the program) into the server stand-in and the
     /// dictionaries: a line "function&lt;TAB&gt;field=value&lt;TAB&gt;…" is one row the server answers that function with,
-    /// a line "entry&lt;TAB&gt;code&lt;TAB&gt;prompt" one dictionary item; empty lines and lines starting with # are skipped.
+    /// a line "entry&lt;TAB&gt;code&lt;TAB&gt;prompt" one dictionary item, a line "keys&lt;TAB&gt;function&lt;TAB&gt;field&lt;TAB&gt;…" the key
+    /// fields the server answers that function by, a line "push&lt;TAB&gt;topic&lt;TAB&gt;field=value&lt;TAB&gt;…" one message-centre
+    /// message (returned, for the host to publish); empty lines and lines starting with # are skipped.
     /// </summary>
     static class ServerData
     {
-        public static void Load(string path, T2Server server, UfcDic dic)
+        public static List<KeyValuePair<string, byte[]>> Load(string path, T2Server server, UfcDic dic)
         {
             var rows = new Dictionary<int, List<IDictionary<string, object>>>();
+            var keys = new Dictionary<int, string[]>();
+            var pushes = new List<KeyValuePair<string, byte[]>>();
             foreach (var line in File.ReadAllLines(path))
             {
                 if (line.Trim().Length == 0 || line.StartsWith("#"))
                     continue;
                 var cols = line.Split('\t');
-                if (cols.Length > 1 && cols[1].Contains("="))
+                if (cols[0] == "keys")
+                    keys[int.Parse(cols[1])] = cols.Skip(2).ToArray();
+                else if (cols[0] == "push")
+                {
+                    var packer = new T2Packer();
+                    packer.BeginPack();
+                    foreach (var pair in cols.Skip(2))
+                        packer.AddField(pair.Substring(0, pair.IndexOf('=')), 'S', pair.Substring(pair.IndexOf('=') + 1));
+                    packer.EndPack();
+                    pushes.Add(new KeyValuePair<string, byte[]>(cols[1], packer.PackerBuffer));
+                }
+                else if (cols.Length > 1 && cols[1].Contains("="))
                 {
                     var row = new Dictionary<string, object>();
                     foreach (var pair in cols.Skip(1))
@@ -38,7 +54,11 @@ namespace PBOX.Shell
                     dic.Add(cols[0], cols[1], cols[2]);
             }
             foreach (var function in rows)
-                server.Register(function.Key, function.Value.ToArray());
+                if (keys.ContainsKey(function.Key))
+                    server.Register(function.Key, keys[function.Key], function.Value.ToArray());
+                else
+                    server.Register(function.Key, function.Value.ToArray());
+            return pushes;
         }
     }
 }

@@ -41,6 +41,19 @@ namespace HSUF.Wpf.Core.Sdk
             Register(functionNo, req => Page(rows, req));
         }
 
+        /// <summary>
+        /// Answers the function with the rows whose key fields equal the request's, for each key the request sends
+        /// non-blank and not 0 (a key sent blank or 0 means all); then pages them as above.
+        /// </summary>
+        public void Register(int functionNo, IList<string> keys, params IDictionary<string, object>[] rows)
+        {
+            Register(functionNo, req => Page(rows.Where(r => keys.All(k =>
+            {
+                string value = req.GetStr(k, "").Trim();
+                return value.Length == 0 || value == "0" || (r.ContainsKey(k) && Convert.ToString(r[k]) == value);
+            })).ToList(), req));
+        }
+
         static IEnumerable<IDictionary<string, object>> Page(IList<IDictionary<string, object>> rows, T2UnPacker req)
         {
             int num = req.GetInt("request_num");

@@ -70,19 +70,24 @@ namespace HSUF.Wpf.Core.Threading
             return result;
         }
 
+        /// <summary>
+        /// Requests are answered one after another in the order they were sent, as over one connection, so the
+        /// callbacks come back in that order too.
+        /// </summary>
         public Task Execute(TRequest request, Action<IWorkResult<TResult>> callback)
         {
             var context = SynchronizationContext.Current;
-            return Task.Run(() =>
-            {
-                var result = Run(request);
-                if (callback == null)
-                    return;
-                if (context != null)
-                    context.Post(_ => callback(result), null);
-                else
-                    callback(result);
-            });
+            lock (WorkQueue.Gate)
+                return WorkQueue.Last = WorkQueue.Last.ContinueWith(_ =>
+                {
+                    var result = Run(request);
+                    if (callback == null)
+                        return;
+                    if (context != null)
+                        context.Post(__ => callback(result), null);
+                    else
+                        callback(result);
+                }, TaskScheduler.Default);
         }
 
         public IWorkResult<TResult> ExecuteSync(TRequest request, Action<IWorkResult<TResult>> callback = null)
@@ -92,5 +97,12 @@ namespace HSUF.Wpf.Core.Threading
                 callback(result);
             return result;
         }
+    }
+
+    /// <summary>The one connection every WorkCommand.Execute is queued on.</summary>
+    static class WorkQueue
+    {
+        internal static readonly object Gate = new object();
+        internal static Task Last = Task.FromResult(0);
     }
 }
