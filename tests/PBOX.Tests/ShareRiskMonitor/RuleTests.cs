@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
@@ -70,6 +73,33 @@ namespace PBOX.Tests.ShareRiskMonitor
             mc.Publish("secu.pbox.ufk_risk_index", Push("x", '0'));
             Assert.Equal("y", product.RiskMsgList.Single().StockCode);
             Assert.Equal(1, product.RiskMsgList.Single().Number);
+            product.Stop();
+            watch.CancelWatchPledgeRiskMsgFromDatabase();
+        }
+
+        class QueueContext : SynchronizationContext
+        {
+            public readonly List<Action> Posted = new List<Action>();
+            public override void Post(SendOrPostCallback d, object state) => Posted.Add(() => d(state));
+        }
+
+        [Fact]
+        public void APushChangesTheListsOnTheContextTheWatchWasBuiltOn()
+        {
+            Host.Start();
+            var ui = new QueueContext();
+            SynchronizationContext.SetSynchronizationContext(ui);
+            var watch = UcfContext.GetObj<ISharePledgeRiskService>();
+            watch.WatchPledgeRiskMsgFromDatabase();
+            SynchronizationContext.SetSynchronizationContext(null);
+            var product = (IRiskMsgSub)UcfContext.GetObj<IProductService>();
+            product.Start(368038, null);
+
+            HSUF.Framework.HsufContext.MC2Manager.Publish("secu.pbox.ufk_risk_index", Host.Pack(Row("occur_date", 20261214,
+                "account_no", "P001", "account_level", '2', "ptriskindex_id", "R1", "trigger_flag", 'a', "stock_code", "x")));
+            Assert.Empty(product.RiskMsgList);
+            ui.Posted.ForEach(a => a());
+            Assert.Equal("x", product.RiskMsgList.Single().StockCode);
             product.Stop();
             watch.CancelWatchPledgeRiskMsgFromDatabase();
         }

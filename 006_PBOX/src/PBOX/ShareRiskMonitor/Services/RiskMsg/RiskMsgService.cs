@@ -63,7 +63,9 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
                                                                         foreach (var param in paramList)
                                                                             items.Add(param);
                                                                     },
-                                                                    (s, e) =>
+                                                                    // Pushes arrive on the message centre's thread; the lists are bound to the views, so they
+                                                                    // change on the UI context captured at construction.
+                                                                    (s, e) => OnUIContext(() =>
                                                                     {
                                                                         if (e.IsError)
                                                                         {
@@ -90,7 +92,7 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
                                                                         {
                                                                             UcfContext.LogError(exception.Message, "Subscriber");
                                                                         }
-                                                                    },
+                                                                    }),
                                                                     RXMode.ANY,
                                                                     unpackerAction =>
                                                                     {
@@ -213,6 +215,14 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
                 _riskMsgDict[item.Key] = item;
             }
 
+        }
+
+        void OnUIContext(Action action)
+        {
+            if (_UIContext != null)
+                _UIContext.Post(_ => action(), null);
+            else
+                action();
         }
 
         void UpdateRiskMsgList(RiskMsgBase msg)
