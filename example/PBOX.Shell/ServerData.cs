@@ -32,19 +32,14 @@ namespace PBOX.Shell
                 {
                     var packer = new T2Packer();
                     packer.BeginPack();
-                    foreach (var pair in cols.Skip(2))
-                        packer.AddField(pair.Substring(0, pair.IndexOf('=')), 'S', pair.Substring(pair.IndexOf('=') + 1));
+                    foreach (var field in Fields(cols.Skip(2)))
+                        packer.AddField(field.Key, 'S', field.Value);
                     packer.EndPack();
                     pushes.Add(new KeyValuePair<string, byte[]>(cols[1], packer.PackerBuffer));
                 }
                 else if (cols.Length > 1 && cols[1].Contains("="))
                 {
-                    var row = new Dictionary<string, object>();
-                    foreach (var pair in cols.Skip(1))
-                    {
-                        int eq = pair.IndexOf('=');
-                        row[pair.Substring(0, eq)] = pair.Substring(eq + 1);
-                    }
+                    var row = Fields(cols.Skip(1));
                     int functionNo = int.Parse(cols[0]);
                     if (!rows.ContainsKey(functionNo))
                         rows[functionNo] = new List<IDictionary<string, object>>();
@@ -59,6 +54,18 @@ namespace PBOX.Shell
                 else
                     server.Register(function.Key, function.Value.ToArray());
             return pushes;
+        }
+
+        /// <summary>The "field=value" pairs of a line.</summary>
+        static Dictionary<string, object> Fields(IEnumerable<string> pairs)
+        {
+            var row = new Dictionary<string, object>();
+            foreach (var pair in pairs)
+            {
+                int eq = pair.IndexOf('=');
+                row[pair.Substring(0, eq)] = pair.Substring(eq + 1);
+            }
+            return row;
         }
     }
 }
