@@ -303,7 +303,7 @@ namespace PBOX.Tests.ImportTradedata
         public void DimensionUpdateAndRebuildReportTheirFailures()
         {
             var server = Start();
-            server.Register(368031);
+            server.Register(368031, TestHost.Row("error_no", 0));
             server.Register(368032, TestHost.Row("error_no", 1, "error_info", "重建失败"));
             var service = new ImportTradedataService();
 

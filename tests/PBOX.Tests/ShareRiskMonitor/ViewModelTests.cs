@@ -2,10 +2,12 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using HSUCF.WPF.Core;
+using HSUF.Framework;
 using HSUF.Framework.Models;
 using PBOX.ShareRiskMonitor;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
 using PBOX.ShareRiskMonitor.Core.Types;
+using PBOX.ShareRiskMonitor.Models;
 using PBOX.ShareRiskMonitor.Sdk.Model;
 using PBOX.ShareRiskMonitor.ViewModels;
 using Xunit;
@@ -72,6 +74,21 @@ namespace PBOX.Tests.ShareRiskMonitor
             vm.PluginClosingCommand.Execute(null);
 
             Assert.False(_Context.Prod_Flaf || _Context.Trade_Flag);
+        }
+
+        [Fact]
+        public void TheFirstHoldingPickedForCloseOutSelectsTheLimitEntrustProperty()
+        {
+            var server = Host.Start();
+            HsufContext.UfcDic.Add("37031", "0", "限价");
+            HsufContext.UfcDic.Add("37031", "R", "市价");
+            server.Register(6820201, Row("exchange_type", "1", "stock_code", "600000", "price_step", 10.0, "sell_unit", 100.0, "up_price", 11.0, "down_price", 9.0));
+            var holding = new SecuPosistionInfo { TradeUnit = "800101", StockCode = "600000", ExchangeType = "1", EnableAmount = 300, LastPrice = 10.0 };
+            var vm = new SecuOrderSingleVM { SecuPosistionList = new ObservableCollection<SecuPosistionInfo> { holding } };
+
+            vm.SetOrderInfo(holding);
+
+            Assert.Equal("0", vm.EntrustPropSelectedItem?.Value);
         }
 
         class Recorder : IHandle<RiskMsgBase>

@@ -15,6 +15,7 @@ namespace PBOX.ImportTradedata.Sdk.Response
         public F368031_Response()
         {
             F368031_Info = new F368031_Info();
+            F368031_InfoList = new ObservableCollection<F368031_Info>();
         }
 
         public F368031_Info F368031_Info
@@ -32,8 +33,7 @@ namespace PBOX.ImportTradedata.Sdk.Response
 
         /// <summary>
         /// Builds a new record on every call and appends it to the list, so each reply row becomes
-        /// one list entry; F368031_Info itself is not touched. The list must be assigned before
-        /// this runs.
+        /// one list entry; F368031_Info itself is not touched. The constructor creates the list.
         /// </summary>
         public void Parser(IT2UnPacker unpacker)
         {

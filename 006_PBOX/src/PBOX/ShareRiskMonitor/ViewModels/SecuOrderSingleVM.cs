@@ -530,16 +530,15 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         /// </summary>
         public void SetOrderInfo(SecuPosistionInfo info)
         {
-            // IsLimitPrice and LimitPriceChecked run first so the entrust-property list starts
-            // from the limit list. The connect-market branch below then replaces it with the HKN
-            // or HKO list. LimitPriceChecked returns early while ExchangeType is still empty or
-            // holds the previous value.
+            // LimitPriceChecked runs once ExchangeType holds this holding's market, so the
+            // entrust-property list starts from the limit list. The connect-market branch below
+            // then replaces it with the HKN or HKO list.
             IsLimitPrice = true;
-            LimitPriceChecked();
             SecuPosistionInfo = info;
             StockCode = info.StockCode;
             StockName = info.StockName;
             ExchangeType = info.ExchangeType;
+            LimitPriceChecked();
             // EntrustAmount starts as the full sellable amount. The odd-lot branch may later cut
             // it to the remainder.
             EntrustAmount = decimal.Parse(info.EnableAmount.ToString());
