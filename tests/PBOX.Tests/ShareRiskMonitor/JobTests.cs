@@ -141,10 +141,12 @@ namespace PBOX.Tests.ShareRiskMonitor
             HsufContext.MC2Manager.Publish(Topic, Alert("P002", '0'));
             Assert.Empty(product.RiskMsgList);
 
+            // 每个页面只列出其账户级别的预警：产品级到产品页，交易单元级到交易单元页
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", 'a'));
+            HsufContext.MC2Manager.Publish(Topic, Alert("T001", 'a', '0'));
             var alert = Assert.Single(product.RiskMsgList);
             Assert.Equal(TriggerFlagsType.Warn1, alert.TriggerFlag);
-            Assert.NotSame(alert, Assert.Single(tradeUnit.RiskMsgList));
+            Assert.Equal("T001", Assert.Single(tradeUnit.RiskMsgList).AccountNo);
             Assert.True(_Context.Prod_Flaf && _Context.Trade_Flag);
 
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", 'b'));
@@ -152,6 +154,7 @@ namespace PBOX.Tests.ShareRiskMonitor
             Assert.Equal(TriggerFlagsType.Stop, alert.TriggerFlag);
 
             HsufContext.MC2Manager.Publish(Topic, Alert("P001", '0'));
+            HsufContext.MC2Manager.Publish(Topic, Alert("T001", '0', '0'));
             Assert.Empty(product.RiskMsgList);
             Assert.Empty(tradeUnit.RiskMsgList);
             Assert.False(_Context.Prod_Flaf || _Context.Trade_Flag);

@@ -14,6 +14,7 @@ using System.Linq;
 using PBOX.ShareRiskMonitor.Core.AutoMap;
 using PBOX.ShareRiskMonitor.Models.Product;
 using PBOX.ShareRiskMonitor.Core.Models.Stock;
+using PBOX.ShareRiskMonitor.Core.Types;
 
 namespace PBOX.ShareRiskMonitor.Services.Product
 {
@@ -84,7 +85,7 @@ namespace PBOX.ShareRiskMonitor.Services.Product
         public void Start(int menuId, Action<string> errorCallback)
         {
             // 接收模块级监控转发的产品风险消息（Stop 时取消）
-            _riskMsgService.JoinWatch("risk_index_p");
+            _riskMsgService.JoinWatch("risk_index_p", AccountLevelType.Product);
             // Admins send branch 0, and everyone else sends their own operator branch. Start and
             // QueryShareRiskInfo use the same rule.
             _Context.CmdManager.F360516_Command.Execute(new F360516_Request { BranchNo = _Context.IsAdmin ? 0 : HsufContext.CurrOpeartor.OperatorBranch, MenuId = menuId }, r =>

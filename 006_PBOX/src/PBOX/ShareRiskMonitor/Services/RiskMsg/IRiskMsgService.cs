@@ -29,7 +29,8 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
         /// 加入模块级监控（ISharePledgeRiskService），接收其转发的风险消息
         /// </summary>
         /// <param name="subName">订阅名称（声音标志按此名称设置）</param>
-        void JoinWatch(string subName);
+        /// <param name="accountLevel">只接收此账户级别的风险消息</param>
+        void JoinWatch(string subName, AccountLevelType accountLevel);
 
         /// <summary>
         /// 取消订阅

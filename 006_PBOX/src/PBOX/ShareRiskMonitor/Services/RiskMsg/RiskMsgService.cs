@@ -21,6 +21,8 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
         public string SubName { get; private set; }
         //加入模块级监控时的订阅名称（声音标志按此名称设置）
         private string _watchSubName;
+        //加入模块级监控时接收的账户级别
+        private AccountLevelType _watchAccountLevel;
         //保存风险指标信息
         private Dictionary<string, RiskMsgBase> _riskMsgDict;
         private readonly ObservableCollection<RiskMsgBase> _riskMsgList;
@@ -177,9 +179,10 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
         /// <summary>
         /// 加入模块级监控：接收其转发的风险消息
         /// </summary>
-        public void JoinWatch(string subName)
+        public void JoinWatch(string subName, AccountLevelType accountLevel)
         {
             _watchSubName = subName;
+            _watchAccountLevel = accountLevel;
             UcfContext.EventAggregator.Subscribe(this, Properties.Settings.Default.RiskMsgIndexTopic);
         }
 
@@ -188,6 +191,7 @@ namespace PBOX.ShareRiskMonitor.Services.RiskMsg
         /// </summary>
         public void MsgHandle(RiskMsgBase value, string srcHandleID = null)
         {
+            if (value.AccountLevel != _watchAccountLevel) return;
             UpdateRiskMsgList(AutoMapping.ToModel<RiskMsgBase, RiskMsgBase>(value));
             UpdateVoiceFlag(_watchSubName);
         }

@@ -14,6 +14,7 @@ using PBOX.ShareRiskMonitor.Sdk.Request;
 using System.Collections.ObjectModel;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor.Services.RiskMsg;
+using PBOX.ShareRiskMonitor.Core.Types;
 namespace PBOX.ShareRiskMonitor.Services.TradeUnit
 {
     /// <summary>
@@ -119,7 +120,7 @@ namespace PBOX.ShareRiskMonitor.Services.TradeUnit
         public void Start(int menuId, Action<string> errorCallback)
         {
             // 接收模块级监控转发的交易单元风险消息（Stop 时取消）
-            _riskMsgService.JoinWatch("risk_index_t");
+            _riskMsgService.JoinWatch("risk_index_t", AccountLevelType.TradeUnit);
             // Admins send branch 0 while other operators send their own branch.
             var req = new F360515_Request
             {
