@@ -89,6 +89,12 @@ namespace PBOX.Shell
             return panel;
         }
 
+        /// <summary>The host's refresh message: a string published under the handle id REFRESH (005 reopens 产品监控 on it).</summary>
+        void OnRefresh(object sender, RoutedEventArgs e)
+        {
+            UcfContext.EventAggregator.Publish("REFRESH", false, "REFRESH");
+        }
+
         void OnMenuSelected(object sender, SelectionChangedEventArgs e)
         {
             var item = (KeyValuePair<string, Func<FrameworkElement>>)menuList.SelectedItem;
