@@ -153,9 +153,9 @@ namespace PBOX.DirectQry.View
             // asks for the next page from here.
             if (a != 0)
             {
-                // The bottom needs exact equality of offset plus viewport with the extent, e.g.
-                // offset 400, viewport 200, extent 600 gives true.
-                if ((a + b) == c)
+                // The bottom is reached when offset plus viewport, rounded to whole pixels, reaches
+                // the rounded extent, e.g. offset 400, viewport 200, extent 600 gives true.
+                if (System.Math.Round(a + b) >= System.Math.Round(c))
                 {
                     IsBottom = true;
                 }
