@@ -266,10 +266,13 @@ namespace PBOX.DirectQry.ViewModel
                     // request failed or succeeded.
                     IsBusy = false;
                     // Whatever the outcome of the trade-unit request, this callback builds the
-                    // first instruction view and adds it to the plugin grid. A later selection of
-                    // "01" finds it already built and only reloads it.
-                    directAuditView = new DirectAuditView(this.MenuId, SysArg, Ptarg, BranchList, OperTradeUnit, OperMelvinexTradeUnit, OperStrategyTradeUnit, OperTradeUnit);
-                    ((DirectQryView)this.CurrentPlugin).gridDirectQry.Children.Add(directAuditView);
+                    // first instruction view, if none exists yet, and adds it to the plugin grid.
+                    // A later selection of "01" finds it already built and only reloads it.
+                    if (directAuditView == null)
+                    {
+                        directAuditView = new DirectAuditView(this.MenuId, SysArg, Ptarg, BranchList, OperTradeUnit, OperMelvinexTradeUnit, OperStrategyTradeUnit, OperTradeUnit);
+                        ((DirectQryView)this.CurrentPlugin).gridDirectQry.Children.Add(directAuditView);
+                    }
                 }
                 );
         }
