@@ -86,9 +86,9 @@ namespace PBOX.DirectQry.ViewModel
             set { SetValue(() => buttontip, value); }
         }
         /// <summary>
-        /// Paging cursor for the securities tab: the PositionStr of the last kept row. It is sent
-        /// with the next request so "load more" continues after it. An empty string starts from the
-        /// beginning.
+        /// Paging cursor for the securities tab: the PositionStr of the last returned row, kept or
+        /// filtered out. It is sent with the next request so "load more" continues after it. An
+        /// empty string starts from the beginning.
         /// </summary>
         public string position
         {
@@ -1333,12 +1333,9 @@ namespace PBOX.DirectQry.ViewModel
                         F361570_InfoListSource =
                             new ObservableCollection<F361570_Info>(F361570_InfoListSource
                                 .Where(a => !string.IsNullOrWhiteSpace(a.ProdAuditOperatorNo)).ToList());
-                        if (F361570_InfoListSource.Count > 0)
-                        {
-                            // If every row were filtered out, the cursor would keep its previous
-                            // value.
-                            position = F361570_InfoListSource.LastOrDefault()?.PositionStr;
-                        }
+                        // The cursor is the last returned row, kept or filtered out, so a page
+                        // whose rows are all filtered out still moves paging on.
+                        position = wr.Result.LastOrDefault()?.PositionStr;
                     }
                     // The shown list is assigned even when the page was empty, so the grid
                     // refreshes.
