@@ -43,10 +43,11 @@ namespace PBOX.FOFMgr.Models.FOFProduct
             {
                 _subFundItems = value;
                 this.RaisePropertyChanged(() => this.SubFundItems);
-                // ProductCount is computed from SubFundItems, so it must be re-raised whenever the
-                // collection is replaced; changes inside the same collection raise neither
-                // notification.
+                // ProductCount and HsExpanderVisibility are computed from SubFundItems, so they must
+                // be re-raised whenever the collection is replaced; changes inside the same
+                // collection raise none of these notifications.
                 this.RaisePropertyChanged(() => this.ProductCount);
+                this.RaisePropertyChanged(() => this.HsExpanderVisibility);
             }
         }
 
@@ -69,8 +70,8 @@ namespace PBOX.FOFMgr.Models.FOFProduct
         {
             get
             {
-                // The expander shows only for a non-null, non-empty list; this value is never
-                // raised on its own, so bindings refresh it only when re-read.
+                // The expander shows only for a non-null, non-empty list; this value is raised
+                // only when SubFundItems is replaced, not when items change inside the list.
                 if (_subFundItems != null && _subFundItems.Count > 0)
                 {
                     return Visibility.Visible;
