@@ -57,7 +57,7 @@ namespace PBOX.FOFMgr.Core.AutoMapper
                 .ForMember(o=>o.DownWardVolatility,o=>o.Ignore())
                 .ForMember(o=>o.AnnualDownwardVolatility,o=>o.Ignore())
                 .ForMember(o=>o.Last20DaysVolatility,o=>o.Ignore())
-                .ForMember(o => o.StockAsset, o => o.Ignore())
+                .ForMember(o => o.StockAsset, o => o.MapFrom(s => s.StockAsset))
                 .ForMember(o => o.SumIncomeRatio, o => o.MapFrom(s => s.SumIncomeRatio))
                 .ForMember(o => o.LastNetValue, o => o.MapFrom(s => s.LastNetValue))
                 .ForMember(o => o.Last20DaysVolatility, o => o.MapFrom(s => s.Last20DaysVolatility))
@@ -81,9 +81,9 @@ namespace PBOX.FOFMgr.Core.AutoMapper
                 .ForMember(o => o.AnnualIncomeRatio, o => o.MapFrom(s => s.AnnualIncomeRatio))
                 .ForMember(o => o.AnnualVolatility, o => o.MapFrom(s => s.AnnualVolatility))
                 .ForMember(o => o.MaxNetValue, o => o.MapFrom(s => s.MaxNetValue))
-                .ForMember(o => o.LastNetValue, o => o.Ignore())
-                .ForMember(o => o.LastSeasonIncomeRatio, o => o.Ignore())
-                .ForMember(o => o.HoldRatio, o => o.Ignore())
+                .ForMember(o => o.LastNetValue, o => o.MapFrom(s => s.LastNetValue))
+                .ForMember(o => o.LastSeasonIncomeRatio, o => o.MapFrom(s => s.LastSeasonIncomeRatio))
+                .ForMember(o => o.HoldRatio, o => o.MapFrom(s => s.HoldRatio * 100))
                 .ForMember(o => o.SecurityFirmCode, o => o.Ignore())
                 .ForMember(o => o.AgreementNo, o => o.Ignore());
             // The remaining result types share member names with their query records, so the
