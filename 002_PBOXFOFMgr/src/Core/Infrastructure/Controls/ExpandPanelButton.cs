@@ -93,8 +93,9 @@ namespace PBOX.FOFMgr.Core.Infrastructure.Controls
         {
             base.OnRenderSizeChanged(sizeInfo);
             // Keeps the expanded height in step with this control's size: when the button grows by
-            // some amount, the remembered height shrinks by the same amount.
-            _targetHeight += sizeInfo.PreviousSize.Height - sizeInfo.NewSize.Height;
+            // some amount after its first layout, the remembered height shrinks by the same amount.
+            if (sizeInfo.PreviousSize.Height != 0)
+                _targetHeight += sizeInfo.PreviousSize.Height - sizeInfo.NewSize.Height;
         }
 
         protected override void OnPreviewMouseLeftButtonUp(MouseButtonEventArgs e)
