@@ -175,7 +175,7 @@ namespace PBOX.FOFMgr.Core.Models
             // Cleared first so an empty sheet or a missing column leaves the object marked unread;
             // it turns true only after the row loop finishes.
             FReadFlag = false;
-            if ((FDataTable == null) || (FDataTable.Rows.Count < 1)) { return; }
+            if ((FDataTable == null) || (FDataTable.Rows.Count < 3)) { return; }
             FRowCount = FDataTable.Rows.Count;
             FColCount = FDataTable.Columns.Count;
             // Taken before the column check, so NavDate may be set even when the sheet is then
