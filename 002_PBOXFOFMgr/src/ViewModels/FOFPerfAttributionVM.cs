@@ -126,8 +126,7 @@ namespace PBOX.FOFMgr.ViewModels
             var intBegin = (int) _intToDateTimeConverter.ConvertBack(BeginDate.Value, typeof (DateTime), null, null);
             var intEnd = (int) _intToDateTimeConverter.ConvertBack(EndDate.Value, typeof (DateTime), null, null);
             // Product-level risk and income contributions are loaded only for this FOF type; for
-            // any other type those two collections keep whatever the last qualifying query left in
-            // them.
+            // any other type those two collections are emptied.
             if (CurrentProductInfo.FOFType == EFOFType.资产分类型)
             {
                 // 风险贡献
@@ -140,6 +139,11 @@ namespace PBOX.FOFMgr.ViewModels
                     list=>ProductIncomeAttribution=new ObservableCollection<LineDataPoint>(list),
                     ErrorMsg,
                     CurrentProductInfo, intBegin, intEnd);
+            }
+            else
+            {
+                ProductRiskAttribution = new ObservableCollection<LineDataPoint>();
+                ProductIncomeAttribution = new ObservableCollection<LineDataPoint>();
             }
             // 资产分类收益率贡献
             _productAttributionService.GetAssetClassicByIncomeRatio(
