@@ -485,6 +485,8 @@ namespace PBOX.FOFMgr.ViewModels
         {
             // Select-all acts on every cached item, including those outside the current page and
             // outside the search filter.
+            if (_fofInfoList == null)
+                return;
             foreach (var foFinfo in _fofInfoList)
             {
                 // A null IsCheckedAll leaves each item's own state unchanged.
