@@ -73,7 +73,7 @@ namespace PBOX.ImportTradedata.Imp
 
                 // An empty parameter list means nothing to import. It ends as success without
                 // clearing or querying.
-                if (this.paramsList != null && this.paramsList.Count == 0) 
+                if (this.paramsList == null || this.paramsList.Count == 0) 
                 {
                     this.secuModelMain.CurrQryNum = 0;
                     this.secuModelMain.DealStatus = "转入成功";
@@ -120,7 +120,7 @@ namespace PBOX.ImportTradedata.Imp
                 //异常
                 this.secuModelMain.CurrQryNum = 0;
                 this.secuModelMain.DealStatus = "转入失败";
-                vm.EnterOverDeal(true, this.secuModelMain.FileName + "数据清除失败:" + ex.Message + "  " + ex.InnerException.Message);
+                vm.EnterOverDeal(true, this.secuModelMain.FileName + "数据清除失败:" + ex.Message + "  " + (ex.InnerException != null ? ex.InnerException.Message : ""));
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
