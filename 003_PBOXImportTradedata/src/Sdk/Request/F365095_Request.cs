@@ -95,7 +95,7 @@ namespace PBOX.ImportTradedata.Sdk.Request
                     // columns.
                     tempPacker.AddField("stock_code", (sbyte)'S', 6, 0, item.StockCode);
                     tempPacker.AddField("exchange_type", (sbyte)'S', 4, 0, item.ExchangeType);
-                    tempPacker.AddField("issue_amount_ex", (sbyte)'d', 16, 4, item.IssueAmountEx);
+                    tempPacker.AddField("issue_amount_ex", (sbyte)'D', 16, 4, item.IssueAmountEx);
                     tempPacker.AddField("organ_code", (sbyte)'S', 32, 0, item.OrganCode);
                     tempPacker.AddField("circulate_amount_ex", (sbyte)'D', 16, 4, item.CirculateAmountEx);
                     tempPacker.AddField("ptasset_type_detail", (sbyte)'S', 32, 0, item.PtAssetTypeDetail);
