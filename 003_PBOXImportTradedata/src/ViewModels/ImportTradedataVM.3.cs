@@ -34,7 +34,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 // through FileNo rather than keeping this reference.
                 var file = obj as ImportFile;
                 var helper = new ExcelHelper(file.FilePath);
-                var dt = helper.ExcelToDataTable(null, true);
+                var dt = helper.ExcelToDataTable(null, true) ?? new System.Data.DataTable();
                 if (dt != null)
                 {
                     var result = new List<IndexInfoData>();
@@ -97,8 +97,8 @@ namespace PBOX.ImportTradedata.ViewModels
 
                         }, importFile);
                     }
-                    // Only reached when dt is not null; if the sheet could not be read, the
-                    // callback is never invoked for this file.
+                    // An unreadable sheet comes back as an empty table, so it ends here as empty and
+                    // the callback still gets the empty list.
                     UIContext.Send(o => { callBack?.Invoke(o as List<IndexInfoData>); }, result);
                 }
             }, importFile);
@@ -119,7 +119,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 var helper = new ExcelHelper(file.FilePath);
 
                 // 转换Excel到表格
-                var dt = helper.ExcelToDataTable("", true);
+                var dt = helper.ExcelToDataTable("", true) ?? new System.Data.DataTable();
                 if (dt != null)
                 {
                     // 输出模型
@@ -202,7 +202,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 var helper = new ExcelHelper(file.FilePath);
                 var dt = helper.ExcelToDataTable(null, true);
                 var result = new List<AssureData>();
-                // Unlike the other importers, a null table is counted as zero rows, so an
+                // As in the other importers, a null table is counted as zero rows, so an
                 // unreadable file still reports "empty" and the callback receives an empty list.
                 for (var rownum = 0; rownum < (dt?.Rows?.Count ?? 0); rownum++)
                 {
@@ -272,7 +272,7 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 var file = obj as ImportFile;
                 var helper = new ExcelHelper(file.FilePath);
-                var dt = helper.ExcelToDataTable(null, true);
+                var dt = helper.ExcelToDataTable(null, true) ?? new System.Data.DataTable();
                 if (dt != null)
                 {
                     var result = new List<TargetData>();
@@ -332,8 +332,8 @@ namespace PBOX.ImportTradedata.ViewModels
 
                         }, importFile);
                     }
-                    // Runs after the empty check, so a failed file still reaches the callback with
-                    // an empty list when the table was read.
+                    // Runs after the empty check, so a failed or unreadable file still reaches the
+                    // callback with an empty list.
                     UIContext.Send(o => { callBack?.Invoke(o as List<TargetData>); }, result);
                 }
             }, importFile);
