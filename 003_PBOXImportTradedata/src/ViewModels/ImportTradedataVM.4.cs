@@ -30,8 +30,8 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 var importFile = obj as ImportFile;
                 ExcelHelper excel = new ExcelHelper(importFile.FilePath);
-                // When this returns null, nothing else happens: no status change, no log, and
-                // callBack is never invoked.
+                // When this returns null, the file is marked failed, the error is logged and
+                // callBack is invoked with an empty list.
                 DataTable dt = excel.ExcelToDataTable(null, true);
                 if (dt != null)
                 {
@@ -96,6 +96,16 @@ namespace PBOX.ImportTradedata.ViewModels
                     // get a list, possibly empty, and must read the file's status to know whether
                     // the import succeeded.
                     UIContext.Send(x => { callBack?.Invoke(x as List<CompanyRatingsInfo>); }, items);
+                }
+                else
+                {
+                    UIContext.Send(x =>
+                    {
+                        var fileTmp = x as ImportFile;
+                        ImportFileList.First(p => p.FileNo == fileTmp.FileNo).DealStatus = "转入失败";
+                        LogPrint($"序号：{importFile.FileNo}文件读取出错!", false);
+                        callBack?.Invoke(new List<CompanyRatingsInfo>());
+                    }, importFile);
                 }
             };
             // Background thread, so an import still running does not keep the process alive on
