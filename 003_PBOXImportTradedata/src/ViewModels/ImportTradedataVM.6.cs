@@ -16,8 +16,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// Starts six independent lookups for the same file, and each one runs its own import.
         /// Every callback writes the same DealStatus entry, so the status that stays on screen is
-        /// whichever callback sets it last. One failed table can be overwritten by a later success,
-        /// and the reverse can also happen.
+        /// whichever callback sets it last, except that a failure is never replaced by a later success.
         /// </summary>
         public void PreImportData3(ImportFile item)
         {
@@ -114,14 +113,16 @@ namespace PBOX.ImportTradedata.ViewModels
 
         /// <summary>
         /// Shared result handler for the PreImportData3 imports. A true sign marks the file "转入成功"
-        /// and logs one line. A false sign marks it "转入失败" and prefixes every message with the file
+        /// unless it is already marked "转入失败", and logs one line. A false sign marks it "转入失败" and prefixes every message with the file
         /// number before logging the whole list.
         /// </summary>
         void ShowImportResult(ImportFile item, bool sign, List<string> strList)
         {
             if (sign)
             {
-                this.ImportFileList.First(p => p.FileNo == item.FileNo).DealStatus = "转入成功";
+                var file = this.ImportFileList.First(p => p.FileNo == item.FileNo);
+                if (file.DealStatus != "转入失败")
+                    file.DealStatus = "转入成功";
                 LogPrint("序号：" + item.FileNo + "文件，转入成功！", sign);
             }
             else
