@@ -71,6 +71,7 @@ namespace PBOX.ImportTradedata.ViewModels
                             {
                                 ImportFileList.First(p => p.FileNo == item.FileNo).DealStatus = "转入成功";
                                 LogPrint("序号：" + item.FileNo + "文件，转入成功！" , sign);
+                                HideBusyIndicator();
                             }
                             else
                             {
@@ -92,6 +93,7 @@ namespace PBOX.ImportTradedata.ViewModels
                                     }
                                 }
                                 LogPrint( strList, sign);
+                                HideBusyIndicator();
                             }
                         });
 
@@ -100,6 +102,7 @@ namespace PBOX.ImportTradedata.ViewModels
                     else
                     {
                         ImportFileList.First(p => p.FileNo == item.FileNo).DealStatus = "转入失败";
+                        HideBusyIndicator();
                     }
                 });
             }
@@ -108,7 +111,7 @@ namespace PBOX.ImportTradedata.ViewModels
         /// <summary>
         /// Saves only when the file exists and CanSave is true. After a confirmed save it runs
         /// ImportData, which imports the checked rows rather than only this file, and does so
-        /// whatever SaveImportFile returns.
+        /// only when SaveImportFile succeeds.
         /// </summary>
         private void SaveImportData(ImportFile fileParm)
         {
@@ -122,7 +125,10 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 var fileTmp = ImportFileList.First(p => p.FileNo == fileParm.FileNo);
                 var saveOk = ImportFileFormatService.SaveImportFile(fileParm);
-                ImportData();
+                if (saveOk)
+                {
+                    ImportData();
+                }
             }
         }
 
@@ -159,10 +165,9 @@ namespace PBOX.ImportTradedata.ViewModels
 
                        } else
                        {
-                           // Reads strList[0] through strList[2] directly, so a failure with fewer
-                           // than three messages throws inside the callback. This path never
-                           // changes DealStatus.
-                           LogPrint("编号" + fileTmp.FileNo + "文件，转入失败！" + "报错信息：" + strList[0] + ";" + strList[1] + ";" + strList[2], sign);
+                           // Joins whatever messages were returned; a null list logs no detail.
+                           // This path never changes DealStatus.
+                           LogPrint("编号" + fileTmp.FileNo + "文件，转入失败！" + "报错信息：" + (strList == null ? "" : string.Join(";", strList)), sign);
                        }
                        
                    });
