@@ -489,7 +489,7 @@ namespace PBOX.ProdQry.ViewModel
         private void PtcompactInfoQry()
         {
             // These busy flags disable the search button until the callback resets them, on both
-            // success and error.
+            // success and error, or until the catch below does when the request cannot be sent.
             IsLoadedOfCode = true;
             IsSearchButtonEnabled = false;
             // Dates are sent as yyyyMMdd integers, so any time of day is dropped.
@@ -553,6 +553,8 @@ namespace PBOX.ProdQry.ViewModel
             }
             catch (Exception ex)
             {
+                IsLoadedOfCode = false;
+                IsSearchButtonEnabled = true;
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message, null);
             }            
