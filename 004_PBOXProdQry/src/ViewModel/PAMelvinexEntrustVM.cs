@@ -381,8 +381,13 @@ namespace PBOX.ProdQry.ViewModel
         /// </summary>
         private void HighMelvinexProdAccountEntrustQry()
         {
+            // With no account selected, no query is sent.
+            if (this.ProdAccountCheckItem == null)
+            {
+                return;
+            }
             // These flags show the loading state and block the query button. They are set back
-            // only in the result callback.
+            // in the result callback, or when sending the request fails.
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
             // The dates are sent as yyyyMMdd integers, for example the fifth of March becomes the
@@ -443,6 +448,8 @@ namespace PBOX.ProdQry.ViewModel
                 // Errors returned by the server are shown in the callback instead.
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message);
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
             }
         }
 
