@@ -247,7 +247,8 @@ namespace PBOX.ProdQry.ViewModel
         private void HighMelvinexProdAccountRealTimeQry()
         {
             // The busy indicator and the disabled query button block a second request while this
-            // one is pending. Both are restored in tempRebackResult.
+            // one is pending. Both are restored in tempRebackResult, or in the catch below when
+            // the request cannot be sent.
             this.IsLoadedOfCode = true;
             this.IsQueryButtonEnabled = false;
             // The dates are turned back into yyyyMMdd integers, the same form the init dates were
@@ -281,6 +282,8 @@ namespace PBOX.ProdQry.ViewModel
             {
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message, null);
+                this.IsLoadedOfCode = false;
+                this.IsQueryButtonEnabled = true;
             }
         }
 
