@@ -340,8 +340,8 @@ namespace PBOX.ProdQry.ViewModel
         {
             //加载进度条浮层
             IsLoadedOfCode = true;
-            // These flags are restored only inside the callback, after a response arrives, whether
-            // it is an error or not.
+            // These flags are restored inside the callback, after a response arrives, whether
+            // it is an error or not, or in the catch block if building or sending throws.
             IsQueryButtonEnabled = false;
             // Both dates are sent as yyyyMMdd integers, and any time of day is dropped.
             int beginDate = int.Parse(BeginDate.ToString("yyyyMMdd"));
@@ -392,6 +392,8 @@ namespace PBOX.ProdQry.ViewModel
             }
             catch (Exception ex)
             {
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message);
             }
