@@ -291,6 +291,7 @@ namespace PBOX.ProdQry.ViewModel
             get { return new RelayCommand(All); }
         }
         private string tempPositionStr = "";
+        private int _qryVersion;
         /// <summary>
         /// 当产品下拉框的数据集，被再次改动时触发的方法
         /// </summary>
@@ -319,9 +320,11 @@ namespace PBOX.ProdQry.ViewModel
         private void HighOptProdAccountRealTimeQry()
         {
            
-            // Both flags are set back only inside the callback, on success or error.
+            // Both flags are set back inside the callback of the latest request, on success or
+            // error, or in the catch below when the request cannot be built or sent.
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
 
             // Dates are sent as eight-digit integers, year*10000 + month*100 + day.
             Int32 ibeginDate = Int32.Parse(BeginDate.ToString("yyyyMMdd"));
@@ -347,6 +350,11 @@ namespace PBOX.ProdQry.ViewModel
                 },
                     (wr) =>
                     {
+                        // Only the most recently issued request may change the lists or flags.
+                        if (qryVersion != _qryVersion)
+                        {
+                            return;
+                        }
                         if (!wr.IsError)
                         {
                             // An empty page leaves the cursor and the shown list unchanged, so
@@ -377,6 +385,8 @@ namespace PBOX.ProdQry.ViewModel
             }
             catch (Exception ex)
             {
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message);
             }
