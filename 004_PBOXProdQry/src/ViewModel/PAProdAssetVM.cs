@@ -277,8 +277,8 @@ namespace PBOX.ProdQry.ViewModel
         /// </summary>
         private void HighPordAssetQry()
         {
-            // These flags stay set until the callback runs. The callback resets them on both
-            // success and error.
+            // These flags stay set until the callback runs, or until sending throws. The callback
+            // resets them on both success and error.
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
 
@@ -331,6 +331,8 @@ namespace PBOX.ProdQry.ViewModel
             {
                 HsMessageBox.Show(e.Message);
                 UcfContext.LogError(e.Message, null);
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
             }
 
         }
