@@ -427,7 +427,7 @@ namespace PBOX.ProdQry.ViewModel
                     {
                         HsMessageBox.Show(wr.CustErrorMessage);
                     }
-                    // The loading flag and query button are restored only inside the callback.
+                    // Once the request has been sent, the loading flag and query button are restored here.
                     // They stay disabled until the command reports back, whether it succeeds or
                     // fails.
                     IsLoadedOfCode = false;
@@ -440,6 +440,8 @@ namespace PBOX.ProdQry.ViewModel
                // logged. Errors reported by the service arrive in the callback instead.
                HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message);
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
             }
         }
 
