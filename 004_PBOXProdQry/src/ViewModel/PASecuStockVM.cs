@@ -395,14 +395,16 @@ namespace PBOX.ProdQry.ViewModel
                     {
                         HsMessageBox.Show(wr.CustErrorMessage);
                     }
-                    // The loading flag and query button are restored only inside the callback; if
-                    // Execute throws, the catch below leaves the button disabled.
+                    // The loading flag and query button are restored inside the callback; if
+                    // Execute throws, the catch below restores them.
                     IsLoadedOfCode = false;
                     IsQueryButtonEnabled = true;
                 });
             }
             catch (Exception ex)
             {
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message);
             }
