@@ -465,13 +465,14 @@ namespace PBOX.ProdQry.ViewModel
                         // in place.
                         OperBranch = wr.Result;
                         // The account query waits for the branch list because it filters accounts
-                        // by branch. On error the chain stops here, so the asset screen is never
-                        // built and IsBusy stays true.
+                        // by branch. On error the account query still runs, so the asset screen is
+                        // built and IsBusy is cleared.
                         ReqProdAccountBranchNO();
                     }
                     else
                     {
                         HsMessageBox.Show(wr.CustErrorMessage);
+                        ReqProdAccountBranchNO();
                     }
                 });
         }
