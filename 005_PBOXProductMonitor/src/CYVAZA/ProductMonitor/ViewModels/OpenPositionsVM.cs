@@ -807,9 +807,10 @@ namespace PBOX.ProductMonitor.ViewModels
                         if (item.EntrustType == 'H' && _timingnoWidthdraw.Contains(item.EntrustStatus))
                         {
                             // The holding is found by stock code, trade unit and exchange type.
-                            // SingleOrDefault throws if two holdings match. If none match it gives
-                            // null, and reading RiskFlag then throws.
-                            if (!_timingRiskFlag.Contains(_secuHoldList.Where(s => s.StockCode == item.StockCode && s.TradeUnit == item.TradeUnit && s.ExchangeType == item.ExchangeType).SingleOrDefault().RiskFlag))
+                            // SingleOrDefault throws if two holdings match. If none match the
+                            // order is not withdrawn.
+                            var hold = _secuHoldList.Where(s => s.StockCode == item.StockCode && s.TradeUnit == item.TradeUnit && s.ExchangeType == item.ExchangeType).SingleOrDefault();
+                            if (hold != null && !_timingRiskFlag.Contains(hold.RiskFlag))
                             {
                                 itemsWithdraw.Add(new SecuWithdrawInfo()
                                 {
