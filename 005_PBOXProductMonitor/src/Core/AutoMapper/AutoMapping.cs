@@ -163,9 +163,9 @@ namespace PBOX.ProductMonitor.Core.AutoMapper
         /// </summary>
         public static T ToClone<T>(this T source) where T : class, new()
         {
-            // This needs a T-to-T map to be registered. None is created in CreateMap, so it relies
-            // on the static Mapper creating one when it is first used.
-            return Mapper.Map<T, T>(source);
+            // This needs a T-to-T map. None is created in CreateMap, so a configuration holding
+            // only that map is built for the call.
+            return new MapperConfiguration(c => c.CreateMap<T, T>()).CreateMapper().Map<T, T>(source);
         }
 
         /// <summary>
