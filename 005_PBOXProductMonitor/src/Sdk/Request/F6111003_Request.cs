@@ -63,8 +63,8 @@ namespace PBOX.ProductMonitor.Sdk.Request
 
         
         /// <summary>
-        /// Renders every field as a quoted name/value pair in declaration order, for display or
-        /// logging.
+        /// Renders every field as a quoted name/value pair in declaration order, with the password
+        /// value masked, for display or logging.
         /// </summary>
         public override string ToString()
         {
@@ -73,7 +73,7 @@ namespace PBOX.ProductMonitor.Sdk.Request
             sBuilder.Append("\"PtinvestAccount\":\"" + PtinvestAccount + "\"");
             sBuilder.Append(("\"BranchNo\":\"" + BranchNo + "\""));
             sBuilder.Append("\"TradeUnit\":\"" + TradeUnit + "\"");
-            sBuilder.Append("\"Password\":\"" + Password + "\"");
+            sBuilder.Append("\"Password\":\"" + (string.IsNullOrEmpty(Password) ? Password : "******") + "\"");
             sBuilder.Append(("\"PasswordType\":\"" + PasswordType.ToString () + "\""));
             sBuilder.Append(("\"BatchFlag\":\"" + BatchFlag.ToString () + "\""));
             sBuilder.Append("\"ExchangeType\":\"" + ExchangeType + "\"");
