@@ -125,12 +125,18 @@ namespace PBOX.ProductMonitor.Services.Entrust
             catch (StockCodeInfoNullException e)
             {
                 UcfContext.LogError(e?.Message);
-                errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
+                if (isBatch)
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                else
+                    errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
             catch (Exception e)
             {
                 UcfContext.LogError(e?.Message);
-                errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
+                if (isBatch)
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                else
+                    errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
         }
 
