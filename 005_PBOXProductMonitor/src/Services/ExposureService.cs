@@ -39,6 +39,12 @@ namespace PBOX.ProductMonitor.Services
 
         public override void Execute()
         {
+            if (FundAssetExposure.Count == 0)
+            {
+                FundAssetExposure.Add(_fundAsset);
+                FundAssetExposure.Add(_exposureAsset);
+            }
+
             // Without an account nothing is fetched and both points keep their last values.
             if(string.IsNullOrWhiteSpace(this.ProdAccount))
             {
