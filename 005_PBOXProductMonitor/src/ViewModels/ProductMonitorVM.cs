@@ -630,6 +630,10 @@ namespace PBOX.ProductMonitor.ViewModels
                 _productService.ProductNetValueEventHandler -= ProductService_ProductNetValueEventHandler;
                 _productService.BeginRefreshDataEventHandler -= ProductService_BeginRefreshDataEventHandler;
                 _productService.EndRefreshDataEventHandler -= ProductService_EndRefreshDataEventHandler;
+                _netValueService.ProductNetValueEventHandler -= _productDetailService_ProductNetValueEventHandler;
+                _netValueService.ProductNetValueNotDataEventHandler -= _productDetailService_ProductNetValueNotDataEventHandler;
+                _netValueService.ExecuteErrorMessageEventHandler -= _netValueService_ExecuteErrorMessageEventHandler;
+                _productService.MC2SubscriberFailEventHandler -= ProductService_MC2SubscriberFailEventHandler;
                 // Handlers are detached before the services are stopped, so no totals or refresh
                 // callbacks reach this instance during shutdown.
                 _productService.Desubcriber();
@@ -755,7 +759,8 @@ namespace PBOX.ProductMonitor.ViewModels
         private void GetProductInfo(ProductInfo selectedItem)
         {
             CurrentItem = selectedItem;
-            // Toggles stay disabled until the net value service reports data or no data.
+            // Toggles stay disabled until the net value service reports data or no data, unless
+            // no net value request is issued.
             IsNetValueEnabled = false;
             //根据用户的选择去显示相应的日线和月线界面
             if (IsDayLine)
@@ -765,6 +770,10 @@ namespace PBOX.ProductMonitor.ViewModels
             else if (IsMonthLine)
             {
                 MonthLineCheckedAction();
+            }
+            else
+            {
+                IsNetValueEnabled = true;
             }
 
             //根据产品信息ID查询产品敞口信息
