@@ -309,8 +309,8 @@ namespace PBOX.ShareRiskMonitor.Sdk.Command
                     foreach (var item in o)
                     {
                         var t = GetData<F6109002_Info, F6109002_Request, F6109002_Response>(item);
-                        // Only the rows from this single-page call are added to the merged result.
-                        var res = HsufContext.ApiHandler.Execute<F6109002_Response>(item).Response;
+                        // All pages fetched for this account are added to the merged result.
+                        var res = t;
                         Parallel.ForEach(res, it =>
                         {
                             list.Add(it);
