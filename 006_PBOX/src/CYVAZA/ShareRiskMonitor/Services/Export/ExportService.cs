@@ -165,9 +165,9 @@ namespace PBOX.ShareRiskMonitor.Services.Export
                 return CellType.Numeric;
             if (objType == typeof(Boolean))
                 return CellType.Boolean;
-            // Unknown is used for all other types; the written value still comes from ToString()
+            // String is used for all other types, since the written value comes from ToString()
             // in WriteRow.
-            return CellType.Unknown;
+            return CellType.String;
         } 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitFieldConverters(ExcelColumnHeaderAttribute attribute)
