@@ -49,10 +49,10 @@ namespace PBOX.ShareRiskMonitor.Core.Controls
             // The caller's list is kept by reference, so later changes to it appear at the next
             // PaginationData call.
             _allDataList = dataList;
-            this.pageInfo = new PaginationInfo();
-            this.pageDataList = new ObservableCollection<T>();
-            // A page size of zero falls back to the default of 1000.
-            PageInfo.PageSize = pageSize == 0 ? _defaultPageSize : pageSize;
+            this.pageInfo = pageInfo ?? new PaginationInfo();
+            this.pageDataList = pageDataList ?? new ObservableCollection<T>();
+            // A page size of zero keeps the page size already set on pageInfo, or falls back to the default of 1000.
+            PageInfo.PageSize = pageSize != 0 ? pageSize : (PageInfo.PageSize == 0 ? _defaultPageSize : PageInfo.PageSize);
             pageInfo = PageInfo;
             pageDataList = PageDataList;
         }
