@@ -179,16 +179,21 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
             }
             catch (StockCodeInfoNullException f)
             {
-                // Both exception paths log the message and send a fixed generic text to the
-                // caller, even in batch mode. A throw inside the batch loop therefore never
-                // decrements the batch counter.
+                // Both exception paths log the message. Outside batch mode they send a fixed
+                // generic text to the caller; in batch mode they count the item as failed.
                 UcfContext.LogError(f?.Message, "Entrust");
-                errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
+                if (isBatch)
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                else
+                    errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
             catch (Exception f)
             {
                 UcfContext.LogError(f?.Message, "Entrust");
-                errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
+                if (isBatch)
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                else
+                    errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
         }
 
@@ -247,23 +252,25 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
         {
             // BatchNo is read once so that every item and both dictionaries share the same key.
             var no = BatchNo;
-            // The counter, the dictionaries and the key are overwritten on each call. If a second
-            // batch starts before the first finishes, the first batch's replies fail the
-            // ContainsKey check and its summary is never sent.
-            _entrustCount = entrusts.Count;
-            _entrustDict = new Dictionary<int, uint>();
-            _entrustErrorDict = new Dictionary<int, uint>();
+            // The counter is overwritten on each call. The dictionaries are created once and keep
+            // one entry per batch, so earlier batches still in flight keep their counts.
+            lock (_entrustLock)
+            {
+                _entrustCount = entrusts.Count;
+                if (_entrustDict == null) _entrustDict = new Dictionary<int, uint>();
+                if (_entrustErrorDict == null) _entrustErrorDict = new Dictionary<int, uint>();
 
-            // The dictionaries were just created, so only the Add branches can run here.
-            if (_entrustDict.ContainsKey(no))
-                _entrustDict[no] = (uint)entrusts.Count;
-            else
-                _entrustDict.Add(no, (uint)entrusts.Count);
+                // A repeated batch number resets its entries.
+                if (_entrustDict.ContainsKey(no))
+                    _entrustDict[no] = (uint)entrusts.Count;
+                else
+                    _entrustDict.Add(no, (uint)entrusts.Count);
 
-            if (_entrustErrorDict.ContainsKey(no))
-                _entrustErrorDict[no] = 0;
-            else
-                _entrustErrorDict.Add(no, 0);
+                if (_entrustErrorDict.ContainsKey(no))
+                    _entrustErrorDict[no] = 0;
+                else
+                    _entrustErrorDict.Add(no, 0);
+            }
 
             // Each item has its BatchNo stamped before it is sent, because EntrustRequest copies
             // it into the request and the server echoes it back for counting.
@@ -342,6 +349,7 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
         {
             // Exchange types "G" and "S" go through F6111103; all others go through F6111003. Both
             // build the same fields.
+            var isSingle = _withdrawList.Count == 0;
             if (info.ExchangeType == "G" || info.ExchangeType == "S")
             {
                 var reqHk = HkWithdrawReq(info);
@@ -356,7 +364,8 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
                         // Failures are matched by the requested EntrustNo, and successes by
                         // EntrustNoOld from the result. Both must equal the EntrustNo of an item
                         // in _withdrawList to count.
-                        BatchWithdrawCallback(reqHk.EntrustNo, errorCallback, errorFormat, true);
+                        if (isSingle) errorCallback?.Invoke(r.CustErrorMessage);
+                        else BatchWithdrawCallback(reqHk.EntrustNo, errorCallback, errorFormat, true);
                         return;
                     }
 
@@ -364,7 +373,8 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
                     var result = r.Result;
                     var msg = string.Format("委托号:{0},交易日期:{1}", result.EntrustNoOld, result.InitDate);
                     UcfContext.LogWarn(msg, warnFormat);
-                    BatchWithdrawCallback(result.EntrustNoOld, callback, errorFormat, false);
+                    if (isSingle) callback?.Invoke(msg);
+                    else BatchWithdrawCallback(result.EntrustNoOld, callback, errorFormat, false);
                 });
             }
             else
@@ -378,7 +388,8 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
                     {
                         UcfContext.LogError(string.Format("请求参数：{0}，错误信息：{1}。", req.ToString(), r.ErrorMessage),
                             "撤单失败");
-                        BatchWithdrawCallback(req.EntrustNo, errorCallback, errorFormat, true);
+                        if (isSingle) errorCallback?.Invoke(r.CustErrorMessage);
+                        else BatchWithdrawCallback(req.EntrustNo, errorCallback, errorFormat, true);
                         return;
                     }
 
@@ -386,7 +397,8 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
                     var result = r.Result;
                     var msg = string.Format("委托号:{0},交易日期:{1}", result.EntrustNoOld, result.InitDate);
                     UcfContext.LogWarn(msg, warnFormat);
-                    BatchWithdrawCallback(result.EntrustNoOld, callback, errorFormat, false);
+                    if (isSingle) callback?.Invoke(msg);
+                    else BatchWithdrawCallback(result.EntrustNoOld, callback, errorFormat, false);
                 });
             }
         }
@@ -438,8 +450,8 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
         /// <param name="isError"></param>
         private void BatchWithdrawCallback(int entrustNo, Action<string> callback, string msg, bool isError = false)
         {
-            // If no batch withdraw is in progress, a single withdraw produces no callback at all,
-            // whether it succeeds or fails.
+            // A single withdraw started while no batch is pending reports directly and does not
+            // reach here.
             if (_withdrawList.Count == 0) return;
 
             // There is no lock here, unlike the entrust path, so replies arriving at the same
