@@ -191,6 +191,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 // can use every row.
                 _allRiskMsgList = new ObservableCollection<RiskMsgBase>(resultList);
 
+                PageInfo.PageIndex = 1;
                 PaginationData();
                 IsLoading = false;
             });
