@@ -330,9 +330,10 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         {
             try
             {
-                // The window's DataContext is cast to IModel to get the key used for removal.
-                var model = ((HsWindow)sender).DataContext as IModel;
-                _openedWndCache.Remove(model.Key);
+                // The cache entry that holds this window is found by value and removed.
+                var openWndKey = _openedWndCache.FirstOrDefault(p => ReferenceEquals(p.Value, sender)).Key;
+                if (openWndKey != null)
+                    _openedWndCache.Remove(openWndKey);
 
                 // Derived screens are notified after the cache entry is removed.
                 OpenPosistionClosed();
