@@ -20,7 +20,7 @@ namespace PBOX.SysCodeInfoQuery.Common
         #region 证券编码明细
             // The map goes from StockCodeModel to StockCodeModel, so Mapper.Map produces a copy of
             // a record. It is registered in AutoMapper's global static Mapper, which the whole
-            // process shares. Each listed member is copied by name, except MarketDate. A
+            // process shares. Each listed member is copied by name. A
             // StockCodeModel member added later is not in this list, so AutoMapper's default
             // same-name matching decides whether it gets copied.
             Mapper.CreateMap<StockCodeModel, StockCodeModel>()
@@ -83,7 +83,7 @@ namespace PBOX.SysCodeInfoQuery.Common
                 .ForMember(d => d.DefaultPrice,
                     o => o.MapFrom(s => s.DefaultPrice))
                 .ForMember(d => d.MarketDate,
-                    o => o.MapFrom(s => DateTimeParse.ToIntFromDate(s.MarketDate)))
+                    o => o.MapFrom(s => s.MarketDate))
                 .ForMember(d => d.BasePrice,
                     o => o.MapFrom(s => s.BasePrice))
                 .ForMember(d => d.BondTerm,
