@@ -25,9 +25,11 @@ public class BuySellHolderConverter : IValueConverter
             {
                 for (int i = 0; i < flagCharArray.Length; i++)
                 {
-                    // Unlike BuySellclientConverter there is no catch: a non-digit or a digit
-                    // above 5 throws out of the binding.
-                    FlagtypeDetail[i] = UserType[System.Convert.ToInt32(flagCharArray[i].ToString())];
+                    // A character that is not a digit from 0 to 5 is shown as it is.
+                    int index;
+                    FlagtypeDetail[i] = int.TryParse(flagCharArray[i].ToString(), out index) && index >= 0 && index < UserType.Length
+                        ? UserType[index]
+                        : flagCharArray[i].ToString();
                 }
 
                 result = string.Join("、", FlagtypeDetail);
