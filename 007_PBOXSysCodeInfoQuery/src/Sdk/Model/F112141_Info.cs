@@ -602,11 +602,11 @@ namespace PBOX.SysCodeInfoQuery.Sdk.Model
                 // this check keeps Remove from getting a negative count, which would throw.
                 if (modify_date == null || modify_date.Length < 8)
                     return modify_date;
-                // Keeps only the last eight characters by dropping everything before them. A
-                // 14-character value loses its first 6 characters and returns characters 7 through
-                // 14. A value of exactly eight characters has zero characters removed and comes
+                // Keeps only the first eight characters by dropping everything after them. A
+                // 14-character value loses its last 6 characters and returns characters 1 through
+                // 8. A value of exactly eight characters has zero characters removed and comes
                 // back whole.
-                return modify_date.Remove(0, modify_date.Length - 8);
+                return modify_date.Remove(8, modify_date.Length - 8);
             }
             set
             {
