@@ -226,11 +226,16 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             if (mi.Children.FirstOrDefault() != null)
             {
                 mi.Children.FirstOrDefault().IsSelected = true;
+                TitleName = mi.Children.FirstOrDefault().Name;
+                // Shows the rows of the first type under this exchange, taken from the filtered list
+                // rather than the full list.
+                F112123_InfoShow = SearchStockActionType(F112123_InfoList_Filter, mi.Children.FirstOrDefault().Value, mi.Value);
             }
-            TitleName = mi.Children.FirstOrDefault().Name;
-            // Shows the rows of the first type under this exchange, taken from the filtered list
-            // rather than the full list.
-            F112123_InfoShow = SearchStockActionType(F112123_InfoList_Filter, mi.Children.FirstOrDefault().Value, mi.Value);
+            else
+            {
+                F112123_InfoShow = new ObservableCollection<F112123_Info>();
+                TitleName = "";
+            }
         }
 
         private ObservableCollection<F112123_Info> SearchStockActionType(ObservableCollection<F112123_Info> sourceInfoList, string etfcode_type, string exchangetype)
@@ -254,7 +259,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                 // This branch keeps every row and numbers from 0, not 1, then hands back the
                 // source instance itself.
                 int i = 0;
-                foreach (var item in sourceInfoList)
+                foreach (var item in sourceInfoList ?? new ObservableCollection<F112123_Info>())
                 {
                     item.Number = i++;
                 }
@@ -332,8 +337,12 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                         if (ExchangeTypeSelectedItem.Children.FirstOrDefault() != null)
                         {
                             SetTredModelSelected(ExchangeTypeSelectedItem.Children.FirstOrDefault());
+                            F112123_InfoShow = SearchStockActionType(F112123_InfoList, ExchangeTypeSelectedItem.Children.FirstOrDefault().Value, ExchangeTypeSelectedItem.Value);
                         }
-                        F112123_InfoShow = SearchStockActionType(F112123_InfoList, ExchangeTypeSelectedItem.Children.FirstOrDefault().Value, ExchangeTypeSelectedItem.Value);
+                        else
+                        {
+                            F112123_InfoShow = new ObservableCollection<F112123_Info>();
+                        }
                     }
                     else
                     {
