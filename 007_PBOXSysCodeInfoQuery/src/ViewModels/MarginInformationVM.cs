@@ -561,6 +561,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
         {
             // Search always filters the full list, not the previous result, so successive keywords
             // do not narrow cumulatively.
+            AsSureCodeCurrentPageIndex = 1;
             F360215_InfoListFilteringResults = AsSureCodeFilteringResultsAction(F360215_InfoList, AsSureCodeSearchKey);
             F360215_InfoListShow = new ObservableCollection<F360215_Info>(F360215_InfoListFilteringResults);
             // Pagination then replaces the display contents with just the current page of the
