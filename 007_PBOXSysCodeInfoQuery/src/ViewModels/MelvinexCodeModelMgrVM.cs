@@ -442,7 +442,10 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             if (sourceInfoList != null)
             {
                 // CurrentPageIndex is kept as it was, so after a search or refresh the grid stays
-                // on the same page number of the new list.
+                // on the same page number of the new list, or its last page if that is fewer.
+                int pageCount = (sourceInfoList.Count + PageSize - 1) / PageSize;
+                if (CurrentPageIndex > pageCount)
+                    CurrentPageIndex = pageCount == 0 ? 1 : pageCount;
                 var pageInfos = new HSUF.Framework.Core.Page.PagedList<F360463_Info>(sourceInfoList, CurrentPageIndex, PageSize);
                 RecordCount = pageInfos.TotalCount;
                 F360463_InfoListShow = pageInfos;
