@@ -67,8 +67,9 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                 IsShow = System.Windows.Visibility.Visible;
                 Title = "代码信息修改";
                 // The constructor reads StockCode_InfoShow right after this call, so the query
-                // must fill it synchronously. If it returns no result, the property stays unset.
+                // must fill it synchronously. If it returns no result, an empty model is used.
                 StockCodeQuery((obj as F112028_Info).Exchange_type, (obj as F112028_Info).StockType, (obj as F112028_Info).StockCode);
+                if (StockCode_InfoShow == null) StockCode_InfoShow = new StockCodeModel();
             }
             //新增
             else
@@ -465,7 +466,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             {
                 HsMessageBox.Show(ex.Message);
                 // Failures are shown to the user and logged, and are not rethrown. The constructor
-                // then goes on with StockCode_InfoShow unset.
+                // then goes on with an empty model.
                 UcfContext.LogError(ex.Message);
             }
 
