@@ -349,6 +349,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                         _exchangeType = (obj as F112028_Info).Exchange_type;
                         // Only the local list is changed; the server list is not reloaded.
                         F112028_InfoList.Remove(F112028_InfoList.FirstOrDefault(tmp => tmp.Exchange_type == _exchangeType && tmp.StockCode == _stockCode));
+                        F112028_List?.Remove(F112028_List.FirstOrDefault(tmp => tmp.Exchange_type == _exchangeType && tmp.StockCode == _stockCode));
                         SearchData();
                     }
                 });
@@ -416,8 +417,8 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                         {
                             SetTredModelSelected(Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType));
                         }
-                        TitleName = Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType).Name;
-                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType).Value, Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Value);
+                        TitleName = Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType)?.Name;
+                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType)?.Value, Menu_InfoShow?.FirstOrDefault(p => p.Value == _exchangeType).Value);
                     }
                     else
                     {
@@ -716,7 +717,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                         {
                             SetTredModelSelected(ExchangeTypeSelectedItem.Children.FirstOrDefault());
                         }
-                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, ExchangeTypeSelectedItem.Children.FirstOrDefault().Value, ExchangeTypeSelectedItem.Value);
+                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, ExchangeTypeSelectedItem.Children.FirstOrDefault()?.Value, ExchangeTypeSelectedItem.Value);
                     }
                     else
                     {
@@ -836,8 +837,8 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             {
                 mi.Children.FirstOrDefault().IsSelected = true;
             }
-            TitleName = mi.Children.FirstOrDefault().Name;
-            F112028_InfoShow = SearchStockActionType(F112028_InfoListSearch, mi.Children.FirstOrDefault().Value, mi.Value);
+            TitleName = mi.Children.FirstOrDefault()?.Name;
+            F112028_InfoShow = SearchStockActionType(F112028_InfoListSearch, mi.Children.FirstOrDefault()?.Value, mi.Value);
         }
 
         /// <summary>
@@ -993,8 +994,8 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                                         {
                                             SetTredModelSelected(Menu_InfoShow.FirstOrDefault().Children.FirstOrDefault());
                                         }
-                                        TitleName = Menu_InfoShow.FirstOrDefault().Children.FirstOrDefault().Name;
-                                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, Menu_InfoShow.FirstOrDefault().Children.FirstOrDefault().Value, Menu_InfoShow.FirstOrDefault().Value);
+                                        TitleName = Menu_InfoShow.FirstOrDefault().Children.FirstOrDefault()?.Name;
+                                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, Menu_InfoShow.FirstOrDefault().Children.FirstOrDefault()?.Value, Menu_InfoShow.FirstOrDefault().Value);
                                     }
                                     else
                                     {
@@ -1003,8 +1004,8 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
                                         {
                                             SetTredModelSelected(Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType));
                                         }
-                                        TitleName = Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType).Name;
-                                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType).Value, Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Value);
+                                        TitleName = Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType)?.Name;
+                                        F112028_InfoShow = SearchStockActionType(F112028_InfoList, Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Children.FirstOrDefault(p => p.Value == _stockType)?.Value, Menu_InfoShow.FirstOrDefault(p => p.Value == _exchangeType).Value);
                                         PaginationPositionNewItem(F112028_InfoShow, _stockCode, _exchangeType);
                                     }
                                     _stockCode = null;
