@@ -182,6 +182,8 @@ namespace PBOX.TradeBehaviorControl.ViewModels {
 
         //加载用户已经赋权过的产品
         private void P_Success(IWorkResult<ObservableCollection<F360516_Info>> wr) {
+            if(_indexSettingView != null)
+                ((TradeBehaviorControlView)CurrentPlugin).gridBaseQry.Children.Remove(_indexSettingView);
             if(!wr.IsError) {
                 // Keeps only products whose status is in _filters (only '0') and whose
                 // PtProdSubType is '0', sorted by ProdAccount.
