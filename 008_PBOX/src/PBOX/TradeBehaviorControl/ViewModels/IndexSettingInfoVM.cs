@@ -967,7 +967,7 @@ namespace PBOX.TradeBehaviorControl.ViewModels
         {
             // Removes the selected row; with nothing selected, Remove finds no match and the list
             // is unchanged.
-            ShowList.Remove(ShowListSelected);
+            ShowList?.Remove(ShowListSelected);
         }
 
         /// <summary>
