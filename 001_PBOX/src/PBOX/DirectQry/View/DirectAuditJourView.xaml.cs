@@ -131,9 +131,9 @@ namespace PBOX.DirectQry.View
             // itself.
             if (verticalOffset != 0)
             {
-                // Exact equality with no tolerance: a fractional offset that stops just short of
-                // the extent does not count as the bottom, so no next page is requested.
-                if (verticalOffset + viewportHeight == extentHeight)
+                // Compared rounded to whole pixels: a fractional offset that stops just short of
+                // the extent still counts as the bottom, so the next page is requested.
+                if (System.Math.Round(verticalOffset + viewportHeight) >= System.Math.Round(extentHeight))
                 {
                     flags = true;
                 }

@@ -229,9 +229,9 @@ namespace PBOX.DirectQry.View
             double eh = e.ExtentHeight;
             if (vo != 0)
             {
-                // This is an exact comparison of doubles, so a fractional mismatch in offset plus
-                // viewport reads as not at the bottom.
-                if (vo + vh == eh)
+                // Offset plus viewport and the extent are compared rounded to whole pixels, so a
+                // fractional offset at the bottom still counts as the bottom.
+                if (System.Math.Round(vo + vh) >= System.Math.Round(eh))
                 {
                     isHits = true;
                 }

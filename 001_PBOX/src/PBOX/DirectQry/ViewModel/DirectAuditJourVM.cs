@@ -885,14 +885,9 @@ namespace PBOX.DirectQry.ViewModel
                             //数据初始化
                             F361539_InfoListSource = new ObservableCollection<F361539_Info>(F361539_InfoListSource.Where(a => !string.IsNullOrWhiteSpace(a.DirectStatus)).ToList());
 
-                            if (F361539_InfoListSource.Count > 0)
-                            {
-                                // The PositionStr of the last kept row becomes the cursor for the
-                                // next page request. If every row in a page is filtered out, the
-                                // cursor stays where it was, and the same page can be requested
-                                // again.
-                                position = F361539_InfoListSource.LastOrDefault()?.PositionStr;
-                            }
+                            // The PositionStr of the last returned row, kept or filtered out,
+                            // becomes the cursor for the next page request.
+                            position = wr.Result.LastOrDefault()?.PositionStr;
                         }
                         // F361539_InfoListShow is assigned the same instance as the source rather
                         // than a copy. Clearing one of them clears both.
@@ -993,10 +988,7 @@ namespace PBOX.DirectQry.ViewModel
                             //数据初始化
                             F361573_InfoListSource = new ObservableCollection<F361573_Info>(F361573_InfoListSource.Where(a => !string.IsNullOrWhiteSpace(a.DirectStatus)).ToList());
 
-                            if (F361573_InfoListSource.Count > 0)
-                            {
-                                position_melvinex = F361573_InfoListSource.LastOrDefault()?.PositionStr;
-                            }
+                            position_melvinex = wr.Result.LastOrDefault()?.PositionStr;
                         }
                         F361573_InfoListShow = F361573_InfoListSource;
                     }
@@ -1089,10 +1081,7 @@ namespace PBOX.DirectQry.ViewModel
                             //数据初始化
                             F361586_InfoListSource = new ObservableCollection<F361586_Info>(F361586_InfoListSource.Where(a => !string.IsNullOrWhiteSpace(a.DirectStatus)).ToList());
 
-                            if (F361586_InfoListSource.Count > 0)
-                            {
-                                position_strategy = F361586_InfoListSource.LastOrDefault()?.PositionStr;
-                            }
+                            position_strategy = wr.Result.LastOrDefault()?.PositionStr;
                         }
                         F361586_InfoListShow = F361586_InfoListSource;
                     }

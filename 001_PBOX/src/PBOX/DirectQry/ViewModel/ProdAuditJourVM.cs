@@ -1398,10 +1398,7 @@ namespace PBOX.DirectQry.ViewModel
                         F361571_InfoListSource =
                             new ObservableCollection<F361571_Info>(F361571_InfoListSource
                                 .Where(a => !string.IsNullOrWhiteSpace(a.ProdAuditOperatorNo)).ToList());
-                        if (F361571_InfoListSource.Count > 0)
-                        {
-                            position_melvinex = F361571_InfoListSource.LastOrDefault()?.PositionStr;
-                        }
+                        position_melvinex = wr.Result.LastOrDefault()?.PositionStr;
                     }
                     F361571_InfoListShow = F361571_InfoListSource;
                 }
@@ -1457,10 +1454,7 @@ namespace PBOX.DirectQry.ViewModel
                         F361587_InfoListSource =
                             new ObservableCollection<F361587_Info>(F361587_InfoListSource
                                 .Where(a => !string.IsNullOrWhiteSpace(a.ProdAuditOperatorNo)).ToList());
-                        if (F361587_InfoListSource.Count > 0)
-                        {
-                            position_strategy = F361587_InfoListSource.LastOrDefault()?.PositionStr;
-                        }
+                        position_strategy = wr.Result.LastOrDefault()?.PositionStr;
                     }
                     F361587_InfoListShow = F361587_InfoListSource;
                 }
