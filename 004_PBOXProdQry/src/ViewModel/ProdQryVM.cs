@@ -517,12 +517,15 @@ namespace PBOX.ProdQry.ViewModel
                 // published.
                 GetCompany();//公司查询
                 UcfContext.EventAggregator.Publish<PBOX.ProdQry.Models.Parameters>(new PBOX.ProdQry.Models.Parameters { DicCompany = DicCompany }, false, null, "CONST_TRADEQRY");
-                // The asset screen is built here after the account query returns, so the first "0"
-                // selection finds it non-null and only reloads it. The view gets this
-                // OperProdAccount instance, which is the sorted copy made above, not the one
-                // cleared at the start of the method.
-                paProdAssetView = new View.PAProdAssetView(this.MenuId, SysArg, Ptarg, OperProdAccount);
-                ((View.ProdQryView)this.CurrentPlugin).gridBaseQry.Children.Add(paProdAssetView);
+                // The asset screen is built here after the account query returns, if none exists
+                // yet, so the first "0" selection finds it non-null and only reloads it. A view
+                // built here gets this OperProdAccount instance, which is the sorted copy made
+                // above, not the one cleared at the start of the method.
+                if (paProdAssetView == null)
+                {
+                    paProdAssetView = new View.PAProdAssetView(this.MenuId, SysArg, Ptarg, OperProdAccount);
+                    ((View.ProdQryView)this.CurrentPlugin).gridBaseQry.Children.Add(paProdAssetView);
+                }
                 IsBusy = false;
             });
         }
