@@ -183,9 +183,10 @@ namespace PBOX.UI.Controls
 
             base.OnRenderSizeChanged(sizeInfo);
 
-            // Moves the remembered height opposite to this button's size change. For example, if
-            // the button grows from 20 to 30, the target's expand height drops by 10.
-            _targetHeight += sizeInfo.PreviousSize.Height - sizeInfo.NewSize.Height;
+            // Moves the remembered height opposite to this button's size change after its first
+            // layout. For example, if the button grows from 20 to 30, the target's expand height drops by 10.
+            if (sizeInfo.PreviousSize.Height != 0)
+                _targetHeight += sizeInfo.PreviousSize.Height - sizeInfo.NewSize.Height;
         }
         /// <summary>
         /// 预览鼠标左键弹起时
