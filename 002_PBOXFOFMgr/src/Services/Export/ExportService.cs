@@ -106,7 +106,7 @@ namespace PBOX.FOFMgr.Services.Export
                     int dispIndex = GetDispalyIndex(info);
                     CellType cellType = GetCellType(info);
 
-                    // Columns with an unmapped type are created as CellType.Unknown and then given
+                    // Columns with an unmapped type are created as CellType.String and then given
                     // a string value.
                     ICell cell = row.CreateCell(dispIndex, cellType);
 
@@ -195,7 +195,7 @@ namespace PBOX.FOFMgr.Services.Export
 
                 return CellType.String;
             }
-            // Exact type match only; nullable, decimal and long fall through to Unknown.
+            // Exact type match only; nullable, decimal and long fall through to String.
             if (propertyType == typeof(double) || propertyType == typeof(float) || propertyType == typeof(int))
             {
                 return CellType.Numeric;
@@ -206,7 +206,7 @@ namespace PBOX.FOFMgr.Services.Export
                 return CellType.Boolean;
             }
 
-            return CellType.Unknown;
+            return CellType.String;
         }
     }
 }
