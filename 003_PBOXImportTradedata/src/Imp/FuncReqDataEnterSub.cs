@@ -216,7 +216,7 @@ namespace PBOX.ImportTradedata.Imp
                     {
                         this.secuModelSub.CurrQryNum = 0;
                         this.secuModelSub.DealStatus = "转入失败";
-                        this.secuModelSub.ErrorInfo = this.secuModelSub.FileName + " 请求失败:" + ex.Message + "  " + ex.InnerException.Message;
+                        this.secuModelSub.ErrorInfo = this.secuModelSub.FileName + " 请求失败:" + ex.Message + "  " + (ex.InnerException != null ? ex.InnerException.Message : "");
                         this.secuModelSub.PositionStr = firstPositionStr;
                         // A failed batch reports the error, and the loop goes on with the next
                         // batch.

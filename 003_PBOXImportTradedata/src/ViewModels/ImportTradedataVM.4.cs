@@ -128,7 +128,7 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 var importFile = obj as ImportFile;
                 ExcelHelper excel = new ExcelHelper(importFile.FilePath);
-                DataTable dt = excel.ExcelToDataTable(null, true);
+                DataTable dt = excel.ExcelToDataTable(null, true) ?? new DataTable();
                 if (dt != null)
                 {
                     List<IndexComponentInfo> items = new List<IndexComponentInfo>();
@@ -194,7 +194,7 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 var importFile = obj as ImportFile;
                 ExcelHelper excel = new ExcelHelper(importFile.FilePath);
-                DataTable dt = excel.ExcelToDataTable(null, true);
+                DataTable dt = excel.ExcelToDataTable(null, true) ?? new DataTable();
                 if (dt != null)
                 {
                     List<OraganInfo> items = new List<OraganInfo>();
@@ -254,7 +254,7 @@ namespace PBOX.ImportTradedata.ViewModels
             {
                 var importFile = obj as ImportFile;
                 ExcelHelper excel = new ExcelHelper(importFile.FilePath);
-                DataTable dt = excel.ExcelToDataTable(null, true);
+                DataTable dt = excel.ExcelToDataTable(null, true) ?? new DataTable();
                 if (dt != null)
                 {
                     List<BondBasicInfo> items = new List<BondBasicInfo>();

@@ -45,7 +45,7 @@ namespace PBOX.ImportTradedata.ViewModels
                     // The null argument and true are passed straight to ExcelToDataTable. Column
                     // names such as JYSC and ZQDM are then looked up by name, so a sheet without
                     // them throws on each row and marks the file as failed.
-                    System.Data.DataTable tableData = excelHelper.ExcelToDataTable(null, true);
+                    System.Data.DataTable tableData = excelHelper.ExcelToDataTable(null, true) ?? new System.Data.DataTable();
 
                     if (tableData != null)
                     {
@@ -110,8 +110,8 @@ namespace PBOX.ImportTradedata.ViewModels
                             }, importFile);
 
                         }
-                        // The callback always runs on the UI thread. It is skipped only when the
-                        // table itself came back null, and then the caller gets no call at all.
+                        // The callback always runs on the UI thread, with an empty list when
+                        // nothing was read.
                         UIContext.Send(
                             (obj1) =>
                             {
@@ -153,7 +153,7 @@ namespace PBOX.ImportTradedata.ViewModels
                     var file = obj as ImportFile;
 
                     ExcelHelper excelHelper = new ExcelHelper(file.FilePath);
-                    System.Data.DataTable tableData = excelHelper.ExcelToDataTable(null, true);
+                    System.Data.DataTable tableData = excelHelper.ExcelToDataTable(null, true) ?? new System.Data.DataTable();
 
                     if (tableData != null)
                     {
