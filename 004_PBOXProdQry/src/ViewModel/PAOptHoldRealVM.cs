@@ -292,6 +292,8 @@ namespace PBOX.ProdQry.ViewModel
             }
             catch (Exception e)
             {
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
                 HsMessageBox.Show(e.Message);
                 UcfContext.LogError(e.Message);
             }
@@ -320,8 +322,8 @@ namespace PBOX.ProdQry.ViewModel
             {
                 HsMessageBox.Show(wr.CustErrorMessage);
             }
-            // These flags are reset only in this callback. If Execute throws before a callback is
-            // scheduled, the query button stays disabled.
+            // These flags are reset in this callback, or in the catch of
+            // HighMelvinexProdAccountRealQry if Execute throws before a callback is scheduled.
             IsLoadedOfCode = false;
             IsQueryButtonEnabled = true;
         }

@@ -540,9 +540,8 @@ namespace PBOX.ProdQry.ViewModel
                         {
                             HsMessageBox.Show(wr.CustErrorMessage);
                         }
-                        // These flags are reset only inside the callback; if Execute throws before
-                        // the callback runs, the loading indicator stays on and the query button
-                        // stays disabled.
+                        // These flags are reset here, or in the catch below if building or sending
+                        // the request throws.
                         IsLoadedOfCode = false;
                         IsQueryButtonEnabled = true;
 
@@ -556,6 +555,8 @@ namespace PBOX.ProdQry.ViewModel
             }
             catch (Exception ex)
             {
+                IsLoadedOfCode = false;
+                IsQueryButtonEnabled = true;
                 HsMessageBox.Show(ex.Message);
                 UcfContext.LogError(ex.Message);
             }
