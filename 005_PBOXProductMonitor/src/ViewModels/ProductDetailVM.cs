@@ -162,9 +162,8 @@ namespace PBOX.ProductMonitor.ViewModels
             // The handlers are wired and the service's collections shared before the query runs,
             // so a result or error raised during the query already reaches this screen.
             _productDetailService.QueryProductDetailInfoAction = QueryProductDetailInfo;
-            // The handlers are added with += each time the window loads, and ClosingdAction never
-            // removes them. A second load on the same instance therefore shows each error message
-            // twice.
+            // The handlers are added with += each time the window loads, and ClosingdAction
+            // removes them, so a closed window shows no more error messages.
             _productDetailService.ExecuteErrorMessageEventHandler += ProductDetailService_ExecuteErrorMessageEventHandler;
             _productDetailService.QueryProductDetailInfoErrorEventHandler += ProductDetailService_QueryProductDetailInfoErrorEventHandler;
             // These collections are the service's own instances, not copies. The service fills
@@ -245,6 +244,8 @@ namespace PBOX.ProductMonitor.ViewModels
         /// </summary>
         private void ClosingdAction()
         {
+            _productDetailService.ExecuteErrorMessageEventHandler -= ProductDetailService_ExecuteErrorMessageEventHandler;
+            _productDetailService.QueryProductDetailInfoErrorEventHandler -= ProductDetailService_QueryProductDetailInfoErrorEventHandler;
         }
         #endregion
 
