@@ -182,28 +182,31 @@ namespace PBOX.ProductMonitor.Services.Entrust
         {
             // Read once so every order in the batch shares the same number.
             var batchNo = BatchNo;
-            // The dictionaries are rebuilt on each call, so starting a second batch before the
-            // first finishes drops the first batch's counts and its summary never fires.
-            _entrustCount = entrusts.Count;
-            _entrustDict = new Dictionary<int, uint>();
-            _entrustErrorDict = new Dictionary<int, uint>();
-            if (_entrustDict.ContainsKey(batchNo))
+            // The dictionaries are created once and keep one entry per batch, so starting a second
+            // batch before the first finishes keeps the first batch's counts.
+            lock (_entrustLock)
             {
-                _entrustDict[batchNo] = (uint)entrusts.Count;
-            }
-            else
-            {
-                // Remaining-reply count; it reaches zero when the last order answers. An empty
-                // list adds a count of 0 and sends nothing, so no summary fires.
-                _entrustDict.Add(batchNo, (uint)entrusts.Count);
-            }
-            if (_entrustErrorDict.ContainsKey(batchNo))
-            {
-                _entrustErrorDict[batchNo] = 0;
-            }
-            else
-            {
-                _entrustErrorDict.Add(batchNo, 0);
+                _entrustCount = entrusts.Count;
+                if (_entrustDict == null) _entrustDict = new Dictionary<int, uint>();
+                if (_entrustErrorDict == null) _entrustErrorDict = new Dictionary<int, uint>();
+                if (_entrustDict.ContainsKey(batchNo))
+                {
+                    _entrustDict[batchNo] = (uint)entrusts.Count;
+                }
+                else
+                {
+                    // Remaining-reply count; it reaches zero when the last order answers. An empty
+                    // list adds a count of 0 and sends nothing, so no summary fires.
+                    _entrustDict.Add(batchNo, (uint)entrusts.Count);
+                }
+                if (_entrustErrorDict.ContainsKey(batchNo))
+                {
+                    _entrustErrorDict[batchNo] = 0;
+                }
+                else
+                {
+                    _entrustErrorDict.Add(batchNo, 0);
+                }
             }
             foreach (var entrust in entrusts)
             {
@@ -256,8 +259,9 @@ namespace PBOX.ProductMonitor.Services.Entrust
 
         public void Withdraw(SecuWithdrawInfo info, Action<string> callback, Action<string> errorCallback)
         {
-            // Every cancel, even a single one, goes through the batch bookkeeping, so calling this
-            // alone reports against whatever batch list is current.
+            // A cancel sent while a batch withdraw is pending goes through the batch bookkeeping;
+            // a single one started with no batch pending reports directly.
+            var isSingle = _withdrawList.Count == 0;
             var req = WithdrawReq(info);
             _Context.CmdManager.F6111003_Command.Execute(req, r =>
             {
@@ -265,13 +269,16 @@ namespace PBOX.ProductMonitor.Services.Entrust
                 if (r.IsError)
                 {
                     UcfContext.LogError(string.Format("请求参数：{0}，错误信息：{1}。", req.ToString(), r.ErrorMessage), "撤单失败");
-                    BatchWithdrawCallback(req.EntrustNo, errorCallback, msg, true);
+                    if (isSingle) errorCallback?.Invoke(r.CustErrorMessage);
+                    else BatchWithdrawCallback(req.EntrustNo, errorCallback, msg, true);
                     return;
                 }
 
                 var result = r.Result;
-                UcfContext.LogWarn(string.Format("委托号:{0},交易日期:{1}", result.EntrustNoOld, result.InitDate), "撤单成功");
-                BatchWithdrawCallback(result.EntrustNoOld, callback, msg);
+                var content = string.Format("委托号:{0},交易日期:{1}", result.EntrustNoOld, result.InitDate);
+                UcfContext.LogWarn(content, "撤单成功");
+                if (isSingle) callback?.Invoke(content);
+                else BatchWithdrawCallback(result.EntrustNoOld, callback, msg);
             });
         }
 
