@@ -728,26 +728,23 @@ namespace PBOX.ProductMonitor.ViewModels
                     foreach (var item in EntrustList)
                     {
                         // The holding lookup has the same rule as in RefreshEntrustAndWithdraw. A
-                        // duplicate or missing holding for a qualifying order throws inside this
-                        // callback.
+                        // duplicate holding for a qualifying order throws inside this callback; an
+                        // order whose holding is missing is not placed again.
                         if (oldlist < item.EntrustNo
                             && item.EntrustType == '2'
                             && _notimingnoWidthdraw.Contains(item.EntrustStatus)
-                            && !_timingRiskFlag.Contains(_secuHoldList.
+                            && _secuHoldList.
                                 Where(s => s.StockCode == item.StockCode &&
                                 s.TradeUnit == item.TradeUnit &&
                                 s.ExchangeType == item.ExchangeType)
-                                .SingleOrDefault().RiskFlag))
+                                .SingleOrDefault() is SecuPosistionInfo hold
+                            && !_timingRiskFlag.Contains(hold.RiskFlag))
                         {
                             itemsEntrust.Add(new SecuEntrustInfo()
                             {
                                 BatchNo = item.BatchNo,
                                 EntrustAmount = item.EntrustAmount,
-                                EntrustPrice = _secuHoldList.
-                                Where(s => s.StockCode == item.StockCode &&
-                                s.TradeUnit == item.TradeUnit &&
-                                s.ExchangeType == item.ExchangeType)
-                                .SingleOrDefault().LastPrice,
+                                EntrustPrice = hold.LastPrice,
                                 EntrustProp = item.PtEntrustProp,
                                 EntrustPriceType = PriceType.Last,
                                 StockCode = item.StockCode,
