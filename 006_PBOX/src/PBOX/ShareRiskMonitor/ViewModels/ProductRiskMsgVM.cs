@@ -214,8 +214,13 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                     //加载完成
                     this.IsRiskMsgLoading = false;
                     // 已跳页时按新结果刷新当前页；总数随每次查询刷新
+                    // 当前页超出新结果时回到第一页
                     if (this.RiskMsgList is PagedList<RiskMsgBase>)
+                    {
+                        if ((this.PageIndex - 1) * (int)this.PageSize >= this.RiskMsgService.RiskMsgList.Count)
+                            this.PageIndex = 1;
                         this.PageChanged();
+                    }
                     else
                         this.TotalCount = this.RiskMsgService.RiskMsgList.Count;
                 }, msg =>
