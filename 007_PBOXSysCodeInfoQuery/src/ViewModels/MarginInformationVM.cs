@@ -574,6 +574,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
         /// </summary>
         void SearchUnderlyCodeData()
         {
+            UnderlyCodeCurrentPageIndex = 1;
             F360216_InfoListFilteringResults = UnderlyCodeFilteringResultsAction(F360216_InfoList, UnderlyCodeSearchKey);
             // This collection is refilled right after with just the current page.
             F360216_InfoListShow = new ObservableCollection<F360216_Info>(F360216_InfoListFilteringResults);
