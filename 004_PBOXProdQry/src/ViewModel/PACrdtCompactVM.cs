@@ -25,6 +25,7 @@ namespace PBOX.ProdQry.ViewModel
     class PACrdtCompactVM : IsLoadedOneTime
     {
         private string tempPositionStr = "";
+        private int _qryVersion;
         private string AllBranchList = "";
         /// <summary>
         /// 是否允许交易
@@ -488,10 +489,12 @@ namespace PBOX.ProdQry.ViewModel
         }
         private void PtcompactInfoQry()
         {
-            // These busy flags disable the search button until the callback resets them, on both
-            // success and error, or until the catch below does when the request cannot be sent.
+            // These busy flags disable the search button until the latest request's callback
+            // resets them, on both success and error, or until the catch below does when the
+            // request cannot be sent.
             IsLoadedOfCode = true;
             IsSearchButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // Dates are sent as yyyyMMdd integers, so any time of day is dropped.
             int start = int.Parse(InitDate.ToString("yyyyMMdd"));
             int BeginTimer000 = int.Parse(BeginDate.ToString("yyyyMMdd"));
@@ -520,6 +523,11 @@ namespace PBOX.ProdQry.ViewModel
                     PositionStr = tempPositionStr
                 }, delegate (IWorkResult<ObservableCollection<F361593_Info>> wr)
                 {
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion != _qryVersion)
+                    {
+                        return;
+                    }
                     if (!wr.IsError)
                     {
                         // An empty page leaves the rows and the cursor unchanged, so pressing

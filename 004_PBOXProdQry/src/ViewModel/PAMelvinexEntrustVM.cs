@@ -27,6 +27,7 @@ namespace PBOX.ProdQry.ViewModel
     {
         private int _MenuId = 0;
         private string tempPositionStr = "";
+        private int _qryVersion;
         public PAMelvinexEntrustVM(int MenuId, F110002_Info SysArg, F360041_Info Ptarg, ObservableCollection<F361501_Info> ProdAccount_Source)
         {
             _MenuId = MenuId;
@@ -390,6 +391,7 @@ namespace PBOX.ProdQry.ViewModel
             // in the result callback, or when sending the request fails.
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // The dates are sent as yyyyMMdd integers, for example the fifth of March becomes the
             // year's digits followed by 0305.
             int BeginDateT = int.Parse(BeginDate.ToString("yyyyMMdd"));
@@ -413,6 +415,11 @@ namespace PBOX.ProdQry.ViewModel
                     },
                     (IWorkResult<ObservableCollection<F361658_Info>> wr) =>
                     {
+                        // Only the most recently issued request may change the lists or flags.
+                        if (qryVersion != _qryVersion)
+                        {
+                            return;
+                        }
                         if (!wr.IsError)
                         {
                             // An empty page leaves the lists and the cursor as they were.

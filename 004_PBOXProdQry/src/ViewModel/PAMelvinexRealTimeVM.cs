@@ -25,6 +25,7 @@ namespace PBOX.ProdQry.ViewModel
     {
         private int _MenuId;
         private string tempPositionStr;
+        private int _qryVersion;
 
         public PAMelvinexRealTimeVM(int MenuId, F110002_Info SysArg, F360041_Info Ptarg, ObservableCollection<F361501_Info> ProdAccount_Source)
         {
@@ -251,6 +252,7 @@ namespace PBOX.ProdQry.ViewModel
             // the request cannot be sent.
             this.IsLoadedOfCode = true;
             this.IsQueryButtonEnabled = false;
+            int qryVersion = ++this._qryVersion;
             // The dates are turned back into yyyyMMdd integers, the same form the init dates were
             // parsed from.
             int beginDate = int.Parse(this.BeginDate.ToString("yyyyMMdd"));
@@ -276,7 +278,8 @@ namespace PBOX.ProdQry.ViewModel
                 // than a page index.
                 request1.RequestNum = 50;
                 F361659_Request request = request1;
-                _Context.CmdManger.F361659_Command.Execute(request, wr => this.tempRebackResult(wr));
+                // Only the most recently issued request may change the lists or flags.
+                _Context.CmdManger.F361659_Command.Execute(request, wr => { if (qryVersion == this._qryVersion) this.tempRebackResult(wr); });
             }
             catch (Exception ex)
             {

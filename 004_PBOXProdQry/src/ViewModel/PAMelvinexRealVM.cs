@@ -22,6 +22,7 @@ namespace PBOX.ProdQry.ViewModel
 
         private int _MenuId;
         private string tempPositionStr = "";
+        private int _qryVersion;
 
         /// <summary>
         /// InitData runs before ProdAccountSet, so the collections and dates exist before the
@@ -376,6 +377,7 @@ namespace PBOX.ProdQry.ViewModel
             // catch block restores them, so a second query cannot start while one is running.
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // Dates go back to the yyyyMMdd integer form, so 5 January 2024 is sent as 20240105.
             int tempBeginDate = int.Parse(BeginDate.ToString("yyyyMMdd")); //开始日期
             int tempEndDate = int.Parse(EndDate.ToString("yyyyMMdd"));  //结束日期
@@ -409,6 +411,11 @@ namespace PBOX.ProdQry.ViewModel
                     RequestNum = 50,
                 }, wr =>
                 {
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion != _qryVersion)
+                    {
+                        return;
+                    }
                     if (!wr.IsError)
                     {
                         // An empty result leaves the list and the cursor unchanged, so repeating

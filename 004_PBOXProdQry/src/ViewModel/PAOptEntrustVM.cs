@@ -27,6 +27,7 @@ namespace PBOX.ProdQry.ViewModel
     {     
         int _MenuId = 0;
         string tempPositionStr = "";
+        private int _qryVersion;
         public PAOptEntrustVM(int MenuId,
             F110002_Info SysArg,
             F360041_Info Ptarg,
@@ -340,9 +341,11 @@ namespace PBOX.ProdQry.ViewModel
         {
             //加载进度条浮层
             IsLoadedOfCode = true;
-            // These flags are restored inside the callback, after a response arrives, whether
-            // it is an error or not, or in the catch block if building or sending throws.
+            // These flags are restored inside the callback of the latest request, after its
+            // response arrives, whether it is an error or not, or in the catch block if building
+            // or sending throws.
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // Both dates are sent as yyyyMMdd integers, and any time of day is dropped.
             int beginDate = int.Parse(BeginDate.ToString("yyyyMMdd"));
             int endDate = int.Parse(EndDate.ToString("yyyyMMdd"));
@@ -363,6 +366,11 @@ namespace PBOX.ProdQry.ViewModel
                     RequestNum = 50
                 }, wr =>
                 {
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion != _qryVersion)
+                    {
+                        return;
+                    }
                     if (!wr.IsError)
                     {
                         if (wr.Result.Count > 0)

@@ -261,6 +261,7 @@ namespace PBOX.ProdQry.ViewModel
         {
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // Dates are sent as yyyyMMdd integers, for example 2024-01-05 becomes 20240105.
             int beginDate = int.Parse(BeginDate.ToString("yyyyMMdd"));
             int endDate = int.Parse(EndDate.ToString("yyyyMMdd"));
@@ -287,7 +288,8 @@ namespace PBOX.ProdQry.ViewModel
                     RequestNum = 50
                 }, wr =>
                 {
-                    HighMelvinexProdAccountRealQryCompleted(wr);
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion == _qryVersion) HighMelvinexProdAccountRealQryCompleted(wr);
                 });
             }
             catch (Exception e)
@@ -344,6 +346,7 @@ namespace PBOX.ProdQry.ViewModel
         }
         private int _MenuId;
         private string tempPositionStr = "";
+        private int _qryVersion;
         #endregion
     }
 }

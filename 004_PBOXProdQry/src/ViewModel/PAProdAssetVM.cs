@@ -18,6 +18,7 @@ namespace PBOX.ProdQry.ViewModel
     {
         private int _MenuId;
         private string tempPositionStr;
+        private int _qryVersion;
         public PAProdAssetVM(int MenuId, F110002_Info SysArg, F360041_Info Ptarg, ObservableCollection<F361501_Info> ProdAccount_Source)
         {
             tempPositionStr = "";
@@ -277,10 +278,11 @@ namespace PBOX.ProdQry.ViewModel
         /// </summary>
         private void HighPordAssetQry()
         {
-            // These flags stay set until the callback runs, or until sending throws. The callback
-            // resets them on both success and error.
+            // These flags stay set until the latest request's callback runs, or until sending
+            // throws. That callback resets them on both success and error.
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
 
             // Dates are sent back to the service as yyyyMMdd integers, the same form they were
             // parsed from.
@@ -299,6 +301,11 @@ namespace PBOX.ProdQry.ViewModel
                     RequestNum = 50//步长
                 }, wr =>
                 {
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion != _qryVersion)
+                    {
+                        return;
+                    }
                     if (!wr.IsError)
                     {
                         // An empty page leaves the cursor and the shown list unchanged, so

@@ -22,6 +22,7 @@ namespace PBOX.ProdQry.ViewModel
 
 
         private string tempPositionStr = "";
+        private int _qryVersion;
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -373,6 +374,7 @@ namespace PBOX.ProdQry.ViewModel
         {
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // The dates go back to the same numeric form the service expects, for example
             // 2024-01-05 becomes 20240105.
             int beginDate = int.Parse(BeginDate.ToString("yyyyMMdd"));
@@ -401,6 +403,11 @@ namespace PBOX.ProdQry.ViewModel
                 };
                 _Context.CmdManger.F361590_Command.Execute(qryReq, (wr) =>
                 {
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion != _qryVersion)
+                    {
+                        return;
+                    }
                     if (!wr.IsError)
                     {
                         // An empty page leaves the list and the cursor unchanged, so pressing

@@ -476,6 +476,7 @@ namespace PBOX.ProdQry.ViewModel
         }
 
         string tempPositionStr;
+        private int _qryVersion;
         /// <summary>
         /// 查询根据条件查询实时数据
         /// </summary>
@@ -483,6 +484,7 @@ namespace PBOX.ProdQry.ViewModel
         {
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
 
             // Dates go to the request as yyyyMMdd integers, e.g. 5 March 2024 becomes 20240305.
             int tStartDate = int.Parse(BeginDate.ToString("yyyyMMdd"));
@@ -514,6 +516,11 @@ namespace PBOX.ProdQry.ViewModel
                     },
                     wr =>
                     {
+                        // Only the most recently issued request may change the lists or flags.
+                        if (qryVersion != _qryVersion)
+                        {
+                            return;
+                        }
                         if (!wr.IsError)
                         {
                             // An empty page leaves the list and cursor as they were; only the

@@ -22,6 +22,7 @@ namespace PBOX.ProdQry.ViewModel
     {
         int _MenuId=0;
         string tempPositionStr = "";
+        private int _qryVersion;
         public PASecuStockVM(int MenuId, F110002_Info SysArg, F360041_Info Ptarg, ObservableCollection<F361501_Info> ProdAccount_Source)
         {
             _MenuId = MenuId;
@@ -347,6 +348,7 @@ namespace PBOX.ProdQry.ViewModel
         {
             IsLoadedOfCode = true;
             IsQueryButtonEnabled = false;
+            int qryVersion = ++_qryVersion;
             // Dates go to the service as yyyyMMdd integers, e.g. 15 March 2024 becomes 20240315.
             var beginDate = int.Parse(this.BeginDate.ToString("yyyyMMdd"));
             var endDate = int.Parse(this.EndDate.ToString("yyyyMMdd"));
@@ -371,6 +373,11 @@ namespace PBOX.ProdQry.ViewModel
                     RequestNum = 50
                 }, wr =>
                 {
+                    // Only the most recently issued request may change the lists or flags.
+                    if (qryVersion != _qryVersion)
+                    {
+                        return;
+                    }
                     if (!wr.IsError)
                     {
                         // An empty page leaves the cursor and rows unchanged, so pressing More
