@@ -5,6 +5,7 @@ using HSUCF.Communication;
 using HSUCF.WPF.Core;
 using PBOX.ProductMonitor;
 using PBOX.ProductMonitor.Common.Sdk.Request;
+using PBOX.ProductMonitor.Model.Entrust;
 using PBOX.ProductMonitor.Models;
 using PBOX.ProductMonitor.Models.Entrust;
 using PBOX.ProductMonitor.Models.Order;
@@ -68,6 +69,24 @@ namespace PBOX.Tests.ProductMonitor
             Assert.Equal("pwd", first.GetStr("password"));
             Assert.Equal('H', first.GetChar("entrust_type"));
             Assert.Equal('0', first.GetChar("organ_prop"));
+        }
+
+        [Fact]
+        public void BatchLinesWhoseStockLookupFailsCountAsFailedInTheSummary()
+        {
+            var server = TestHost.Start();
+            server.Register(6820201);
+            _Context.Initialize();
+            var messages = new List<string>();
+
+            UcfContext.GetObj<SecuEntrustService>().BatchEntrust(new List<SecuEntrustInfo>
+            {
+                new SecuEntrustInfo { TradeAccount = "U1", StockCode = "600000", ExchangeType = "1", EntrustAmount = 100, EntrustPriceType = PriceType.Limit, EntrustProp = "0" },
+                new SecuEntrustInfo { TradeAccount = "U1", StockCode = "000001", ExchangeType = "2", EntrustAmount = 100, EntrustPriceType = PriceType.Limit, EntrustProp = "0" },
+            }, messages.Add, messages.Add);
+
+            Assert.Equal(new[] { "批量委托 - 总数量：2,失败个数：2。" }, messages);
+            Assert.Empty(server.RequestsOf(6111008));
         }
 
         static void HsufContextPassword(string password)

@@ -213,6 +213,26 @@ namespace PBOX.Tests.ShareRiskMonitor
         }
 
         [Fact]
+        public void ASecondBatchSentBeforeTheFirstIsAnsweredKeepsBothSummaries()
+        {
+            var server = Host.Start();
+            var firstAnswer = new System.Threading.ManualResetEventSlim();
+            server.Register(6820201, Row("stock_code", "600000", "down_price", 9.0, "up_price", 11.0, "last_price", 10.0));
+            server.Register(6111008, r => { firstAnswer.Wait(5000); return new[] { Row("entrust_no", 1, "batch_no", r.GetInt("batch_no")) }; });
+            var service = UcfContext.GetObj<ISecuEntrustService>();
+            var results = new List<string>();
+            SecuEntrustInfo Line() => new SecuEntrustInfo { TradeAccount = "T001", StockCode = "600000", ExchangeType = "1", EntrustAmount = 100, EntrustPriceType = PriceType.Down, EntrustProp = "0" };
+
+            service.BatchEntrust(new List<SecuEntrustInfo> { Line() }, m => { lock (results) results.Add(m); }, m => { lock (results) results.Add(m); });
+            System.Threading.Thread.Sleep(50); // a batch number is a new Random's first value, seeded from the clock
+            service.BatchEntrust(new List<SecuEntrustInfo> { Line() }, m => { lock (results) results.Add(m); }, m => { lock (results) results.Add(m); });
+            firstAnswer.Set();
+            Host.Until(() => { lock (results) return results.Count == 2; });
+
+            Assert.All(results, m => Assert.Equal("批量委托 - 总数量：1,失败个数：0。", m));
+        }
+
+        [Fact]
         public void CancelGoesToTheHongKongFunctionForGAndS()
         {
             var server = Host.Start();

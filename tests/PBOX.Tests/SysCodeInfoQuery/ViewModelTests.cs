@@ -42,6 +42,10 @@ namespace PBOX.Tests.SysCodeInfoQuery
             vm.AsSureCodeCurrentPageIndex = 2;
             vm.PageIndexChangeCommand.Execute(null);
             Assert.Equal(new[] { "600016" }, vm.F360215_InfoListShow.Select(i => i.StockCode));
+            // a search from page 2 whose hits fill one page shows them on page 1
+            vm.AsSureCodeSearchKey = "万科";
+            vm.SearchButtonClick.Execute(null);
+            Assert.Equal(new[] { "000002" }, vm.F360215_InfoListShow.Select(i => i.StockCode));
         }
 
         [Fact]
