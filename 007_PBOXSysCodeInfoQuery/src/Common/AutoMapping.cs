@@ -1,3 +1,4 @@
+using AutoMapper;
 using PBOX.SysCodeInfoQuery.Sdk.Model;
 using PBOX.SysCodeInfoQuery.Models;
 using PBOX.SysCodeInfoQuery.Sdk.Request;
