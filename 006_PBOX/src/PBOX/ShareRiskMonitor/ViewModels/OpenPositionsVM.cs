@@ -509,7 +509,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             try
             {
                 // Each flag hides rows, it does not select them: IsFilterDown drops RiskFlag '2',
-                // IsFilterUp drops RiskFlag '1', IsFilterStop drops StkCodeStatus other than '1'.
+                // IsFilterUp drops RiskFlag '1', IsFilterStop drops StkCodeStatus '1' (停牌).
                 // With all three off, every cached row passes.
                 var data = _secuHoldList.Where(s => IsFilterDown ? s.RiskFlag != '2' : true)
                     .Where(s => IsFilterUp ? s.RiskFlag != '1' : true)
