@@ -53,49 +53,48 @@ namespace PBOX.ProductMonitor.Models
         }
 
         /// <summary>
-        /// The backing field names say amount while the properties say percent; the value is stored
-        /// as given, with no scaling here.
+        /// The percent values are stored as given, with no scaling here.
         /// </summary>
-        private double capital_amount;
+        private double capital_percent;
         public double CapitalPercent
         {
-            get { return capital_amount; }
+            get { return capital_percent; }
             set
             {
-                capital_amount = value;
+                capital_percent = value;
                 base.RaisePropertyChanged<double>(() => CapitalPercent);
             }
         }
 
-        private double circulate_amount;
+        private double circulate_percent;
         public double CirculatePercent
         {
-            get { return circulate_amount; }
+            get { return circulate_percent; }
             set
             {
-                circulate_amount = value;
+                circulate_percent = value;
                 base.RaisePropertyChanged<double>(() => CirculatePercent);
             }
         }
 
-        private double issue_amount_ex;
+        private double issue_ex_percent;
         public double IssueExPercent
         {
-            get { return issue_amount_ex; }
+            get { return issue_ex_percent; }
             set
             {
-                issue_amount_ex = value;
+                issue_ex_percent = value;
                 base.RaisePropertyChanged<double>(() => IssueExPercent);
             }
         }
 
-        private double circulate_amount_ex;
+        private double circulate_ex_percent;
         public double CirculateExPercent
         {
-            get { return circulate_amount_ex; }
+            get { return circulate_ex_percent; }
             set
             {
-                circulate_amount_ex = value;
+                circulate_ex_percent = value;
                 base.RaisePropertyChanged<double>(() => CirculateExPercent);
             }
         }

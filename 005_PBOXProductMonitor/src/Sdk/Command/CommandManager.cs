@@ -92,7 +92,7 @@ namespace PBOX.ProductMonitor.Sdk.Command
             {
                 return new WorkCommand<F6820300_Request, ObservableCollection<F6820300_Info>>(r =>
                 {
-                    return HsufContext.ApiHandler.Execute<F6820300_Response>(r).F6820200_InfoList;
+                    return HsufContext.ApiHandler.Execute<F6820300_Response>(r).F6820300_InfoList;
                 });
             }
         }
@@ -106,9 +106,7 @@ namespace PBOX.ProductMonitor.Sdk.Command
             {
                 return new WorkCommand<F120061_Request, ObservableCollection<F120061_Info>>(r =>
                 {
-                    // The F120061 response exposes its thresholds under F120038_InfoList; that is
-                    // the property read here.
-                    return HsufContext.ApiHandler.Execute<F120061_Response>(r).F120038_InfoList;
+                    return HsufContext.ApiHandler.Execute<F120061_Response>(r).F120061_InfoList;
                 });
             }
         }

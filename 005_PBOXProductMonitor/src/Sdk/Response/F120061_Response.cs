@@ -5,24 +5,20 @@ using System.Collections.ObjectModel;
 
 namespace PBOX.ProductMonitor.Sdk.Response
 {
-    /// <summary>
-    /// The list property is named F120038 but holds F120061_Info branch rows; bindings must use the
-    /// F120038 name.
-    /// </summary>
     public class F120061_Response : IResponse
     {
         public F120061_Response()
         {
-            F120038_InfoList = new ObservableCollection<F120061_Info>();
+            F120061_InfoList = new ObservableCollection<F120061_Info>();
         }
-        private ObservableCollection<F120061_Info> f120038_InfoList;
+        private ObservableCollection<F120061_Info> f120061_InfoList;
 
-        public ObservableCollection<F120061_Info> F120038_InfoList
+        public ObservableCollection<F120061_Info> F120061_InfoList
         {
-            get { return f120038_InfoList; }
+            get { return f120061_InfoList; }
             // The setter is private, so callers can only add to the collection created in the
             // constructor.
-            private set { f120038_InfoList = value; }
+            private set { f120061_InfoList = value; }
         }
         #region IResponse 成员
 
@@ -50,12 +46,12 @@ namespace PBOX.ProductMonitor.Sdk.Response
 
 
             // Rows accumulate across calls; the collection is never cleared here.
-            F120038_InfoList.Add(info);
+            F120061_InfoList.Add(info);
         }
 
         public void Parser(object info)
         {
-            F120038_InfoList.Add((F120061_Info)info);
+            F120061_InfoList.Add((F120061_Info)info);
         }
         #endregion
     }

@@ -11,14 +11,14 @@ namespace PBOX.ProductMonitor.Sdk.Response
     {
       // This is an ObservableCollection so that bound views refresh as each futures holding row is
       // added.
-      F6820200_InfoList = new ObservableCollection<F6820300_Info>();
+      F6820300_InfoList = new ObservableCollection<F6820300_Info>();
     }
 
-    public ObservableCollection<F6820300_Info> F6820200_InfoList { get; private set; }
+    public ObservableCollection<F6820300_Info> F6820300_InfoList { get; private set; }
 
     public void Parser(object info)
     {
-      F6820200_InfoList.Add((F6820300_Info)info);
+      F6820300_InfoList.Add((F6820300_Info)info);
     }
     /// <summary>
     /// One call per reply row. entrust_bs and hedge_type are single chars, and the amounts, margin
@@ -39,7 +39,7 @@ namespace PBOX.ProductMonitor.Sdk.Response
       item.TodayCurrentAmount = unpacker.GetDouble("today_current_amount");
       item.MelvinexAsset = unpacker.GetDouble("melvinex_asset");
       item.AssetBalance = unpacker.GetDouble("asset_balance");
-      F6820200_InfoList.Add(item);
+      F6820300_InfoList.Add(item);
     }
   }
 }

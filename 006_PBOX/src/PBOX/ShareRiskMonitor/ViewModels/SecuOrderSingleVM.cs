@@ -408,14 +408,14 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             {
                 // SingleOrDefault throws if the same trade unit holds two positions with the same
                 // code and market, so this lookup assumes they are unique.
-                var secuPivo = SecuPosistionList
+                var secuOrder = SecuPosistionList
                     .Where(s => s.TradeUnit == TradeUnitCheckedItem.Value.ToString())
                     .Where(s => s.StockCode == StockCode)
                     .Where(s => s.ExchangeType == ExchangeType)
                     .SingleOrDefault();
 
-                if (secuPivo != null)
-                    SetOrderInfo(secuPivo);
+                if (secuOrder != null)
+                    SetOrderInfo(secuOrder);
             }
         }
         /// <summary>
@@ -477,17 +477,17 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                         // This matches on trade unit and code only, not on market, so
                         // FirstOrDefault takes the first match if the same code is held in several
                         // markets.
-                        var secuPivo = SecuPosistionList
+                        var secuOrder = SecuPosistionList
                                 .Where(s => s.TradeUnit == TradeUnitCheckedItem.Value.ToString())
                                 .Where(s => s.StockCode == StockCode)
                                 .FirstOrDefault();
-                        if (secuPivo == null)
+                        if (secuOrder == null)
                         {
                             HsMessageBox.Show("此交易单元无此代码持仓");
                             InitSecuOrder(); //重置界面
                             return;
                         }
-                        SetOrderInfo(secuPivo);
+                        SetOrderInfo(secuOrder);
                     }
                     else
                     {
@@ -716,12 +716,12 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 {
                     // SingleOrDefault throws if duplicate holdings match. The Any check above
                     // ensures the result is not null.
-                    var secuPivo = SecuPosistionList.Where(s => s.TradeUnit == TradeUnitCheckedItem.Value.ToString())
+                    var secuOrder = SecuPosistionList.Where(s => s.TradeUnit == TradeUnitCheckedItem.Value.ToString())
                     .Where(s => s.StockCode == StockCode)
                     .Where(s => s.ExchangeType == ExchangeType)
                     .SingleOrDefault();
 
-                    SetOrderInfo(secuPivo);
+                    SetOrderInfo(secuOrder);
                 }
             }
         }

@@ -730,13 +730,13 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                 // The first parent category becomes the current selection when none is chosen yet.
                 if (null == this.AssetCategory)
                 {
-                    var temacArray = AssetCategoryList.SingleOrDefault(s => s.Value == item.Value);
+                    var category = AssetCategoryList.SingleOrDefault(s => s.Value == item.Value);
 
-                    if (null == temacArray)
+                    if (null == category)
                     {
                         continue;
                     }
-                    this.AssetCategory = temacArray;
+                    this.AssetCategory = category;
                 }
 
                 foreach (var itemc in item.SubCategoryList)

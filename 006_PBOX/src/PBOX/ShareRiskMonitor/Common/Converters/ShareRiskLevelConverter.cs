@@ -28,13 +28,13 @@ namespace PBOX.ShareRiskMonitor.Common.Converters
 
             // The value must be a boxed char; any other type throws an invalid cast, which this
             // method does not catch.
-            char str = (char)value;
+            char flag = (char)value;
 
-            if (str != '0')
+            if (flag != '0')
             {
                 // The entry number is boxed as an int; DictConverter calls ToString on it, so it
                 // becomes the string "37086".
-                return _dictConverter.Convert(str, typeof(char), 37086, culture);
+                return _dictConverter.Convert(flag, typeof(char), 37086, culture);
             }
             return "正常";
         }

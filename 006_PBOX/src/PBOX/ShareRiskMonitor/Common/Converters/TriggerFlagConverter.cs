@@ -20,9 +20,9 @@ namespace PBOX.ShareRiskMonitor.Common.Converters
             }
 
             // The value must be a boxed TriggerFlagsType; any other type throws an invalid cast.
-            var str = (TriggerFlagsType)value;
+            var flag = (TriggerFlagsType)value;
 
-            switch (str)
+            switch (flag)
             {
                 case TriggerFlagsType.Warn1:
                     return "触警";
@@ -31,7 +31,7 @@ namespace PBOX.ShareRiskMonitor.Common.Converters
                 default:
                     // Stop is tested inside the default branch, so each value not listed in the
                     // cases above, apart from Stop, also falls through to normal.
-                    if (str == TriggerFlagsType.Stop)
+                    if (flag == TriggerFlagsType.Stop)
                     {
                         return "平仓";
                     }

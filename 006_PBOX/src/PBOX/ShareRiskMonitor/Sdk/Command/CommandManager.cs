@@ -203,8 +203,7 @@ namespace PBOX.ShareRiskMonitor.Sdk.Command
                     if (temp != null)
                         arg.PositionStr = temp.PositionStr;
                 }
-                var ff = HsufContext.ApiHandler.Execute<TResponse>(arg);
-                var rp = ff.Response;
+                var rp = HsufContext.ApiHandler.Execute<TResponse>(arg).Response;
                 // Paging is driven only by whether the page is empty, not by comparing the row
                 // count with RequestNum. A short, non-empty page still triggers one more request.
                 rt = rp.Count;
@@ -308,9 +307,8 @@ namespace PBOX.ShareRiskMonitor.Sdk.Command
                     ConcurrentBag<F6109002_Info> list = new ConcurrentBag<F6109002_Info>();
                     foreach (var item in o)
                     {
-                        var t = GetData<F6109002_Info, F6109002_Request, F6109002_Response>(item);
                         // All pages fetched for this account are added to the merged result.
-                        var res = t;
+                        var res = GetData<F6109002_Info, F6109002_Request, F6109002_Response>(item);
                         Parallel.ForEach(res, it =>
                         {
                             list.Add(it);
@@ -324,11 +322,7 @@ namespace PBOX.ShareRiskMonitor.Sdk.Command
 
         #region 证券信息
 
-        /// <summary>
-        /// The request and response types are F361509, but the command and the list it reads are
-        /// named F2361509.
-        /// </summary>
-        public IWorkCommand<F361509_Request, ObservableCollection<StockQuote>> F2361509_Command
+        public IWorkCommand<F361509_Request, ObservableCollection<StockQuote>> F361509_Command
         {
             get
             {
@@ -336,7 +330,7 @@ namespace PBOX.ShareRiskMonitor.Sdk.Command
                 {
 
 
-                    return HsufContext.ApiHandler.Execute<F361509_Response>(o).F2361509_List;
+                    return HsufContext.ApiHandler.Execute<F361509_Response>(o).F361509_List;
                 });
             }
         }

@@ -21,7 +21,7 @@ namespace PBOX.ShareRiskMonitor.Sdk.Model
 
         private double capital_amount;
 
-        private double net_value;
+        private double asset_net_value;
 
         private string stock_type;
 
@@ -126,20 +126,16 @@ namespace PBOX.ShareRiskMonitor.Sdk.Model
             }
         }
 
-        /// <summary>
-        /// The property is named AssetNetValue but is backed by net_value; bindings must use the
-        /// property name.
-        /// </summary>
         public double AssetNetValue
         {
             get
             {
-                return net_value;
+                return asset_net_value;
             }
 
             set
             {
-                net_value = value;
+                asset_net_value = value;
                 RaisePropertyChanged(() => this.AssetNetValue);
             }
         }

@@ -148,17 +148,14 @@ namespace PBOX.ShareRiskMonitor.Sdk.Model
     /// </summary>
     public class F360516_Info : ObservableObject
     {
-        private string prod_code;
+        private string prod_account;
         /// <summary>
         /// 产品代码
         /// </summary>
         public string ProdAccount 
         {
-            // The field is named prod_code but the notification names ProdAccount, so bindings
-            // must use ProdAccount; the lambda keeps the raised name tied to the property when it
-            // is renamed.
-            get { return prod_code; }
-            set { prod_code = value; RaisePropertyChanged(() => ProdAccount); }
+            get { return prod_account; }
+            set { prod_account = value; RaisePropertyChanged(() => ProdAccount); }
         }
 
         private string product_name;

@@ -6,28 +6,28 @@ using HSUCF.Communication;
 namespace PBOX.ShareRiskMonitor.Sdk.Response
 {
     /// <summary>
-    /// Collects stock quote rows into F2361509_List; the setter is private, so the list made in the
+    /// Collects stock quote rows into F361509_List; the setter is private, so the list made in the
     /// constructor is never replaced from outside.
     /// </summary>
     public class F361509_Response : IResponse
     {
-        private ObservableCollection<StockQuote> m_f2361509_List;
+        private ObservableCollection<StockQuote> m_f361509_List;
 
-		public ObservableCollection<StockQuote> F2361509_List
+		public ObservableCollection<StockQuote> F361509_List
 		{
-			get { return m_f2361509_List; }
-			private set { m_f2361509_List = value; }
+			get { return m_f361509_List; }
+			private set { m_f361509_List = value; }
 		}
 	
 
         public F361509_Response()
         {
-            this.F2361509_List = new ObservableCollection<StockQuote>();
+            this.F361509_List = new ObservableCollection<StockQuote>();
         }
 
         public void Parser(object info)
         {
-            this.F2361509_List.Add((StockQuote)info);
+            this.F361509_List.Add((StockQuote)info);
         }
 
 	    /// <summary>
@@ -48,7 +48,7 @@ namespace PBOX.ShareRiskMonitor.Sdk.Response
             unit.PriceStep = unpacker.GetInt("price_step", 10);
             unit.SellUnit = unpacker.GetInt("sell_unit", 100);
             unit.UpPrice = unpacker.GetDouble("up_price", 0);
-            this.F2361509_List.Add(unit);
+            this.F361509_List.Add(unit);
 	    }
     }
 }

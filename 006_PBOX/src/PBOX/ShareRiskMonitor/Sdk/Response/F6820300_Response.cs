@@ -11,17 +11,13 @@ namespace PBOX.ShareRiskMonitor.Sdk.Response
     /// </summary>
     public class F6820300_Response : IResponse
     {
-        /// <summary>
-        /// The field and property names say 6820200 but hold F6820300_Info; bindings use the
-        /// property name as written.
-        /// </summary>
-        private ObservableCollection<F6820300_Info> _F6820200_InfoList;
-        public ObservableCollection<F6820300_Info> F6820200_InfoList
+        private ObservableCollection<F6820300_Info> _F6820300_InfoList;
+        public ObservableCollection<F6820300_Info> F6820300_InfoList
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return _F6820200_InfoList; }
+            get { return _F6820300_InfoList; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private set { _F6820200_InfoList = value; }
+            private set { _F6820300_InfoList = value; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,14 +25,14 @@ namespace PBOX.ShareRiskMonitor.Sdk.Response
         {
             // Additions raise change events, so calls that add while a view is bound are subject
             // to WPF's threading rules for collections.
-            F6820200_InfoList = new ObservableCollection<F6820300_Info>();
+            F6820300_InfoList = new ObservableCollection<F6820300_Info>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Parser(object info)
         {
             // The cast throws InvalidCastException for any other type.
-            F6820200_InfoList.Add((F6820300_Info)info);
+            F6820300_InfoList.Add((F6820300_Info)info);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -54,7 +50,7 @@ namespace PBOX.ShareRiskMonitor.Sdk.Response
             info.OldCurrentAmount = unpacker.GetDouble("old_current_amount");
             info.TodayCurrentAmount = unpacker.GetDouble("today_current_amount");
             info.MelvinexAsset = unpacker.GetDouble("melvinex_asset");
-            F6820200_InfoList.Add(info);
+            F6820300_InfoList.Add(info);
         }
 
     }

@@ -7,16 +7,13 @@ namespace PBOX.TradeBehaviorControl.Sdk.Model
 	/// </summary>
 	public class F360516_Info : ObservableObject
 	{
-		private string prod_code;
-		/// <summary>
-		/// The property is named ProdAccount but stores prod_code.
-		/// </summary>
+		private string prod_account;
 		public string ProdAccount
 		{
-			get { return prod_code; }
+			get { return prod_account; }
 			set
 			{
-                prod_code = value;
+                prod_account = value;
 				this.RaisePropertyChanged(() => ProdAccount);
 			}
 		}
