@@ -65,7 +65,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 };
                 // Other screens get the chosen product through this event name, so it must match
                 // on both sides; nothing is published while no product is selected.
-                UcfContext.EventAggregator.Publish(msg, true, "RISK_MONITOR_FORCEDLIQUIDATION_PRODUCT");
+                UcfContext.EventAggregator.Publish(msg, true, HandleMessageType.FORCEDLIQUIDATION_PRODUCT);
             }
         }
         private void PluginOpendeAction()
@@ -99,8 +99,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             // Only sub-type 48 products with status '0' are listed; the whole result is filtered
             // before the list is replaced, so an empty filtered set leaves an empty list and no
             // selection.
-            var productList = new ObservableCollection<F360516_Info>(r.Result.Where(s => s.PtprodSubType == 48).Where(s => s.ProductStatus == '0'));
-            ProductList = productList;
+            ProductList = new ObservableCollection<F360516_Info>(r.Result.Where(s => s.PtprodSubType == 48).Where(s => s.ProductStatus == '0'));
             SelectedProduct = ProductList.Count > 0 ? ProductList.FirstOrDefault() : null;
         }
     }

@@ -89,7 +89,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             TriggerRiskItems.Add(new NameValue() { Name = "平仓", Value = TriggerFlagsType.Stop.ToString() });
 
             //打开交易及风控监听开关
-            UcfContext.EventAggregator.Publish(MonitorSwitch.On, true, "RISK_MONITOR_MONITOR_SWITCH");
+            UcfContext.EventAggregator.Publish(MonitorSwitch.On, true, HandleMessageType.MONITOR_SWITCH);
             //开启风险提醒通知服务
             _noticeService.Start();
         }
@@ -98,7 +98,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         private void PluginClosingAction()
         {
             //关闭交易及风控监听开关
-            UcfContext.EventAggregator.Publish(MonitorSwitch.Off, false, "RISK_MONITOR_MONITOR_SWITCH");
+            UcfContext.EventAggregator.Publish(MonitorSwitch.Off, false, HandleMessageType.MONITOR_SWITCH);
             // Both flags are cleared together with the published Off switch, so trade and product
             // monitoring both read as stopped after unload.
             _Context.Prod_Flaf = _Context.Trade_Flag = false;

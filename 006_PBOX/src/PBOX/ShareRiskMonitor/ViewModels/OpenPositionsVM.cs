@@ -2,6 +2,7 @@ using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using PBOX.ShareRiskMonitor.Core.Models;
 using PBOX.ShareRiskMonitor.Core.Models.RiskMsg;
+using PBOX.ShareRiskMonitor.Core.Types;
 using PBOX.ShareRiskMonitor.Models;
 using PBOX.ShareRiskMonitor.Models.Entrust;
 using PBOX.ShareRiskMonitor.Models.OpenPosistion;
@@ -43,7 +44,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
 
             InitSingleOrderVM();
             //广播
-            UcfContext.EventAggregator.Subscribe(this, "RISK_MONITOR_FORCEDLIQUIDATION_PRODUCT");
+            UcfContext.EventAggregator.Subscribe(this, HandleMessageType.FORCEDLIQUIDATION_PRODUCT);
         }
 
         #region Property
@@ -612,7 +613,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         {
             // Only the forced-liquidation topic with a message present swaps the account and
             // reloads everything; other topics and null messages are ignored.
-            if (srcHandleID == "RISK_MONITOR_FORCEDLIQUIDATION_PRODUCT" && value != null)
+            if (srcHandleID == HandleMessageType.FORCEDLIQUIDATION_PRODUCT && value != null)
             {
                 RiskMsg = value;
                 LoadedCommandAction();

@@ -216,7 +216,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
         public RiskMsgVMBase()
         {
             // Only events published with this topic string reach MsgHandle.
-            UcfContext.EventAggregator.Subscribe(this, "RISK_MONITOR_MONITOR_SWITCH");
+            UcfContext.EventAggregator.Subscribe(this, HandleMessageType.MONITOR_SWITCH);
             // The service is resolved once, when the object is built, and is used for the whole
             // life of the screen.
             _riskMsgService = UcfContext.GetObj<T>(null);
@@ -235,7 +235,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             // Only signals published under the monitor-switch topic are handled; a null, blank or
             // different source ID is ignored.
             if (string.IsNullOrWhiteSpace(srcHandleID)
-                || srcHandleID != "RISK_MONITOR_MONITOR_SWITCH")
+                || srcHandleID != HandleMessageType.MONITOR_SWITCH)
                 return;
 
             switch (value)
