@@ -266,7 +266,7 @@ namespace PBOX.SysCodeInfoQuery.ViewModels
             // Prefix is compared exactly and only the first match is taken, so if two templates
             // share a prefix the earlier one is the one shown.
             var newItemm = sourceInfoList.FirstOrDefault(x => x.Prefix.Equals(prefix));
-            if ((object)newItemm == null) return;
+            if (newItemm == null) return;
 
             var index = sourceInfoList.IndexOf(newItemm);
             PageSize = PageSize == 0 ? 1 : PageSize;

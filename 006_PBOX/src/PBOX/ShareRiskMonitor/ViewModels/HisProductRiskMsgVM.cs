@@ -113,8 +113,7 @@ namespace PBOX.ShareRiskMonitor.ViewModels
             }
             FilterCondition.SelectedPtShareRiskLevelList = source2;
             //日期
-            var date = (int)new HSUF.Framework.Xaml.Converters.IntToDateTimeConverter().ConvertBack(DateTime.Today, typeof(DateTime), null, null);
-            FilterCondition.BeginDate = date;// 默认为当日
+            FilterCondition.BeginDate = (int)new HSUF.Framework.Xaml.Converters.IntToDateTimeConverter().ConvertBack(DateTime.Today, typeof(DateTime), null, null);// 默认为当日
             FilterCondition.EndDate = _Context.InitDate;
 
             _loaded = true;

@@ -145,19 +145,19 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                 CloseTypeAction(item);
                 // Switching mode resets the value to 10 for both modes, so an amount typed under
                 // the other mode never carries over into the new mode's range.
-                this.CloseValue = (decimal)10;
+                this.CloseValue = 10;
                 switch (item.CloseType)
                 {
                     case CloseTypes.Balance:
                         // Amount mode steps by 10000 up to 99999999999; percent mode steps by 10
                         // up to 100, so 10 is one step above zero in either mode.
-                        this.MaxCloseValue= (decimal)99999999999;
+                        this.MaxCloseValue= 99999999999;
                         this.CloseValueIntreval = 10000;
                         break;
 
                     case CloseTypes.Percent:
-                        this.MaxCloseValue = (decimal)100;
-                        this.CloseValueIntreval = (decimal)10;
+                        this.MaxCloseValue = 100;
+                        this.CloseValueIntreval = 10;
                         break;
                 }
             }); }
@@ -175,8 +175,8 @@ namespace PBOX.ShareRiskMonitor.ViewModels
                     this.IsMarketPrice = true;
                     // Initial load sets 1 while a later mode change sets 10, so the starting value
                     // differs from the one after switching back to amount mode.
-                    this.CloseValue = (decimal)1;
-                    this.MaxCloseValue = (decimal)99999999999;
+                    this.CloseValue = 1;
+                    this.MaxCloseValue = 99999999999;
                     this.CloseValueIntreval = 10000;
                 });
             }

@@ -30,8 +30,7 @@ namespace PBOX.ShareRiskMonitor.Common.Converters
                 var minute = int.Parse(val.Substring(2, 2));
                 var second = int.Parse(val.Substring(4, 2));
                 var millisecond = int.Parse(val.Substring(6, 3));
-                var t = new TimeSpan(0, hour, minute, second, millisecond);
-                return t;
+                return new TimeSpan(0, hour, minute, second, millisecond);
             }
             catch
             {

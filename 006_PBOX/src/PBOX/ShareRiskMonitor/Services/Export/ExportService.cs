@@ -142,7 +142,7 @@ namespace PBOX.ShareRiskMonitor.Services.Export
                     // Two properties with the same name, for example a property hidden with new,
                     // would make Add throw.
                     _displayIndexDict.Add(propArray[i].Name, proIndex);//字段名以显示名称索引
-                    row.CreateCell(proIndex).SetCellValue((string)columnAttribute.ColumnName);//设置显示名称
+                    row.CreateCell(proIndex).SetCellValue(columnAttribute.ColumnName);//设置显示名称
                     var style = sheet.Workbook.CreateCellStyle();//单元格样式
                     _columnList.Add(columnAttribute);
                     InitFieldConverters(columnAttribute);
