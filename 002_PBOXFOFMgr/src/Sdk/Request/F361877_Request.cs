@@ -140,27 +140,27 @@ namespace PBOX.FOFMgr.Sdk.Request
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder strson = new StringBuilder();
-			strson.Append("{");
+			StringBuilder strJson = new StringBuilder();
+			strJson.Append("{");
 			
 			// Each value is wrapped in quotes whatever its type. A null string prints as nothing
 			// between the quotes.
-			strson.Append("\"MenuId\":" + "\"" + this.MenuId + "\"");
-			strson.Append("\"BranchNo\":" + "\"" + this.BranchNo + "\"");
-			strson.Append("\"AuditAction\":" + "\"" + this.AuditAction + "\"");
-			strson.Append("\"BeginDate\":" + "\"" + this.BeginDate + "\"");
-			strson.Append("\"EndDate\":" + "\"" + this.EndDate + "\"");
-			strson.Append("\"ProdCode\":" + "\"" + this.ProdCode + "\"");
-			strson.Append("\"ProdAccount\":" + "\"" + this.ProdAccount + "\"");
+			strJson.Append("\"MenuId\":" + "\"" + this.MenuId + "\"");
+			strJson.Append("\"BranchNo\":" + "\"" + this.BranchNo + "\"");
+			strJson.Append("\"AuditAction\":" + "\"" + this.AuditAction + "\"");
+			strJson.Append("\"BeginDate\":" + "\"" + this.BeginDate + "\"");
+			strJson.Append("\"EndDate\":" + "\"" + this.EndDate + "\"");
+			strJson.Append("\"ProdCode\":" + "\"" + this.ProdCode + "\"");
+			strJson.Append("\"ProdAccount\":" + "\"" + this.ProdAccount + "\"");
 			// Doubles are formatted with the current culture, so the decimal separator depends on
 			// the machine.
-			strson.Append("\"BenchmarkReturns\":" + "\"" + this.BenchmarkReturns + "\"");
-			strson.Append("\"RiskFreeRatio\":" + "\"" + this.RiskFreeRatio + "\"");
-			strson.Append("\"InterestCycleFloat\":" + "\"" + this.InterestCycleFloat + "\"");
-			strson.Append("\"ProdgroupNo\":" + "\"" + this.ProdgroupNo + "\"");
+			strJson.Append("\"BenchmarkReturns\":" + "\"" + this.BenchmarkReturns + "\"");
+			strJson.Append("\"RiskFreeRatio\":" + "\"" + this.RiskFreeRatio + "\"");
+			strJson.Append("\"InterestCycleFloat\":" + "\"" + this.InterestCycleFloat + "\"");
+			strJson.Append("\"ProdgroupNo\":" + "\"" + this.ProdgroupNo + "\"");
 			
-			strson.Append("}");
-			return strson.ToString();
+			strJson.Append("}");
+			return strJson.ToString();
 		}
 
 	}

@@ -108,19 +108,19 @@ namespace PBOX.FOFMgr.Sdk.Request
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder strson = new StringBuilder();
-			strson.Append("{");
+			StringBuilder strJson = new StringBuilder();
+			strJson.Append("{");
 			
-			strson.Append("\"MenuId\":" + "\"" + this.MenuId + "\"");
-			strson.Append("\"AuditAction\":" + "\"" + this.AuditAction + "\"");
-			strson.Append("\"BranchNo\":" + "\"" + this.BranchNo + "\"");
-			strson.Append("\"ProdgroupNo\":" + "\"" + this.ProdgroupNo + "\"");
-			strson.Append("\"ProdAccount\":" + "\"" + this.ProdAccount + "\"");
-			strson.Append("\"RiskindexId\":" + "\"" + this.RiskindexId + "\"");
-			strson.Append("\"InitDate\":" + "\"" + this.InitDate + "\"");
+			strJson.Append("\"MenuId\":" + "\"" + this.MenuId + "\"");
+			strJson.Append("\"AuditAction\":" + "\"" + this.AuditAction + "\"");
+			strJson.Append("\"BranchNo\":" + "\"" + this.BranchNo + "\"");
+			strJson.Append("\"ProdgroupNo\":" + "\"" + this.ProdgroupNo + "\"");
+			strJson.Append("\"ProdAccount\":" + "\"" + this.ProdAccount + "\"");
+			strJson.Append("\"RiskindexId\":" + "\"" + this.RiskindexId + "\"");
+			strJson.Append("\"InitDate\":" + "\"" + this.InitDate + "\"");
 			
-			strson.Append("}");
-			return strson.ToString();
+			strJson.Append("}");
+			return strJson.ToString();
 		}
 
 	}

@@ -231,34 +231,34 @@ namespace PBOX.FOFMgr.Sdk.Request
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder strson = new StringBuilder();
-			strson.Append("{");
+			StringBuilder strJson = new StringBuilder();
+			strJson.Append("{");
 			
-			strson.Append("\"MenuId\":" + "\"" + this.MenuId + "\"");
-			strson.Append("\"BranchNo\":" + "\"" + this.BranchNo + "\"");
-			strson.Append("\"AuditAction\":" + "\"" + this.AuditAction + "\"");
-			strson.Append("\"BeginDate\":" + "\"" + this.BeginDate + "\"");
-			strson.Append("\"EndDate\":" + "\"" + this.EndDate + "\"");
+			strJson.Append("\"MenuId\":" + "\"" + this.MenuId + "\"");
+			strJson.Append("\"BranchNo\":" + "\"" + this.BranchNo + "\"");
+			strJson.Append("\"AuditAction\":" + "\"" + this.AuditAction + "\"");
+			strJson.Append("\"BeginDate\":" + "\"" + this.BeginDate + "\"");
+			strJson.Append("\"EndDate\":" + "\"" + this.EndDate + "\"");
 			// The branch list can hold up to 4000 characters, and it is appended in full, so log
 			// lines can get long.
-			strson.Append("\"EnBranchNo\":" + "\"" + this.EnBranchNo + "\"");
-			strson.Append("\"EnCompanyNo\":" + "\"" + this.EnCompanyNo + "\"");
-			strson.Append("\"PtinvestAccount\":" + "\"" + this.PtinvestAccount + "\"");
-			strson.Append("\"EntrustNo\":" + "\"" + this.EntrustNo + "\"");
-			strson.Append("\"EnFinaExchType\":" + "\"" + this.EnFinaExchType + "\"");
-			strson.Append("\"EnFutucodeType\":" + "\"" + this.EnFutucodeType + "\"");
-			strson.Append("\"MelvinexCode\":" + "\"" + this.MelvinexCode + "\"");
-			strson.Append("\"EnInterType\":" + "\"" + this.EnInterType + "\"");
-			strson.Append("\"EnEntrustStatus\":" + "\"" + this.EnEntrustStatus + "\"");
-			strson.Append("\"EnAssetProp\":" + "\"" + this.EnAssetProp + "\"");
-			strson.Append("\"EnRoomCode\":" + "\"" + this.EnRoomCode + "\"");
-			strson.Append("\"EnEntrustBs\":" + "\"" + this.EnEntrustBs + "\"");
-			strson.Append("\"SortDirection\":" + "\"" + this.SortDirection + "\"");
-			strson.Append("\"PositionStr\":" + "\"" + this.PositionStr + "\"");
-			strson.Append("\"RequestNum\":" + "\"" + this.RequestNum + "\"");
+			strJson.Append("\"EnBranchNo\":" + "\"" + this.EnBranchNo + "\"");
+			strJson.Append("\"EnCompanyNo\":" + "\"" + this.EnCompanyNo + "\"");
+			strJson.Append("\"PtinvestAccount\":" + "\"" + this.PtinvestAccount + "\"");
+			strJson.Append("\"EntrustNo\":" + "\"" + this.EntrustNo + "\"");
+			strJson.Append("\"EnFinaExchType\":" + "\"" + this.EnFinaExchType + "\"");
+			strJson.Append("\"EnFutucodeType\":" + "\"" + this.EnFutucodeType + "\"");
+			strJson.Append("\"MelvinexCode\":" + "\"" + this.MelvinexCode + "\"");
+			strJson.Append("\"EnInterType\":" + "\"" + this.EnInterType + "\"");
+			strJson.Append("\"EnEntrustStatus\":" + "\"" + this.EnEntrustStatus + "\"");
+			strJson.Append("\"EnAssetProp\":" + "\"" + this.EnAssetProp + "\"");
+			strJson.Append("\"EnRoomCode\":" + "\"" + this.EnRoomCode + "\"");
+			strJson.Append("\"EnEntrustBs\":" + "\"" + this.EnEntrustBs + "\"");
+			strJson.Append("\"SortDirection\":" + "\"" + this.SortDirection + "\"");
+			strJson.Append("\"PositionStr\":" + "\"" + this.PositionStr + "\"");
+			strJson.Append("\"RequestNum\":" + "\"" + this.RequestNum + "\"");
 			
-			strson.Append("}");
-			return strson.ToString();
+			strJson.Append("}");
+			return strJson.ToString();
 		}
 
 	}

@@ -3,22 +3,22 @@ using System.Windows.Controls;
 
 namespace PBOX.FOFMgr.Core.Infrastructure.Controls
 {
-    public class GridSpitterExt : GridSplitter
+    public class GridSplitterExt : GridSplitter
     {
-        static GridSpitterExt()
+        static GridSplitterExt()
         {
-            ResizeTargetProperty = DependencyProperty.Register("ResizeTarget", typeof(object), typeof(GridSpitterExt), new PropertyMetadata(null));
+            ResizeTargetProperty = DependencyProperty.Register("ResizeTarget", typeof(object), typeof(GridSplitterExt), new PropertyMetadata(null));
             // Defaults to true, meaning the target starts expanded; the callback runs only when
             // the value actually changes.
-            IsExpendProperty = DependencyProperty.Register("IsExpend", typeof(bool), typeof(GridSpitterExt), new PropertyMetadata(true, OnIsExpendChanged));
+            IsExpendProperty = DependencyProperty.Register("IsExpend", typeof(bool), typeof(GridSplitterExt), new PropertyMetadata(true, OnIsExpendChanged));
         }
 
         /// <summary>
         /// 构造函数
         /// </summary>
-        public GridSpitterExt()
+        public GridSplitterExt()
         {
-            this.DefaultStyleKey = typeof(GridSpitterExt);
+            this.DefaultStyleKey = typeof(GridSplitterExt);
         }
 
         private GridLength _gridLengthCache;
@@ -62,7 +62,7 @@ namespace PBOX.FOFMgr.Core.Infrastructure.Controls
 
         private static void OnIsExpendChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            GridSpitterExt sp = d as GridSpitterExt;
+            GridSplitterExt sp = d as GridSplitterExt;
 
             if (sp == null)
             {
