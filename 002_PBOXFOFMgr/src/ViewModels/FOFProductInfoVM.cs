@@ -282,7 +282,7 @@ namespace PBOX.FOFMgr.ViewModels
                     double nav = importData.LastNav;         // 单位净值
 
                     double stockAsset = importData.StockAsset;
-                    double bondMarketValue = importData.BoundMarketValue;
+                    double bondMarketValue = importData.BondMarketValue;
                     double fundMarketValue = importData.FundMarketValue;
                     double fundAsset = importData.FundValue;
                     double spifMarketValue = importData.SpifMarketValue;
@@ -305,9 +305,9 @@ namespace PBOX.FOFMgr.ViewModels
                     }
 
                     var settleClob = new List<SettleClobRecord>();
-                    // Each ColbDataInfo row is copied into the request as a settlement record
+                    // Each ClobDataInfo row is copied into the request as a settlement record
                     // holding only subject code, amount and price.
-                    foreach (ClobDataStruct clob in importData.ColbDataInfo)
+                    foreach (ClobDataStruct clob in importData.ClobDataInfo)
                     {
                         settleClob.Add(new SettleClobRecord()
                         {

@@ -1225,7 +1225,7 @@ namespace PBOX.FOFMgr.ViewModels
                     double value = tmp.StartShare != 0 ? (tmp.LastNetValue) / (tmp.StartShare) : 0;
                     // The value is formatted to four decimal places and parsed back, which rounds
                     // it to four places.
-                    UnitNetValue = Convert.ToDecimal(RoundedToTwoDecimals(Convert.ToDecimal(value)));
+                    UnitNetValue = Convert.ToDecimal(RoundedToFourDecimals(Convert.ToDecimal(value)));
                     SetSubMaxShareAndBalance(tmp.StartBalance, tmp.StartShare);
                 }
 
@@ -1359,7 +1359,7 @@ namespace PBOX.FOFMgr.ViewModels
                         (msg) => { ErrorMsg(msg); });
 
                         double value = tmp.StartShare != 0 ? (tmp.LastNetValue) / (tmp.StartShare) : 0;
-                        UnitNetValue = Convert.ToDecimal(RoundedToTwoDecimals(Convert.ToDecimal(value)));
+                        UnitNetValue = Convert.ToDecimal(RoundedToFourDecimals(Convert.ToDecimal(value)));
                         SetSubMaxShareAndBalance(tmp.StartBalance, tmp.StartShare);
                     }
                     else
@@ -1564,12 +1564,11 @@ namespace PBOX.FOFMgr.ViewModels
         }
 
         /// <summary>
-        /// Returns four decimal places despite the method name, e.g. 1.234567 becomes "1.2346".
+        /// Returns four decimal places, e.g. 1.234567 becomes "1.2346".
         /// </summary>
-        string RoundedToTwoDecimals(decimal d)
+        string RoundedToFourDecimals(decimal d)
         {
-            string s = d.ToString("#0.0000");
-            return s;
+            return d.ToString("#0.0000");
         }
 
         #region 一些界面的变化

@@ -149,7 +149,7 @@ namespace PBOX.ImportTradedata.ViewModels
             ExpfileTypeSource.Add(item);
             // The preset item is the one whose Value matches the record's ExpfileType digit. If
             // none match, the selection is null, and BtnOKAction would then fail on the parse.
-            ExpfileTypeSelected = ExpfileTypeSource.FirstOrDefault(ft);
+            ExpfileTypeSelected = ExpfileTypeSource.FirstOrDefault(IsCurrentExpfileType);
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace PBOX.ImportTradedata.ViewModels
         }
 
         //根据文件格式来确定下拉列表的选择项
-        private bool ft(NameValue o)
+        private bool IsCurrentExpfileType(NameValue o)
         {
             return o.Value == AssitFileSetInfo.ExpfileType.ToString();
         }

@@ -275,16 +275,16 @@ namespace PBOX.ImportTradedata.ViewModels
                                 double doubleTemp = 0;
                                 int intTemp = 0;
                                 string assetTypeDetail = string.Empty, securitySubTypeDetail = string.Empty;
-                                string ssp = dt.Rows[i]["ZQDM"].ToString(),
+                                string stockCode = dt.Rows[i]["ZQDM"].ToString(),
                                     market = dt.Rows[i]["JYSC"].ToString(),
                                     issuerNo = dt.Rows[i]["FXRBH"].ToString();
                                 // A blank or non-numeric SJFXL or ZXLTL gives 0 rather than
                                 // dropping the row.
                                 double suppleAmount = double.TryParse(dt.Rows[i]["SJFXL"].ToString(), out doubleTemp) ? doubleTemp : 0,
-                                    circualte = double.TryParse(dt.Rows[i]["ZXLTL"].ToString(), out doubleTemp) ? doubleTemp : 0;
+                                    circulateAmount = double.TryParse(dt.Rows[i]["ZXLTL"].ToString(), out doubleTemp) ? doubleTemp : 0;
                                 // ZQLB must be a single character; anything else is passed on as '
                                 // '.
-                                char poWelMedEarlyHighLow = char.TryParse(dt.Rows[i]["ZQLB"].ToString(), out charTemp) ? charTemp : ' ';
+                                char zqlb = char.TryParse(dt.Rows[i]["ZQLB"].ToString(), out charTemp) ? charTemp : ' ';
                                 // Slashes are stripped from DQRQ before parsing, so a value such
                                 // as "1/2/3" becomes 123. The result is only as meaningful as the
                                 // digits the cell holds. FXRQ gets no such stripping, so a slashed
@@ -296,14 +296,14 @@ namespace PBOX.ImportTradedata.ViewModels
                                 // -1.5 becomes -2. A blank or non-numeric cell gives 0.
                                 var me = double.TryParse(dt.Rows[i]["DQME"].ToString(), out doubleTemp) ? (int)Math.Floor(doubleTemp) : 0;//发行规模
                                 //债券类别转换
-                                importTradedataService.getAssetTypeDetail(assttype, ssp, market, ' ', poWelMedEarlyHighLow, ' ', ' ', ' ', out assetTypeDetail, out securitySubTypeDetail);
+                                importTradedataService.getAssetTypeDetail(assttype, stockCode, market, ' ', zqlb, ' ', ' ', ' ', out assetTypeDetail, out securitySubTypeDetail);
                                 items.Add(new BondBasicInfo
                                 {
-                                    StockCode = ssp,
+                                    StockCode = stockCode,
                                     ExchangeType = market,
                                     OrganCode = issuerNo,
                                     IssueAmountEx = suppleAmount,
-                                    CirculateAmountEx = circualte,
+                                    CirculateAmountEx = circulateAmount,
                                     PtAssetTypeDetail = securitySubTypeDetail,
                                     IssueDate = dateOfStartI,
                                     BondEndDate = dateOfEnd,

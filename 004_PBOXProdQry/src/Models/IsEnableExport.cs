@@ -47,13 +47,13 @@ namespace PBOX.ProdQry.Models
         {
             try
             {
-                // Asks for the operator's rights on this menu; the reply is handled in mr.
+                // Asks for the operator's rights on this menu; the reply is handled in RightsReply.
                 _Context.CmdManger.F120038_Command.Execute(new F120038_Request()
                 {
                     MenuId = _MenuId,
                     BranchNo = HsufContext.CurrOpeartor.OperatorBranch,
                     UserId = HsufContext.CurrOpeartor.OperatorNo
-                }, mr);
+                }, RightsReply);
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace PBOX.ProdQry.Models
         public void DataExport(IEnumerable<object> collection, string fileName = "")
         {
             fileName += DateTime.Now.ToString("yyyyMMdd");
-            var filePath = new SaveFileDialog()
+            var sfd = new SaveFileDialog()
             {
                 Filter = "Excel (*.XLS)|*.xls",
                 AddExtension = true,
@@ -78,11 +78,11 @@ namespace PBOX.ProdQry.Models
             };
             // ShowDialog returns a nullable bool; a cancelled dialog gives false and nothing is
             // written.
-            if ((bool)filePath.ShowDialog())
+            if ((bool)sfd.ShowDialog())
             {
                 try
                 {
-                    UIHandle.EntityClassToExcelByNPOIDataGridFirst(collection, filePath.FileName, (DataGrid)null, true);
+                    UIHandle.EntityClassToExcelByNPOIDataGridFirst(collection, sfd.FileName, (DataGrid)null, true);
                     HSUCF.WPF.Controls.HsMessageBox.Show("导出已查询结果到Excel成功！");
                 }
                 catch (Exception ex)
@@ -96,7 +96,7 @@ namespace PBOX.ProdQry.Models
         /// Turns export on only when the first returned row grants rights as "y"; a null or empty
         /// result keeps it off.
         /// </summary>
-        private void mr(IWorkResult<ObservableCollection<F120038_Info>> wr)
+        private void RightsReply(IWorkResult<ObservableCollection<F120038_Info>> wr)
         {
             if (!wr.IsError)
             {

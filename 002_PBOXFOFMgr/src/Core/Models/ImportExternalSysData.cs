@@ -60,14 +60,14 @@ namespace PBOX.FOFMgr.Core.Models
         /// <summary>
         /// 债券市值
         /// </summary>
-        private double _BoundMarketValue;
+        private double _BondMarketValue;
         /// <summary>
         /// 债券市值
         /// </summary>
-        public double BoundMarketValue
+        public double BondMarketValue
         {
-            get { return _BoundMarketValue; }
-            set { _BoundMarketValue = value; }
+            get { return _BondMarketValue; }
+            set { _BondMarketValue = value; }
         }
         /// <summary>
         /// 基金市值
@@ -145,14 +145,14 @@ namespace PBOX.FOFMgr.Core.Models
         /// <summary>
         /// 导入数据列表
         /// </summary>
-        private ObservableCollection<ClobDataStruct> _ColbDataInfo;
+        private ObservableCollection<ClobDataStruct> _ClobDataInfo;
         /// <summary>
         /// 导入数据列表
         /// </summary>
-        public ObservableCollection<ClobDataStruct> ColbDataInfo
+        public ObservableCollection<ClobDataStruct> ClobDataInfo
         {
-            get { return _ColbDataInfo; }
-            set { _ColbDataInfo = value; }
+            get { return _ClobDataInfo; }
+            set { _ClobDataInfo = value; }
         }
         /// <summary>
         /// 创建导入市值数据
@@ -180,7 +180,7 @@ namespace PBOX.FOFMgr.Core.Models
             FColCount = FDataTable.Columns.Count;
             // Taken before the column check, so NavDate may be set even when the sheet is then
             // rejected for its columns.
-            NavDate = GetNaveDate();
+            NavDate = GetNavDate();
             // Column titles must match exactly with no trimming; "成本" and "市值" can only be found
             // because the search stops at the first exact match.
             int codeIndex = GetColIndex(2, "科目代码");
@@ -196,7 +196,7 @@ namespace PBOX.FOFMgr.Core.Models
                 HSUCF.WPF.Controls.HsMessageBox.Show("请检查文件格式", true);
                 return;
             }
-            ColbDataInfo = new ObservableCollection<ClobDataStruct>();
+            ClobDataInfo = new ObservableCollection<ClobDataStruct>();
             String LsCode = "";
             String LsValue = "";
             double LfAmount = 0;
@@ -238,11 +238,11 @@ namespace PBOX.FOFMgr.Core.Models
                         {
                             continue;
                         }
-                        if (GetBoundMarketValue(LsCode, i, marketValueIndex) > -1)
+                        if (GetBondMarketValue(LsCode, i, marketValueIndex) > -1)
                         {
                             continue;
                         }
-                        if (GetFoundMarketValue(LsCode, i, marketValueIndex) > -1)
+                        if (GetFundMarketValue(LsCode, i, marketValueIndex) > -1)
                         {
                             continue;
                         }
@@ -296,7 +296,7 @@ namespace PBOX.FOFMgr.Core.Models
                         LfPrice = 0;
                     }
 
-                    ColbDataInfo.Add(new ClobDataStruct() { SubjectCode = LsCode, CurrentAmount = LfAmount, MelvinexBusinessPrice = LfPrice });                    
+                    ClobDataInfo.Add(new ClobDataStruct() { SubjectCode = LsCode, CurrentAmount = LfAmount, MelvinexBusinessPrice = LfPrice });                    
                 }
                 catch
                 {
@@ -407,7 +407,7 @@ namespace PBOX.FOFMgr.Core.Models
         /// 债券市值
         /// </summary>
         /// <returns></returns>
-        private int GetBoundMarketValue(String AInfo, int ARow, int ACol)
+        private int GetBondMarketValue(String AInfo, int ARow, int ACol)
         {
             int Result = -1;
             String LsCode = "其中债券投资";
@@ -416,7 +416,7 @@ namespace PBOX.FOFMgr.Core.Models
             if (AInfo == LsCode || AInfo == LsCode1 || AInfo == LsCode2)
             {
                 Result = 1;
-                BoundMarketValue = GetValue(ARow, ACol);
+                BondMarketValue = GetValue(ARow, ACol);
             }
             return Result;
         }
@@ -427,7 +427,7 @@ namespace PBOX.FOFMgr.Core.Models
         /// <param name="ARow"></param>
         /// <param name="ACol"></param>
         /// <returns></returns>
-        private int GetFoundMarketValue(String AInfo, int ARow, int ACol)
+        private int GetFundMarketValue(String AInfo, int ARow, int ACol)
         {
             int Result = -1;
             String LsCode = "其中基金投资";
@@ -525,7 +525,7 @@ namespace PBOX.FOFMgr.Core.Models
         /// 获取估值日期
         /// </summary>
         /// <returns></returns>
-        private int GetNaveDate()
+        private int GetNavDate()
         {
             int Result = 0;
             String LsResult = "";

@@ -16,7 +16,7 @@ namespace PBOX.FOFMgr.Sdk.Request
         /// The sbyte values 73, 67 and 83 are the ASCII codes of 'I', 'C' and 'S', the type letters
         /// the packer takes for integer, single-character and string fields.
         /// </summary>
-        private const sbyte FieldTypeLong = 73;
+        private const sbyte FieldTypeInteger = 73;
         private const sbyte FieldTypeChar = 67;
         private const sbyte FieldTypeString = 83;
 
@@ -280,13 +280,13 @@ namespace PBOX.FOFMgr.Sdk.Request
             // Fields are added in a fixed order with a declared width per field; the back end
             // reads them by name, but keep this order and these widths in step with the function's
             // field list when adding or changing a field.
-            packer.AddField("menu_id", FieldTypeLong, 10, 0, MenuId);                    
-            packer.AddField("branch_no", FieldTypeLong, 10, 0, BranchNo);                    
+            packer.AddField("menu_id", FieldTypeInteger, 10, 0, MenuId);                    
+            packer.AddField("branch_no", FieldTypeInteger, 10, 0, BranchNo);                    
             // Char fields are packed with width 1, so AuditAction and SortDirection each carry
             // exactly one character; an unset char goes out as '\0'.
             packer.AddField("audit_action", FieldTypeChar, 1, AuditAction);                    
-            packer.AddField("begin_date", FieldTypeLong, 10, 0, BeginDate);                    
-            packer.AddField("end_date", FieldTypeLong, 10, 0, EndDate);                    
+            packer.AddField("begin_date", FieldTypeInteger, 10, 0, BeginDate);                    
+            packer.AddField("end_date", FieldTypeInteger, 10, 0, EndDate);                    
             // The en_ prefixed string fields get wide limits, 4000 for branches and 2000 for
             // exchange and stock types, which leaves room for several values joined in one string
             // rather than a single code.
@@ -295,7 +295,7 @@ namespace PBOX.FOFMgr.Sdk.Request
             // Narrow widths such as 18 for the account and 6 for stock_code bound the value the
             // back end accepts, so a longer string may be cut or rejected by the packer.
             packer.AddField("ptinvest_account", FieldTypeString, 18, PtinvestAccount);                    
-            packer.AddField("entrust_no", FieldTypeLong, 10, 0, EntrustNo);                    
+            packer.AddField("entrust_no", FieldTypeInteger, 10, 0, EntrustNo);                    
             packer.AddField("en_exchange_type", FieldTypeString, 2000, EnExchangeType);                    
             packer.AddField("en_stock_type", FieldTypeString, 2000, EnStockType);                    
             packer.AddField("stock_code", FieldTypeString, 6, StockCode);                    
@@ -307,7 +307,7 @@ namespace PBOX.FOFMgr.Sdk.Request
             // position_str and request_num together drive paging: the position string marks where
             // the previous page ended and request_num caps how many rows come back.
             packer.AddField("position_str", FieldTypeString, 100, PositionStr);                    
-            packer.AddField("request_num", FieldTypeLong, 10, 0, RequestNum);                    
+            packer.AddField("request_num", FieldTypeInteger, 10, 0, RequestNum);                    
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,7 +16,7 @@ namespace PBOX.FOFMgr.Sdk.Request
         /// Same field type letters as the entrust query: 'I' for integers, 'C' for single
         /// characters and 'S' for strings.
         /// </summary>
-        private const sbyte FieldTypeLong = 73;
+        private const sbyte FieldTypeInteger = 73;
         private const sbyte FieldTypeChar = 67;
         private const sbyte FieldTypeString = 83;
 
@@ -272,19 +272,19 @@ namespace PBOX.FOFMgr.Sdk.Request
             // This packing order differs from the entrust query: en_stock_type and en_entrust_bs
             // come before en_exchange_type, and there is no sort_direction field. Do not copy
             // field lists between the two requests without checking.
-            packer.AddField("menu_id", FieldTypeLong, 10, 0, MenuId);                    
-            packer.AddField("branch_no", FieldTypeLong, 10, 0, BranchNo);                    
+            packer.AddField("menu_id", FieldTypeInteger, 10, 0, MenuId);                    
+            packer.AddField("branch_no", FieldTypeInteger, 10, 0, BranchNo);                    
             // audit_action is the only char field here and is packed with width 1, so an unset
             // value is sent as '\0'.
             packer.AddField("audit_action", FieldTypeChar, 1, AuditAction);                    
-            packer.AddField("begin_date", FieldTypeLong, 10, 0, BeginDate);                    
-            packer.AddField("end_date", FieldTypeLong, 10, 0, EndDate);                    
+            packer.AddField("begin_date", FieldTypeInteger, 10, 0, BeginDate);                    
+            packer.AddField("end_date", FieldTypeInteger, 10, 0, EndDate);                    
             // Wide string limits of 4000 and 2000 let several branch, stock type or exchange type
             // codes travel in a single joined field.
             packer.AddField("en_branch_no", FieldTypeString, 4000, EnBranchNo);                    
             packer.AddField("en_company_no", FieldTypeString, 255, EnCompanyNo);                    
             packer.AddField("ptinvest_account", FieldTypeString, 18, PtinvestAccount);                    
-            packer.AddField("entrust_no", FieldTypeLong, 10, 0, EntrustNo);                    
+            packer.AddField("entrust_no", FieldTypeInteger, 10, 0, EntrustNo);                    
             packer.AddField("en_stock_type", FieldTypeString, 2000, EnStockType);                    
             packer.AddField("en_entrust_bs", FieldTypeString, 32, EnEntrustBs);                    
             packer.AddField("en_exchange_type", FieldTypeString, 2000, EnExchangeType);                    
@@ -297,7 +297,7 @@ namespace PBOX.FOFMgr.Sdk.Request
             // Paging works through position_str, the marker where the last page ended, together
             // with request_num, the row limit per call.
             packer.AddField("position_str", FieldTypeString, 100, PositionStr);                    
-            packer.AddField("request_num", FieldTypeLong, 10, 0, RequestNum);                    
+            packer.AddField("request_num", FieldTypeInteger, 10, 0, RequestNum);                    
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -108,14 +108,14 @@ namespace PBOX.FOFMgr.Services.FOFProduct
                 IList<FOFInfo> fofInfos = wr.Result.Where(s => s.MasterFeederFlag == '0').ToModels<F363503_Info, FOFInfo>();
 
                 //子基金
-                IList<SubFundInfo> supperInfos = wr.Result.Where(s => s.MasterFeederFlag == '1').ToModels<F363503_Info, SubFundInfo>();
+                IList<SubFundInfo> subFundInfos = wr.Result.Where(s => s.MasterFeederFlag == '1').ToModels<F363503_Info, SubFundInfo>();
 
                 double marketValue = 0;
                 double coverValue = 0;
                 foreach (FOFInfo info in fofInfos)
                 {
                     //设置下属子基金
-                    info.SubFundItems = new ObservableCollection<SubFundInfo>(supperInfos.Where(s => s.GroupNo == info.GroupNo).ToList());
+                    info.SubFundItems = new ObservableCollection<SubFundInfo>(subFundInfos.Where(s => s.GroupNo == info.GroupNo).ToList());
 
                     //设置各子基金所占比例 = (子基金期初份额-已分配份数)*单位净值 / ((FOF期初份额-已分配份数)*单位净值)
                     //剩余资金 = (fof期初份额-已分配份数)*单位净值 - 已分配的子基金总市值
@@ -206,7 +206,7 @@ namespace PBOX.FOFMgr.Services.FOFProduct
                 {
                     IList<FOFInfo> exportList = (IList<FOFInfo>)obj;
                     List<FOFExcelInfo> excelInfos = new List<FOFExcelInfo>();
-                    FOFExcelInfo supperExcelInfo;
+                    FOFExcelInfo subFundExcelInfo;
                     foreach (FOFInfo info in exportList)
                     {
                         if (info.IsChecked)
@@ -216,11 +216,11 @@ namespace PBOX.FOFMgr.Services.FOFProduct
                             {
                                 foreach (SubFundInfo subInfo in info.SubFundItems)
                                 {
-                                    supperExcelInfo = subInfo.ToModel<SubFundInfo, FOFExcelInfo>();
+                                    subFundExcelInfo = subInfo.ToModel<SubFundInfo, FOFExcelInfo>();
                                     // Sub-fund rows take the parent's FOFCode, so in the sheet
                                     // they can be told apart from the FOF rows.
-                                    supperExcelInfo.FOFCode = info.FOFCode;
-                                    excelInfos.Add(supperExcelInfo);
+                                    subFundExcelInfo.FOFCode = info.FOFCode;
+                                    excelInfos.Add(subFundExcelInfo);
                                 }
                             }
                         }

@@ -550,7 +550,7 @@ namespace PBOX.DirectQry.ViewModel
 
             // The dates are integers in yyyyMMdd form, for example 20240105 is parsed into 5
             // January 2024. A value that is not eight valid digits makes ParseExact throw.
-            var myIp = new CultureInfo("zh-CN", true);
+            var culture = new CultureInfo("zh-CN", true);
 
             _MenuId = MenuId;
             position = position_melvinex = position_strategy = PtTradeUnit = "";
@@ -558,8 +558,8 @@ namespace PBOX.DirectQry.ViewModel
             this.SysArg = SysArg;
             this.Ptarg = Ptarg;
             // The default range runs from the system date in SysArg to the calendar date in Ptarg.
-            Begin_Date = DateTime.ParseExact(SysArg.InitDate.ToString(), "yyyyMMdd", myIp);
-            End_Date = DateTime.ParseExact(Ptarg.InitDate.ToString(), "yyyyMMdd", myIp);
+            Begin_Date = DateTime.ParseExact(SysArg.InitDate.ToString(), "yyyyMMdd", culture);
+            End_Date = DateTime.ParseExact(Ptarg.InitDate.ToString(), "yyyyMMdd", culture);
 
             F361538_InfoListSource = new ObservableCollection<F361538_Info>();
             F361572_InfoListSource = new ObservableCollection<F361572_Info>();
@@ -758,11 +758,11 @@ namespace PBOX.DirectQry.ViewModel
         /// </summary>
         public void ToggleButtonAction()
         {
-            var myIp = new CultureInfo("zh-CN", true);
+            var culture = new CultureInfo("zh-CN", true);
             // The end date is set to 23:00 on the operator's date. The requests send only the
             // yyyyMMdd part, so the hour has no effect on the query.
-            End_Date = DateTime.ParseExact(HSUF.Framework.HsufContext.CurrOpeartor.InitDate.ToString(), "yyyyMMdd", myIp).AddHours(23);
-            Begin_Date = DateTime.ParseExact(HSUF.Framework.HsufContext.CurrOpeartor.InitDate.ToString(), "yyyyMMdd", myIp);
+            End_Date = DateTime.ParseExact(HSUF.Framework.HsufContext.CurrOpeartor.InitDate.ToString(), "yyyyMMdd", culture).AddHours(23);
+            Begin_Date = DateTime.ParseExact(HSUF.Framework.HsufContext.CurrOpeartor.InitDate.ToString(), "yyyyMMdd", culture);
         }
 
         /// <summary>
