@@ -237,8 +237,7 @@ namespace PBOX.FOFMgr.ViewModels
             int day = d % 100;
             try
             {
-                DateTime aaa = new DateTime(year, month, day);
-                return aaa;
+                return new DateTime(year, month, day);
             }
             catch
             {

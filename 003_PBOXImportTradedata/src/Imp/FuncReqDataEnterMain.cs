@@ -2,6 +2,7 @@ using HSUCF.Communication;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Wpf.Core;
+using PBOX.ImportTradedata.Common;
 using PBOX.ImportTradedata.Models;
 using PBOX.ImportTradedata.Sdk;
 using PBOX.ImportTradedata.Sdk.Model;
@@ -146,7 +147,7 @@ namespace PBOX.ImportTradedata.Imp
             while (this.dataEnterSubStack.Count > 0)
             {
                 // Caps running subs at five. The rest wait on the stack until a sub finishes.
-                if (currSubNum >= 5)
+                if (currSubNum >= MyConsts.MAX_FUNC_PARAMS_ENTER)
                 {
                     break;
                 }

@@ -383,7 +383,7 @@ namespace PBOX.ImportTradedata.ViewModels
                 while (dataEnterMainStack.Count > 0)
                 {
                     // Ten is the fixed limit on imports running at the same time.
-                    if (currMainNum >= 10)
+                    if (currMainNum >= MyConsts.MAX_FUNC_ENTER)
                     {
                         break;
                     }

@@ -36,17 +36,17 @@ namespace PBOX.FOFMgr.Sdk.Response
             info.PtFofRiskNo = unpacker.GetInt("pt_fofrisk");
             info.FormulaIntroduction = unpacker.GetStr("formula_introduction");
             // GetChar's result is narrowed to char, so the flag fields hold one character each.
-            info.ComparisonOperator = (char)unpacker.GetChar("comparison_operator");
+            info.ComparisonOperator = unpacker.GetChar("comparison_operator");
             info.ThresholdValue = unpacker.GetDouble("threshold_value");
             info.PtThresholdValue = unpacker.GetDouble("pt_threshold_value");
             info.StkCode = unpacker.GetStr("stock_code");
             info.ExchangeType = unpacker.GetStr("exchange_type");
             info.UfkRiskValue = unpacker.GetDouble("ufkrisk_value");
-            info.PtAlertLevel = (char)unpacker.GetChar("pt_alert_level");
+            info.PtAlertLevel = unpacker.GetChar("pt_alert_level");
             info.Remark = unpacker.GetStr("remark");
             info.ProductName = unpacker.GetStr("product_name");
             info.ProdCode = unpacker.GetStr("prod_code");
-            info.MasterFeederFlag =(char) unpacker.GetChar("master_feeder_flag");
+            info.MasterFeederFlag = unpacker.GetChar("master_feeder_flag");
             info.InitDate = unpacker.GetInt("init_date");
             F361892_InfoList.Add(info);
         }

@@ -37,10 +37,10 @@ namespace PBOX.FOFMgr.Sdk.Response
             info.MelvinexCode = unpacker.GetStr("melvinex_code");
             // Status, side, direction, hedge, type, time condition and similar flags are single
             // characters cast from GetChar.
-            info.EntrustStatus = (char)unpacker.GetChar("entrust_status");
-            info.EntrustBs = (char)unpacker.GetChar("entrust_bs");
-            info.FuturesDirection = (char)unpacker.GetChar("futures_direction");
-            info.HedgeType = (char)unpacker.GetChar("hedge_type");
+            info.EntrustStatus = unpacker.GetChar("entrust_status");
+            info.EntrustBs = unpacker.GetChar("entrust_bs");
+            info.FuturesDirection = unpacker.GetChar("futures_direction");
+            info.HedgeType = unpacker.GetChar("hedge_type");
             info.EntrustAmount = unpacker.GetDouble("entrust_amount");
             info.BusinessAmount = unpacker.GetDouble("business_amount");
             info.MelvinexEntrustPrice = unpacker.GetDouble("melvinex_entrust_price");
@@ -52,15 +52,15 @@ namespace PBOX.FOFMgr.Sdk.Response
             info.PtinvestAccount = unpacker.GetStr("ptinvest_account");
             info.MoneyType = unpacker.GetStr("money_type");
             info.ExchangeType = unpacker.GetStr("exchange_type");
-            info.EntrustType = (char)unpacker.GetChar("entrust_type");
+            info.EntrustType = unpacker.GetChar("entrust_type");
             info.EntrustProp = unpacker.GetStr("entrust_prop");
             info.BatchNo = unpacker.GetInt("batch_no");
             info.ConfirmId = unpacker.GetStr("confirm_id");
-            info.TimeCondition = (char)unpacker.GetChar("time_condition");
-            info.ForcedropReason = (char)unpacker.GetChar("forcedrop_reason");
+            info.TimeCondition = unpacker.GetChar("time_condition");
+            info.ForcedropReason = unpacker.GetChar("forcedrop_reason");
             info.OpBranchNo = unpacker.GetInt("op_branch_no");
             info.OperatorNo = unpacker.GetStr("operator_no");
-            info.OpEntrustWay = (char)unpacker.GetChar("op_entrust_way");
+            info.OpEntrustWay = unpacker.GetChar("op_entrust_way");
             info.OpStation = unpacker.GetStr("op_station");
             info.ReportTime = unpacker.GetInt("report_time");
             info.ClientNameP = unpacker.GetStr("client_name_p");
@@ -69,7 +69,7 @@ namespace PBOX.FOFMgr.Sdk.Response
             info.MelvinexName = unpacker.GetStr("melvinex_name");
             info.AmountPerHand = unpacker.GetInt("amount_per_hand");
             info.FutucodeType = unpacker.GetStr("futucode_type");
-            info.MelvinexReportUnit = (char)unpacker.GetChar("melvinex_report_unit");
+            info.MelvinexReportUnit = unpacker.GetChar("melvinex_report_unit");
             info.ErrorMsg = unpacker.GetStr("error_msg");
             // PositionStr is read as the last field here and stored with the row.
             info.PositionStr = unpacker.GetStr("position_str");

@@ -36,8 +36,8 @@ namespace PBOX.FOFMgr.Sdk.Response
             info.SerialNo = unpacker.GetInt("serial_no");
             info.BusinessTime = unpacker.GetInt("business_time");
             info.MelvinexCode = unpacker.GetStr("melvinex_code");
-            info.EntrustBs = (char)unpacker.GetChar("entrust_bs");
-            info.FuturesDirection = (char)unpacker.GetChar("futures_direction");
+            info.EntrustBs = unpacker.GetChar("entrust_bs");
+            info.FuturesDirection = unpacker.GetChar("futures_direction");
             info.MelvinexBusinessPrice = unpacker.GetDouble("melvinex_business_price");
             info.BusinessBalance = unpacker.GetDouble("business_balance");
             info.BusinessAmount = unpacker.GetDouble("business_amount");
@@ -45,7 +45,7 @@ namespace PBOX.FOFMgr.Sdk.Response
             info.CurrTime = unpacker.GetInt("curr_time");
             info.PtinvestAccount = unpacker.GetStr("ptinvest_account");
             info.BusinessId = unpacker.GetStr("business_id");
-            info.HedgeType = (char)unpacker.GetChar("hedge_type");
+            info.HedgeType = unpacker.GetChar("hedge_type");
             info.ExchangeType = unpacker.GetStr("exchange_type");
             info.BranchNo = unpacker.GetInt("branch_no");
             info.FutucodeType = unpacker.GetStr("futucode_type");
@@ -57,10 +57,10 @@ namespace PBOX.FOFMgr.Sdk.Response
             // EntrustNo is read into each fill row alongside the fill fields.
             info.EntrustNo = unpacker.GetInt("entrust_no");
             info.ReportTime = unpacker.GetInt("report_time");
-            info.EntrustType = (char)unpacker.GetChar("entrust_type");
+            info.EntrustType = unpacker.GetChar("entrust_type");
             info.OpBranchNo = unpacker.GetInt("op_branch_no");
             info.OperatorNo = unpacker.GetStr("operator_no");
-            info.OpEntrustWay = (char)unpacker.GetChar("op_entrust_way");
+            info.OpEntrustWay = unpacker.GetChar("op_entrust_way");
             info.OpStation = unpacker.GetStr("op_station");
             info.PreSquarePrice = unpacker.GetDouble("pre_square_price");
             info.SquarePrice = unpacker.GetDouble("square_price");

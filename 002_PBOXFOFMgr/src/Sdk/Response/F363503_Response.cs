@@ -28,10 +28,10 @@ namespace PBOX.FOFMgr.Sdk.Response
         {
             // New row per call so list entries stay distinct.
             F363503_Info info = new F363503_Info ();
-            info.AasbusinSource = (char)unpacker.GetChar("aasbusin_source");
+            info.AasbusinSource = unpacker.GetChar("aasbusin_source");
             info.BenchmarkReturns = unpacker.GetDouble("benchmark_returns");
             info.BranchNo = unpacker.GetInt("branch_no");
-            info.MasterFeederFlag = (char)unpacker.GetChar("master_feeder_flag");
+            info.MasterFeederFlag = unpacker.GetChar("master_feeder_flag");
             info.ProdAccount = unpacker.GetStr("prod_account");
             info.ProdCode = unpacker.GetStr("prod_code");
             info.ProdGroupNo = unpacker.GetStr("prodgroup_no");

@@ -748,40 +748,40 @@ namespace PBOX.DirectQry.ViewModel
             if (tabindex == 0)
             {
                 TradeUnitSource = new ObservableCollection<F361502_Info>(TUSource);
-                var montage = new F361502_Info();
-                montage.TradeUnit = "全部";
+                var f361502 = new F361502_Info();
+                f361502.TradeUnit = "全部";
                 // A single space, not an empty string, is used as the client name of the "全部" row.
-                montage.ClientName = " ";
-                TradeUnitSource.Insert(0, montage);
-                TradeUnitCheckItem = montage;
+                f361502.ClientName = " ";
+                TradeUnitSource.Insert(0, f361502);
+                TradeUnitCheckItem = f361502;
                 SearchKey = "全部";
             }
             else if (tabindex == 1)
             {
                 TradeUnitSource = new ObservableCollection<F361502_Info>(FTUSource);
-                var montage = new F361502_Info();
-                montage.TradeUnit = "全部";
-                montage.ClientName = " ";
-                TradeUnitSource.Insert(0, montage);
-                TradeUnitCheckItem = montage;
+                var f361502 = new F361502_Info();
+                f361502.TradeUnit = "全部";
+                f361502.ClientName = " ";
+                TradeUnitSource.Insert(0, f361502);
+                TradeUnitCheckItem = f361502;
             }
             else if (tabindex == 2)
             {
                 TradeUnitSource = new ObservableCollection<F361502_Info>(StrategyTUSource);
-                var montage = new F361502_Info();
-                montage.TradeUnit = "全部";
-                montage.ClientName = " ";
-                TradeUnitSource.Insert(0, montage);
-                TradeUnitCheckItem = montage;
+                var f361502 = new F361502_Info();
+                f361502.TradeUnit = "全部";
+                f361502.ClientName = " ";
+                TradeUnitSource.Insert(0, f361502);
+                TradeUnitCheckItem = f361502;
             }
             else if (tabindex == 3)
             {
                 TradeUnitSource = new ObservableCollection<F361502_Info>(BasketTUSource);
-                var montage = new F361502_Info();
-                montage.TradeUnit = "全部";
-                montage.ClientName = " ";
-                TradeUnitSource.Insert(0, montage);
-                TradeUnitCheckItem = montage;
+                var f361502 = new F361502_Info();
+                f361502.TradeUnit = "全部";
+                f361502.ClientName = " ";
+                TradeUnitSource.Insert(0, f361502);
+                TradeUnitCheckItem = f361502;
             }
         }
 
@@ -1149,12 +1149,9 @@ namespace PBOX.DirectQry.ViewModel
                 position = "";
                 F361570_InfoListShow.Clear();
                 F361570_InfoListSource.Clear();
-                bool isStockExit;
                 // The search text must match a TradeUnit in the picker exactly. "全部" matches the
                 // sentinel row, so searching all units passes this check.
-                isStockExit = IsAccountOrUnitExist(SearchKey);
-
-                if (isStockExit)
+                if (IsAccountOrUnitExist(SearchKey))
                 {
                     StkDirectQry();
                 }
@@ -1179,10 +1176,7 @@ namespace PBOX.DirectQry.ViewModel
                 position_melvinex = "";
                 F361571_InfoListShow.Clear();
                 F361571_InfoListSource.Clear();
-                bool isStockExit;
-                isStockExit = IsAccountOrUnitExist(SearchKey);
-
-                if (isStockExit)
+                if (IsAccountOrUnitExist(SearchKey))
                 {
                     MelvinexDirectQry();
                 }
@@ -1205,10 +1199,7 @@ namespace PBOX.DirectQry.ViewModel
                 position_strategy = "";
                 F361587_InfoListShow.Clear();
                 F361587_InfoListSource.Clear();
-                bool isStockExit;
-                isStockExit = IsAccountOrUnitExist(SearchKey);
-
-                if (isStockExit)
+                if (IsAccountOrUnitExist(SearchKey))
                 {
                     StrategyDirectQry();
                 }
