@@ -82,6 +82,7 @@ namespace PBOX.ProductMonitor.Services.Entrust
         /// </summary>
         protected void Entrust(SecuEntrustInfo entrust, Action<string> callback, Action<string> errorCallback, bool organProp, bool isBatch)
         {
+            var msg = "批量委托 - 总数量：{0},失败个数：{1}。";
             try
             {
                 var req = EntrustRequest(entrust, organProp);
@@ -89,7 +90,6 @@ namespace PBOX.ProductMonitor.Services.Entrust
                 // BatchEntrust has already returned.
                 _Context.CmdManager.F6111008_Command.Execute(req, r =>
                 {
-                    var msg = "批量委托 - 总数量：{0},失败个数：{1}。";
                     if (r.IsError)
                     {
                         UcfContext.LogError(string.Format("请求参数：{0}，错误信息：{1}。", req.ToString(), r.ErrorMessage), "委托失败");
@@ -126,7 +126,7 @@ namespace PBOX.ProductMonitor.Services.Entrust
             {
                 UcfContext.LogError(e?.Message);
                 if (isBatch)
-                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, msg, true);
                 else
                     errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
@@ -134,7 +134,7 @@ namespace PBOX.ProductMonitor.Services.Entrust
             {
                 UcfContext.LogError(e?.Message);
                 if (isBatch)
-                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, msg, true);
                 else
                     errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }

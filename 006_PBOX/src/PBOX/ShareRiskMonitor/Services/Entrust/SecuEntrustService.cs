@@ -139,6 +139,7 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
         protected void Entrust(SecuEntrustInfo entrust, Action<string> callback, Action<string> errorCallback,
             bool organProp, bool isBatch)
         {
+            var errorFormat = "批量委托 - 总数量：{0},失败个数：{1}。";
             try
             {
                 // The request is built before the command runs. A failed quote lookup therefore
@@ -146,8 +147,6 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
                 var req = EntrustRequest(entrust, organProp);
                 _Context.CmdManager.F6111008_Command.Execute(req, r =>
                 {
-                    var errorFormat = "批量委托 - 总数量：{0},失败个数：{1}。";
-
                     if (r.IsError)
                     {
                         UcfContext.LogError(string.Format("请求参数：{0}，错误信息：{1}。", req.ToString(), r.ErrorMessage),
@@ -183,7 +182,7 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
                 // generic text to the caller; in batch mode they count the item as failed.
                 UcfContext.LogError(f?.Message, "Entrust");
                 if (isBatch)
-                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, errorFormat, true);
                 else
                     errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
@@ -191,7 +190,7 @@ namespace PBOX.ShareRiskMonitor.Services.Entrust
             {
                 UcfContext.LogError(f?.Message, "Entrust");
                 if (isBatch)
-                    BatchEntrustCallback(entrust.BatchNo, errorCallback, "批量委托 - 总数量：{0},失败个数：{1}。", true);
+                    BatchEntrustCallback(entrust.BatchNo, errorCallback, errorFormat, true);
                 else
                     errorCallback?.Invoke("委托失败，详细信息请看日志文件。");
             }
