@@ -201,7 +201,7 @@ namespace PBOX.FOFMgr.ViewModels
             {
                 // For operators 1 and 3, red must be above yellow, e.g. red 10 and yellow 5
                 // passes, red 5 and yellow 10 fails.
-                if (redTmp >= yellowTmp)
+                if (redTmp <= yellowTmp)
                 {
                     HsMessageBox.Show("红灯阈值应该大于黄灯阈值");
                     // Yellow is reset to 0 so the user has to enter it again.
@@ -215,7 +215,7 @@ namespace PBOX.FOFMgr.ViewModels
             if (typeTmp == "2" || typeTmp == "4")
             {
                 // For operators 2 and 4, red must be below yellow.
-                if (redTmp <= yellowTmp)
+                if (redTmp >= yellowTmp)
                 {
                     HsMessageBox.Show("红灯阈值应该小于黄灯阈值");
                     this.PtThresholdValue = 0;
