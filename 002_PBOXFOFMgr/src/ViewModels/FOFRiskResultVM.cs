@@ -159,12 +159,11 @@ namespace PBOX.FOFMgr.ViewModels
         private void FilterAction()
         {
             // Each filter with an empty selection matches every row. A non-empty selection keeps a
-            // row when any selected Value contains the row's field as a substring, so a short code
-            // can also match a longer value that contains it.
+            // row when any selected Value equals the row's field.
             var r = from p in RiskInfoList
-                    where (ProdGroupNoSelected.Count>0?ProdGroupNoSelected.ToList().Exists(q => q.Value.Contains(p.ProdgroupNo)):true)
-                      && (ProdAccountSelect.Count > 0 ? ProdAccountSelect.ToList().Exists(q => q.Value.Contains(p.ProdCode)) : true)
-                      && (RiskIndexSelect.Count > 0 ? RiskIndexSelect.ToList().Exists(q => q.Value.Contains(p.PtFofRiskNo.ToString())) : true)
+                    where (ProdGroupNoSelected.Count>0?ProdGroupNoSelected.ToList().Exists(q => q.Value == p.ProdgroupNo):true)
+                      && (ProdAccountSelect.Count > 0 ? ProdAccountSelect.ToList().Exists(q => q.Value == p.ProdCode) : true)
+                      && (RiskIndexSelect.Count > 0 ? RiskIndexSelect.ToList().Exists(q => q.Value == p.PtFofRiskNo.ToString()) : true)
                       && (AlertLevelSelect.Count > 0 ? AlertLevelSelect.ToList().Exists(q => q.Value.Contains(p.PtAlertLevel)) : true)
                     select p;
             // Pagination reads RiskInfoShowFilter, so the filtered list has to be assigned before
@@ -433,7 +432,7 @@ namespace PBOX.FOFMgr.ViewModels
             if (ProdGroupNoSelected !=null && ProdGroupNoSelected.Count>0)
             {
                 var r = (from p in RiskInfoList
-                         where ProdGroupNoSelected.ToList().Exists(x => x.Value.Contains(p.ProdgroupNo))
+                         where ProdGroupNoSelected.ToList().Exists(x => x.Value == p.ProdgroupNo)
                          select new ProductCodePair<string, string>
                          (p.ProductName, p.ProdCode)).Distinct();
                 List<NameValue> tempProdAccountList = new List<NameValue>();
