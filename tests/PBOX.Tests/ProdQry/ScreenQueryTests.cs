@@ -41,7 +41,7 @@ namespace PBOX.Tests.ProdQry
         {
             var server = Start();
             HsufContext.UfcDic.Add("37044", "1", "自有");
-            server.Register(361592, TestHost.Row("stock_code", "600000", "exchange_type", "1", "ptasset_type", "1", "current_amount", 300, "average_price", 9.5, "position_str", "s1"));
+            server.Register(361592, TestHost.Row("stock_code", "600000", "exchange_type", "1", "ptasset_type", "1", "current_amount", 300, "av_sell_price", 9.5, "position_str", "s1"));
 
             var wr = _Context.CmdManger.F361592_Command.ExecuteSync(new F361592_Request { ProdAccount = "", EnExchangeType = "1,2", EnPtassetType = "1", EnPtassetTypeDetail = "+0a", StockCode = "600000", PositionStr = "", RequestNum = 50 }, null);
 

@@ -63,9 +63,7 @@ namespace PBOX.ProdQry.Sdk.Response
             info.RealBuyAmountR = unpacker.GetDouble("real_buy_amount");
             info.AvBuyPriceR = unpacker.GetDouble("av_buy_price");
             info.RealSellAmountR = unpacker.GetDouble("real_sell_amount");
-            // The field named average_price on the wire fills AvSellPrice. The wire name and the
-            // property name differ on purpose, so keep the pairing as it is.
-            info.AvSellPrice = unpacker.GetDouble("average_price");
+            info.AvSellPrice = unpacker.GetDouble("av_sell_price");
 
             // These three ratios are stored unscaled. Unlike the credit contract query, no
             // multiplication by 100 happens here.
