@@ -330,6 +330,9 @@ namespace PBOX.ProductMonitor.Services
                 _mc2Sub.OnPublished += Sub_OnPublished;
                 //可操作的产品列表
                 var prodList = obj as List<string>;
+                //分支机构列表（QueryBranchNoEventHandler）按 branch_no 订阅
+                var branchNoList = obj as List<Int32>;
+                if (branchNoList != null) prodList = branchNoList.Select(s => s.ToString()).ToList();
 
                 if (prodList == null)
                 {
@@ -342,14 +345,14 @@ namespace PBOX.ProductMonitor.Services
                 //产品：21
                 //管理人：18
                 var clientType = _operatorAuthService.IsProductManager ? "21" : "18";
-                // One subscription is made per account, filtered on prod_account. Failures come
-                // back per item in resultList and are only logged.
+                // One subscription is made per account, filtered on prod_account (per branch on
+                // branch_no). Failures come back per item in resultList and are only logged.
                 foreach (var item in prodList)
                 {
                     paramList.Add(new BatchSubscribeParam()
                     {
                         TopicName = _topicName,
-                        FilterField1 = "prod_account",
+                        FilterField1 = branchNoList != null ? "branch_no" : "prod_account",
                         FilterValue1 = item
                     });
                 }

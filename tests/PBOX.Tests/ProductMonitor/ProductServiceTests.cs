@@ -41,6 +41,22 @@ namespace PBOX.Tests.ProductMonitor
             Assert.Equal(0, MC2Broker.Publish(Topic, Pack(new object[] { "prod_account", "P1" })));
         }
 
+        [Fact]
+        public void TheOperatorsBranchesAreSubscribedByBranchNumber()
+        {
+            var server = TestHost.Start();
+            server.Register(120061, TestHost.Row("branch_no", 12), TestHost.Row("branch_no", 15));
+            _Context.Initialize();
+            var service = UcfContext.GetObj<ProductService>();
+
+            UcfContext.GetObj<OperatorAuthService>().GetOperatorAuth();
+            WaitFor(() => MC2Broker.Publish(Topic, Pack(new object[] { "branch_no", "15" })) == 1);
+
+            Assert.Equal(1, MC2Broker.Publish(Topic, Pack(new object[] { "branch_no", "12" })));
+            Assert.Equal(0, MC2Broker.Publish(Topic, Pack(new object[] { "branch_no", "9" })));
+            service.Desubcriber();
+        }
+
         static ProductInfo Product(string account, double totalAsset, RiskLevelFlags flag = RiskLevelFlags.Normal)
         {
             return new ProductInfo { ProdAccount = account, ProductName = account, TotalAsset = totalAsset, Exposure = totalAsset * 0.6, FundAsset = totalAsset * 0.4, RiskLevelFlag = flag, GroupNo = "", UnionType = UnionType.Product };
