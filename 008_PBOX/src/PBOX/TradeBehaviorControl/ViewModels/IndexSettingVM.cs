@@ -161,7 +161,7 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                 cv.ShowDialog();
                 IndexQuery();
             }
-            if (ActionIn == 1)
+            if (ActionIn == 1 && DataSelectedItem != null)
             {
                 // Editing passes the selected row and no product list. Adding passes the product
                 // list and no row.
@@ -169,7 +169,7 @@ namespace PBOX.TradeBehaviorControl.ViewModels
                 cv.ShowDialog();
                 IndexQuery();
             }
-            if (ActionIn == 2)
+            if (ActionIn == 2 && DataSelectedItem != null)
             {
                 // Delete sends an empty parameter collection. Only the indicator id and account
                 // number identify the row.
