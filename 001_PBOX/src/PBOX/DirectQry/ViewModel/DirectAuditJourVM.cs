@@ -520,8 +520,6 @@ namespace PBOX.DirectQry.ViewModel
                 // private per-tab sources never contain it.
                 TradeUnitSource.Insert(0, info);
                 TradeUnitCheckItem = info; //清空交易单元时 设置 全部 为当前显示
-                // Only the stock tab resets SearchKey. On the other tabs the previous search text
-                // remains, and it is validated against the new tab's units.
                 SearchKey = "全部";  //设置泛型搜索框    SearchKey 是搜索框绑定的值
                 return;
             }
@@ -537,6 +535,7 @@ namespace PBOX.DirectQry.ViewModel
                 info.ClientName = " ";
                 TradeUnitSource.Insert(0, info);
                 TradeUnitCheckItem = info; //清空交易单元时 设置 全部 为当前显示
+                SearchKey = "全部";
                 return;
             }
 
@@ -551,6 +550,7 @@ namespace PBOX.DirectQry.ViewModel
                 info.ClientName = " ";
                 TradeUnitSource.Insert(0, info);
                 TradeUnitCheckItem = info; //清空交易单元时 设置 全部 为当前显示
+                SearchKey = "全部";
                 return;
             }
 
@@ -565,6 +565,7 @@ namespace PBOX.DirectQry.ViewModel
                 info.ClientName = " ";
                 TradeUnitSource.Insert(0, info);
                 TradeUnitCheckItem = info; //清空交易单元时 设置 全部 为当前显示
+                SearchKey = "全部";
                 return;
             }
         }

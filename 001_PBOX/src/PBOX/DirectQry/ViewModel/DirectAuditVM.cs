@@ -891,8 +891,6 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
-                // Only the stock tab resets SearchKey to "全部". The other tabs keep the previous
-                // key, and that key is then checked against the new tab's units.
                 SearchKey = "全部";
                 return;
             }
@@ -905,6 +903,7 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
+                SearchKey = "全部";
                 return;
             }
 
@@ -916,6 +915,7 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
+                SearchKey = "全部";
                 return;
             }
 
@@ -927,6 +927,7 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
+                SearchKey = "全部";
             }
         }
         /// <summary>

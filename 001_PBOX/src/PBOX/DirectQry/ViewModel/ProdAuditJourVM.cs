@@ -764,6 +764,7 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
+                SearchKey = "全部";
             }
             else if (tabindex == 2)
             {
@@ -773,6 +774,7 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
+                SearchKey = "全部";
             }
             else if (tabindex == 3)
             {
@@ -782,6 +784,7 @@ namespace PBOX.DirectQry.ViewModel
                 f361502.ClientName = " ";
                 TradeUnitSource.Insert(0, f361502);
                 TradeUnitCheckItem = f361502;
+                SearchKey = "全部";
             }
         }
 
