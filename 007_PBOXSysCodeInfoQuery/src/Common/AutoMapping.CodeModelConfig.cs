@@ -8,7 +8,7 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// One shared configuration built once when the class is first touched; a bad map throws then,
     /// not at each copy.
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// 代码实体转Models实体

@@ -9,7 +9,7 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// <summary>
     /// 自动转换实体
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// 转换

@@ -10,7 +10,7 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// <summary>
     /// AutoMapping 帮助类
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// Registers every mapping on AutoMapper's static Mapper, so it must run once at startup

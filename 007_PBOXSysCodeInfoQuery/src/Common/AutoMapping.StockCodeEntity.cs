@@ -10,7 +10,7 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// Holds the one-way mapping from the edited view model back to the domain entity. No reverse
     /// map is created here, so entity-to-model mapping has to be set up elsewhere.
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// This writes into AutoMapper's static configuration. Call it once at startup, before any

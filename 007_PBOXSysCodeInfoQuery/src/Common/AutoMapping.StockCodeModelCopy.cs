@@ -7,12 +7,12 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// <summary>
     ///     自动映射辅助类
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// The static constructor runs at most once per AppDomain, before the first access to any
-        /// static member of AutoMapping. This class declares no other members, so the map is
-        /// registered only if some code touches the type first. Mapping a StockCodeModel before
+        /// static member of AutoMapping, such as CreateMap or ToModel, so the map is registered
+        /// only once some code touches the type. Mapping a StockCodeModel before
         /// then can fail because no map exists yet.
         /// </summary>
         static AutoMapping()

@@ -11,7 +11,7 @@ namespace PBOX.SysCodeInfoQuery.Common
     /// <summary>
     /// From、To兩兩對象相互轉化的Profile
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// 初始化構造方法

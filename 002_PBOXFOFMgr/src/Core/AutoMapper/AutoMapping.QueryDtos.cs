@@ -10,7 +10,7 @@ namespace PBOX.FOFMgr.Core.AutoMapper
     /// <summary>
     /// AutoMapper输出映射配置
     /// </summary>
-    public static class AutoMapping
+    public static partial class AutoMapping
     {
         /// <summary>
         /// Registers every source-to-display mapping on the static Mapper. Run this once at
